@@ -1,6 +1,7 @@
 #region List of used namespace
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 #endregion
 
 namespace Collect
@@ -38,6 +39,12 @@ namespace Collect
         public bool GaiRest;        //休憩時間
 
         public bool YuukyuuZan;     //有給休暇残日数
+
+        //S_OptionCollect の表示項目（旧ファイルには無い）
+        [OptionalField]
+        public bool DefTotal;       //通常
+        [OptionalField]
+        public bool HounaiTotal;    //法定内残業
 
         /// <summary>コンストラクタ</summary>
         public disOption()

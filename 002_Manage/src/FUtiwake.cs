@@ -468,7 +468,7 @@ namespace Manage
                     else{
                         strUseTantouCol = row["社員ID"].ToString();
                     }
-                    this.clsManageAction.getUtiwakeStartEndDate(dtSimpleTable,projectName,ColNm,strUseTantouCol,out startDate,out endDate);
+                    clsManageAction.getUtiwakeStartEndDate(dtSimpleTable,projectName,ColNm,strUseTantouCol,out startDate,out endDate);
                     newRow["開始日"] = startDate.ToString("yyyy/M/d");
                     newRow["終了日"] = endDate.ToString("yyyy/M/d");
                     dtGrid.Rows.Add(newRow);

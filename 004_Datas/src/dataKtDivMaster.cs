@@ -66,6 +66,7 @@ namespace Datas
             public bool GaiSinya;       // 勤怠表示 _ 外出深夜
             public bool GaiSoutyou;     // 勤怠表示 _ 外出早朝
             public bool GaiRest;    // 勤怠表示 _ 外出休憩
+            public bool Hounaizan;      // 勤怠表示 _ 法定内残業
 
             public Color SyoteiForeColor;       // 所定時間外色
 
@@ -96,6 +97,7 @@ namespace Datas
                 GaiSinya = true;       // 勤怠表示 _ 外出深夜
                 GaiSoutyou = true;     // 勤怠表示 _ 外出早朝
                 GaiRest = true;    // 勤怠表示 _ 外出休憩
+                Hounaizan = true;      // 勤怠表示 _ 法定内残業
 
                 SyoteiForeColor = Color.DarkSlateGray;       // 所定時間外色
 

@@ -7,6 +7,9 @@ using System.Windows.Forms;
 
 namespace GridMonthCalendar
 {
+    public delegate void ClickEventHandler(object sender, EventArgs e);
+    public delegate void ChangeEventHandler(object sender, EventArgs e);
+
     public partial class gridMonthCalendar : UserControl
     {
         DateTime baseDate = new DateTime(2011, 7, 1);

@@ -85,6 +85,13 @@ namespace Pattern {
 		/// </summary>
 		public int dispMode = 3;
 		/// <summary>
+		/// dispMode の比較値。SELECT：表示中（マウス移動で追従）、RESIZE：表示中（列幅変更で引き直す）
+		/// </summary>
+		public static class DispMode {
+			public const int SELECT = 1;
+			public const int RESIZE = 1;
+		}
+		/// <summary>
 		/// The cell where the drag started. It is -1 until dragStart is called.
 		/// </summary>
 		private int iniRow = -1;

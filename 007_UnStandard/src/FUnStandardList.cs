@@ -360,7 +360,7 @@ namespace UnStandard {
             CommonParts.getYoubi(date, out dayOfWStr, out dayOfW);
 
             string stat = "";
-            if (Pattern.getDayStatus(date, ref stat) == 2) {
+            if (Pattern.getDayStatus(date, out stat) == 2) {
                 style.ForeColor = Color.Red;
             } else {
                 if (dayOfW == 0) {
@@ -655,29 +655,29 @@ namespace UnStandard {
 
             //0～
             SizeF hankoHalfHeight;
-            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.tIn1, fTitle11);
+            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel3, fTitle11);
             // Centres the title in a stamp box widened by 5 units. Example: a 50 px wide title
             // gives ((40+5)*2 − 50)/2 = 20.
             titleCenter = ((hanko_w + 5) * iMagnif - (int)hankoHalfHeight.Width) / 2;
 
             g.DrawString(PrintTool.getTyouhyoMeasureString(g, hanko_w * iMagnif,
-                Settei.TodokeInjiOpt.tIn1, fTitle11), fTitle11, Brushes.Black,
+                Settei.TodokeInjiOpt.ReviewerLabel3, fTitle11), fTitle11, Brushes.Black,
                 left + hanko_x * iMagnif + titleCenter - iMagnif - hankoIndent,
                 top + hanko_y * iMagnif + 2 * iMagnif + hanko_diffy);
 
             //6～
-            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.tIn2, fTitle11);
+            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel2, fTitle11);
             titleCenter = ((hanko_w + 5) * iMagnif - (int)hankoHalfHeight.Width) / 2;
             g.DrawString(PrintTool.getTyouhyoMeasureString(g, hanko_w * iMagnif,
-                Settei.TodokeInjiOpt.tIn2, fTitle11), fTitle11, Brushes.Black,
+                Settei.TodokeInjiOpt.ReviewerLabel2, fTitle11), fTitle11, Brushes.Black,
                 left + hanko_x2 * iMagnif + titleCenter - iMagnif - hankoIndent,
                 top + hanko_y2 * iMagnif + 2 * iMagnif + hanko_diffy);
 
             //総務
-            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.tIn3, fTitle11);
+            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel1, fTitle11);
             titleCenter = ((hanko_w + 5) * iMagnif - (int)hankoHalfHeight.Width) / 2;
             g.DrawString(PrintTool.getTyouhyoMeasureString(g, hanko_w * iMagnif,
-                Settei.TodokeInjiOpt.tIn3, fTitle11), fTitle11, Brushes.Black,
+                Settei.TodokeInjiOpt.ReviewerLabel1, fTitle11), fTitle11, Brushes.Black,
                 left + hanko_x3 * iMagnif + titleCenter - iMagnif - hankoIndent,
                 top + hanko_y3 * iMagnif + 2 * iMagnif + hanko_diffy);
 

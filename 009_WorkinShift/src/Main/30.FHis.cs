@@ -334,7 +334,7 @@ namespace Main
 
             // The totals cover the same twelve months the grid shows, starting from dtpStart's
             // month.
-            dataStatistics dSPre = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, out dtXls);
+            dataStatistics dSPre = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtXls);
 
             txtKyuusyutuDay.Text = dSPre.kyuusyutuDay.ToString();
             txtYukyuuDay.Text = dSPre.yukyuuDay.ToString();

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace WorkinShift {
     public partial class S_OptionCollect : Form {
-        public Datas.disOption disOpt;
+        public Collect.disOption disOpt;
         /// <summary>
         /// A new master instance is built per dialog; its KtDivOption flags decide which options
         /// are shown and which the bulk buttons may change.

@@ -159,9 +159,9 @@ namespace UnStandard {
 
             tb.GridColor = Color.LightGray;
 
-            // CanFocus is false only while the form is loading and not yet shown. This adds the
-            // print check column exactly once, so later calls do not add a duplicate column.
-            if (!this.CanFocus) {
+            // Adds the print check column exactly once, so later calls do not add a duplicate
+            // column.
+            if (!tb.Columns.Contains(COL_REST_CHECK)) {
                 //印刷チェック列追加
                 DataGridViewCheckBoxColumn col3 = new DataGridViewCheckBoxColumn();
                 col3.Name = COL_REST_CHECK;

@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using Datas;
 using Pattern;
 
+// フォームと exe 隣のデータフォルダを共有するので、テストは順に実行する
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Kinmu.Tests
 {
     // テスト共通：exe と同じフォルダ（system\ master\ option\）と、勤務データの作成

@@ -424,7 +424,7 @@ namespace Manage
                 r.Inflate(-2, -2);
                 TextRenderer.DrawText(e.Graphics,
                     (e.RowIndex + 1).ToString(),
-                    e.InheritedRowStyle.Font,
+                    e.InheritedRowStyle.Font ?? g.Font,
                     r,
                     e.InheritedRowStyle.ForeColor,
                     TextFormatFlags.Right | TextFormatFlags.VerticalCenter);

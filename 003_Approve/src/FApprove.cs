@@ -407,17 +407,18 @@ namespace Approve
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
                 col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                col.Width = 70;
+                col.Width = 65;
             }
             this.gApprove.Columns[COL_LIST_SYAIN_ID].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             this.gApprove.Columns[COL_LIST_SYAIN_NM].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            this.gApprove.Columns[COL_LIST_SYAIN_ID].Width = 110;
-            this.gApprove.Columns[COL_LIST_SYAIN_NM].Width = 160;
-            this.gApprove.Columns[COL_LIST_DATE].Width = 100;
-            this.gApprove.Columns[COL_LIST_YOUBI].Width = 45;
-            this.gApprove.Columns[COL_LIST_STARTEND].Width = 140;
-            this.gApprove.Columns[COL_LIST_SYOUNINSYA].Width = 140;
-            this.gApprove.Columns[COL_LIST_HENKOU].Width = 50;
+            this.gApprove.Columns[COL_LIST_SYAIN_ID].Width = 90;
+            this.gApprove.Columns[COL_LIST_SYAIN_NM].Width = 130;
+            this.gApprove.Columns[COL_LIST_DATE].Width = 95;
+            this.gApprove.Columns[COL_LIST_YOUBI].Width = 40;
+            this.gApprove.Columns[COL_LIST_STARTEND].Width = 120;
+            this.gApprove.Columns[COL_LIST_KINTAI].Width = 60;
+            this.gApprove.Columns[COL_LIST_SYOUNINSYA].Width = 130;
+            this.gApprove.Columns[COL_LIST_HENKOU].Width = 45;
             this.gApprove.Columns[COL_LIST_GAI].DefaultCellStyle.BackColor = this.kintai.KtDivOption.GaiTotalBackColor;
             this.gApprove.Columns[COL_LIST_SINYA].DefaultCellStyle.BackColor = this.kintai.KtDivOption.GaiSinyaBackColor;
             this.gApprove.Columns[COL_LIST_SOUTYOU].DefaultCellStyle.BackColor = this.kintai.KtDivOption.GaiSinyaBackColor;
@@ -532,14 +533,14 @@ namespace Approve
         {
             try
             {
-                if (this.dtApprove.Rows.Count == 0)
-                {
-                    return;
-                }
                 //使用期限を過ぎた月は出力できない
                 if (this.getSelectMonth() > this.MAX_DATE)
                 {
                     MessageBox.Show(this.WARN_MSG_SEIGEN, "制限", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                if (this.dtApprove.Rows.Count == 0)
+                {
                     return;
                 }
                 this.getOption();

@@ -111,6 +111,8 @@ namespace Pattern
         /// <param name="e">System.EventArgs</param>
         private void M6_Pattern_Load(object sender, EventArgs e)
         {
+            // 読込中は選択変更イベント（CanFocus で判定）を動かさない（Mono では Load 中も CanFocus が true）
+            this.Enabled = false;
             try
             {
                 // This snapshot is what a "No" on close restores, and what checkChangePattern
@@ -135,6 +137,7 @@ namespace Pattern
             {
                 MessageBox.Show("予期しないエラーが発生しました。;" + ex.Message);
             }
+            this.Enabled = true;
         }
         /// <summary>
         /// 閉じるボタンクリックイベント

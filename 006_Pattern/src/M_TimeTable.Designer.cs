@@ -258,7 +258,7 @@ namespace Pattern
             this.dtpStart.ShowUpDown = true;
             this.dtpStart.Location = new System.Drawing.Point(100, 50);
             this.dtpStart.Name = "dtpStart";
-            this.dtpStart.Size = new System.Drawing.Size(80, 25);
+            this.dtpStart.Size = new System.Drawing.Size(90, 25);
             this.dtpStart.TabIndex = 7;
             this.dtpStart.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -266,7 +266,7 @@ namespace Pattern
             // 
             this.lblFrom.AutoSize = true;
             this.lblFrom.Text = "～";
-            this.lblFrom.Location = new System.Drawing.Point(186, 54);
+            this.lblFrom.Location = new System.Drawing.Point(196, 54);
             this.lblFrom.Name = "lblFrom";
             // 
             // dtpEnd
@@ -274,9 +274,9 @@ namespace Pattern
             this.dtpEnd.CustomFormat = "H:mm";
             this.dtpEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEnd.ShowUpDown = true;
-            this.dtpEnd.Location = new System.Drawing.Point(210, 50);
+            this.dtpEnd.Location = new System.Drawing.Point(220, 50);
             this.dtpEnd.Name = "dtpEnd";
-            this.dtpEnd.Size = new System.Drawing.Size(80, 25);
+            this.dtpEnd.Size = new System.Drawing.Size(90, 25);
             this.dtpEnd.TabIndex = 8;
             this.dtpEnd.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -301,7 +301,7 @@ namespace Pattern
             this.dtpRestStart1.ShowUpDown = true;
             this.dtpRestStart1.Location = new System.Drawing.Point(100, 86);
             this.dtpRestStart1.Name = "dtpRestStart1";
-            this.dtpRestStart1.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestStart1.Size = new System.Drawing.Size(90, 25);
             this.dtpRestStart1.TabIndex = 9;
             this.dtpRestStart1.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -309,7 +309,7 @@ namespace Pattern
             // 
             this.lblRestFrom1.AutoSize = true;
             this.lblRestFrom1.Text = "～";
-            this.lblRestFrom1.Location = new System.Drawing.Point(186, 90);
+            this.lblRestFrom1.Location = new System.Drawing.Point(196, 90);
             this.lblRestFrom1.Name = "lblRestFrom1";
             // 
             // dtpRestEnd1
@@ -317,9 +317,9 @@ namespace Pattern
             this.dtpRestEnd1.CustomFormat = "H:mm";
             this.dtpRestEnd1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpRestEnd1.ShowUpDown = true;
-            this.dtpRestEnd1.Location = new System.Drawing.Point(210, 86);
+            this.dtpRestEnd1.Location = new System.Drawing.Point(220, 86);
             this.dtpRestEnd1.Name = "dtpRestEnd1";
-            this.dtpRestEnd1.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestEnd1.Size = new System.Drawing.Size(90, 25);
             this.dtpRestEnd1.TabIndex = 10;
             this.dtpRestEnd1.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -337,7 +337,7 @@ namespace Pattern
             this.dtpRestStart2.ShowUpDown = true;
             this.dtpRestStart2.Location = new System.Drawing.Point(100, 118);
             this.dtpRestStart2.Name = "dtpRestStart2";
-            this.dtpRestStart2.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestStart2.Size = new System.Drawing.Size(90, 25);
             this.dtpRestStart2.TabIndex = 11;
             this.dtpRestStart2.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -345,7 +345,7 @@ namespace Pattern
             // 
             this.lblRestFrom2.AutoSize = true;
             this.lblRestFrom2.Text = "～";
-            this.lblRestFrom2.Location = new System.Drawing.Point(186, 122);
+            this.lblRestFrom2.Location = new System.Drawing.Point(196, 122);
             this.lblRestFrom2.Name = "lblRestFrom2";
             // 
             // dtpRestEnd2
@@ -353,9 +353,9 @@ namespace Pattern
             this.dtpRestEnd2.CustomFormat = "H:mm";
             this.dtpRestEnd2.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpRestEnd2.ShowUpDown = true;
-            this.dtpRestEnd2.Location = new System.Drawing.Point(210, 118);
+            this.dtpRestEnd2.Location = new System.Drawing.Point(220, 118);
             this.dtpRestEnd2.Name = "dtpRestEnd2";
-            this.dtpRestEnd2.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestEnd2.Size = new System.Drawing.Size(90, 25);
             this.dtpRestEnd2.TabIndex = 12;
             this.dtpRestEnd2.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -373,7 +373,7 @@ namespace Pattern
             this.dtpRestStart3.ShowUpDown = true;
             this.dtpRestStart3.Location = new System.Drawing.Point(100, 150);
             this.dtpRestStart3.Name = "dtpRestStart3";
-            this.dtpRestStart3.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestStart3.Size = new System.Drawing.Size(90, 25);
             this.dtpRestStart3.TabIndex = 13;
             this.dtpRestStart3.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -381,7 +381,7 @@ namespace Pattern
             // 
             this.lblRestFrom3.AutoSize = true;
             this.lblRestFrom3.Text = "～";
-            this.lblRestFrom3.Location = new System.Drawing.Point(186, 154);
+            this.lblRestFrom3.Location = new System.Drawing.Point(196, 154);
             this.lblRestFrom3.Name = "lblRestFrom3";
             // 
             // dtpRestEnd3
@@ -389,9 +389,9 @@ namespace Pattern
             this.dtpRestEnd3.CustomFormat = "H:mm";
             this.dtpRestEnd3.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpRestEnd3.ShowUpDown = true;
-            this.dtpRestEnd3.Location = new System.Drawing.Point(210, 150);
+            this.dtpRestEnd3.Location = new System.Drawing.Point(220, 150);
             this.dtpRestEnd3.Name = "dtpRestEnd3";
-            this.dtpRestEnd3.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestEnd3.Size = new System.Drawing.Size(90, 25);
             this.dtpRestEnd3.TabIndex = 14;
             this.dtpRestEnd3.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -409,7 +409,7 @@ namespace Pattern
             this.dtpRestStart4.ShowUpDown = true;
             this.dtpRestStart4.Location = new System.Drawing.Point(100, 182);
             this.dtpRestStart4.Name = "dtpRestStart4";
-            this.dtpRestStart4.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestStart4.Size = new System.Drawing.Size(90, 25);
             this.dtpRestStart4.TabIndex = 15;
             this.dtpRestStart4.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -417,7 +417,7 @@ namespace Pattern
             // 
             this.lblRestFrom4.AutoSize = true;
             this.lblRestFrom4.Text = "～";
-            this.lblRestFrom4.Location = new System.Drawing.Point(186, 186);
+            this.lblRestFrom4.Location = new System.Drawing.Point(196, 186);
             this.lblRestFrom4.Name = "lblRestFrom4";
             // 
             // dtpRestEnd4
@@ -425,9 +425,9 @@ namespace Pattern
             this.dtpRestEnd4.CustomFormat = "H:mm";
             this.dtpRestEnd4.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpRestEnd4.ShowUpDown = true;
-            this.dtpRestEnd4.Location = new System.Drawing.Point(210, 182);
+            this.dtpRestEnd4.Location = new System.Drawing.Point(220, 182);
             this.dtpRestEnd4.Name = "dtpRestEnd4";
-            this.dtpRestEnd4.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestEnd4.Size = new System.Drawing.Size(90, 25);
             this.dtpRestEnd4.TabIndex = 16;
             this.dtpRestEnd4.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -445,7 +445,7 @@ namespace Pattern
             this.dtpRestStart5.ShowUpDown = true;
             this.dtpRestStart5.Location = new System.Drawing.Point(100, 214);
             this.dtpRestStart5.Name = "dtpRestStart5";
-            this.dtpRestStart5.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestStart5.Size = new System.Drawing.Size(90, 25);
             this.dtpRestStart5.TabIndex = 17;
             this.dtpRestStart5.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -453,7 +453,7 @@ namespace Pattern
             // 
             this.lblRestFrom5.AutoSize = true;
             this.lblRestFrom5.Text = "～";
-            this.lblRestFrom5.Location = new System.Drawing.Point(186, 218);
+            this.lblRestFrom5.Location = new System.Drawing.Point(196, 218);
             this.lblRestFrom5.Name = "lblRestFrom5";
             // 
             // dtpRestEnd5
@@ -461,9 +461,9 @@ namespace Pattern
             this.dtpRestEnd5.CustomFormat = "H:mm";
             this.dtpRestEnd5.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpRestEnd5.ShowUpDown = true;
-            this.dtpRestEnd5.Location = new System.Drawing.Point(210, 214);
+            this.dtpRestEnd5.Location = new System.Drawing.Point(220, 214);
             this.dtpRestEnd5.Name = "dtpRestEnd5";
-            this.dtpRestEnd5.Size = new System.Drawing.Size(80, 25);
+            this.dtpRestEnd5.Size = new System.Drawing.Size(90, 25);
             this.dtpRestEnd5.TabIndex = 18;
             this.dtpRestEnd5.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -482,7 +482,7 @@ namespace Pattern
             this.nudSyotei.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudSyotei.Location = new System.Drawing.Point(100, 250);
             this.nudSyotei.Name = "nudSyotei";
-            this.nudSyotei.Size = new System.Drawing.Size(80, 25);
+            this.nudSyotei.Size = new System.Drawing.Size(90, 25);
             this.nudSyotei.TabIndex = 19;
             this.nudSyotei.ValueChanged += new System.EventHandler(this.input_ValueChanged);
             // 
@@ -490,7 +490,7 @@ namespace Pattern
             // 
             this.lblHour.AutoSize = true;
             this.lblHour.Text = "時間";
-            this.lblHour.Location = new System.Drawing.Point(186, 254);
+            this.lblHour.Location = new System.Drawing.Point(196, 254);
             this.lblHour.Name = "lblHour";
             // 
             // btnSyoteiCalc

@@ -1085,11 +1085,12 @@ namespace Pattern {
 			return ret;
 		}
 		private int getDispCellRow() {
-			// This throws NullReferenceException when no cell is displayed, for example on an
-			// empty grid.
+			// FirstDisplayedCell を持たない実行環境（Mono）では、スクロール先頭行で代える
+			if (grid.FirstDisplayedCell == null) { return grid.FirstDisplayedScrollingRowIndex; }
 			return grid.FirstDisplayedCell.RowIndex;
 		}
 		private int getDispCellCol() {
+			if (grid.FirstDisplayedCell == null) { return grid.FirstDisplayedScrollingColumnIndex; }
 			return grid.FirstDisplayedCell.ColumnIndex;
 		}
 		/// <summary>

@@ -80,6 +80,7 @@ namespace Common
         {
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
                 using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                 {
                     new BinaryFormatter().Serialize(fs, obj);

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Datas;
-using Pattern;
 using Common;
 using Authen;
 
@@ -161,6 +160,9 @@ namespace Main
             {
                 // 入力パネルオプションの読込
                 settei.iniRead(appPath + INI_FILE, opt);
+
+                // 使用期間の欄の幅を中のテキストボックスにも合わせる（Mono では AutoSize=false の幅が伝わらない）
+                txtUserDate.TextBox.Width = txtUserDate.Width;
 
                 // 機能設定
                 setKinou();

@@ -48,6 +48,7 @@ namespace Main
         {
 
             string Folder = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            Directory.CreateDirectory(Folder + optionFolder);
             CommonParts.SaveToBinaryFile(WFile, Folder + optionFolder + baseFileName);
 
         }

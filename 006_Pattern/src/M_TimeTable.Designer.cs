@@ -479,7 +479,6 @@ namespace Pattern
             this.nudSyotei.DecimalPlaces = 2;
             this.nudSyotei.Increment = new decimal(new int[] { 25, 0, 0, 131072 });
             this.nudSyotei.Maximum = new decimal(new int[] { 24, 0, 0, 0 });
-            this.nudSyotei.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudSyotei.Location = new System.Drawing.Point(100, 250);
             this.nudSyotei.Name = "nudSyotei";
             this.nudSyotei.Size = new System.Drawing.Size(90, 25);

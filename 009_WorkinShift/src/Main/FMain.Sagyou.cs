@@ -571,7 +571,7 @@ namespace Main
                         rows[cell.RowIndex][0] = "";
                     }
                 }
-                changeSagyou(rows, gSagyou.CurrentCell.RowIndex);
+                changeSagyou(rows, -1);
             }
             catch (Exception ex)
             {

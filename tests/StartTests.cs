@@ -53,6 +53,7 @@ namespace Kinmu.Tests
             Assert.Equal(1, CollectTests.Get<DataGridView>(g, "gWorkinFileList").Rows.Count);
             Assert.Equal("101", CollectTests.Get<dataKinmu>(g, "kinmu").Data.UserId);
             g.Close();
+            File.Delete(Path.Combine(TestEnv.Dir("system"), "WFile.wkb"));
         }
     }
 }

@@ -8,7 +8,6 @@ using Xunit;
 namespace Kinmu.Tests
 {
     // メイン画面の月の表示（勤務グリッド・集計・有休残）と年間表示
-    [Collection("FMain")]
     public class MonthTests
     {
         private static object Get(object o, string name)

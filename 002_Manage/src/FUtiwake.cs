@@ -356,7 +356,7 @@ namespace Manage
                     e.Graphics.DrawLine(linePen,rect.Location.X,rect.Location.Y + rect.Height - 1,rect.Location.X + rect.Width,rect.Location.Y + rect.Height - 1);
                 }
                 // 標準の処理を行います。
-                DataGridViewPaintParts paintPart =e.PaintParts & ~DataGridViewPaintParts.Background;
+                DataGridViewPaintParts paintPart =e.PaintParts & ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
                 e.Paint(e.ClipBounds, paintPart);
                 // セルの描画完了
                 e.Handled = true;           
@@ -818,7 +818,7 @@ namespace Manage
                 }
 
                 // 標準の処理を行います。
-                DataGridViewPaintParts paintPart =e.PaintParts & ~DataGridViewPaintParts.Background;
+                DataGridViewPaintParts paintPart =e.PaintParts & ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
                 e.Paint(e.ClipBounds, paintPart);
                 // セルの描画完了
                 e.Handled = true;           

@@ -57,7 +57,7 @@ namespace Print
                     pdoc.PrinterSettings.PrinterName = printOpt.defPrinter;
                 }
                 cmbPrinter.SelectedItem = pdoc.PrinterSettings.PrinterName;
-                pdoc.DefaultPageSettings.Landscape = Landscape;
+                setPaper(true);
 
                 //倍率（前回の倍率）
                 cmbZoom.SelectedIndex = (printOpt.prevZoomIndex >= 0 && printOpt.prevZoomIndex < ZOOM.Length) ? printOpt.prevZoomIndex : 0;
@@ -117,7 +117,7 @@ namespace Print
                 if (pdoc.PrinterSettings.PrinterName != name)
                 {
                     pdoc.PrinterSettings.PrinterName = name;
-                    pdoc.DefaultPageSettings.Landscape = Landscape;
+                    setPaper(true);
                     ppc.InvalidatePreview();
                 }
                 printOpt.defPrinter = name;
@@ -135,7 +135,8 @@ namespace Print
             try
             {
                 //プレビュー用の PrintController が残っている場合があるため、プリンタに出力するものに戻す
-                pdoc.PrintController = new StandardPrintController();
+                setPaper(false);
+                pdoc.PrintController = isMono() ? new MonoPrintController() : new StandardPrintController();
                 pdoc.Print();
                 PrintFlg = true;
                 this.Close();
@@ -149,6 +150,52 @@ namespace Print
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+        #endregion
+
+        #region Mono での用紙・印刷
+        private static bool isMono()
+        {
+            return Type.GetType("Mono.Runtime") != null;
+        }
+
+        /// <summary>
+        /// 用紙の向き。Mono のプレビューは向きを見ずに用紙の大きさでページを作るため、
+        /// 横向きはプレビューの間だけ用紙の縦横を入れ替える（印刷では横向きの用紙に戻す）
+        /// </summary>
+        private void setPaper(bool preview)
+        {
+            pdoc.DefaultPageSettings.Landscape = Landscape;
+            if (!Landscape || !isMono())
+            {
+                return;
+            }
+            PaperSize ps = pdoc.PrinterSettings.DefaultPageSettings.PaperSize;
+            pdoc.DefaultPageSettings.PaperSize = preview ? new PaperSize(ps.PaperName, ps.Height, ps.Width) : ps;
+            pdoc.DefaultPageSettings.Landscape = !preview;
+        }
+
+        /// <summary>
+        /// Mono の印刷（PostScript）は、線は 1/100 インチで描くが文字の位置はポイントで描くため、
+        /// ページの単位をポイントにして 0.72 倍する（文字の大きさもその分小さくなる）
+        /// </summary>
+        private class MonoPrintController : StandardPrintController
+        {
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                Graphics g = base.OnStartPage(document, e);
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(0.72f, 0.72f);
+                return g;
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                //同じ Graphics で次のページを描くので戻す
+                e.Graphics.ResetTransform();
+                e.Graphics.PageUnit = GraphicsUnit.Display;
+                base.OnEndPage(document, e);
+            }
         }
         #endregion
     }

@@ -229,7 +229,7 @@ namespace Main
                 opt.ResentDate = getSelectDate().ToString("yyyy/MM/dd");
 
                 // 作業入力（作業グリッド）を選択日の内容にする
-                // （FMain.Sagyou.cs の表示の処理をここで呼ぶ）
+                dispSagyou();
             }
             catch (Exception ex)
             {

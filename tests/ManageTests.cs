@@ -37,8 +37,10 @@ namespace Kinmu.Tests
             return wf;
         }
 
-        static FUtiwake OpenUtiwake()
+        // 前に閉じた画面が残した終了の知らせを片付けてから、プロジェクト proj を選んで開く
+        static FUtiwake OpenUtiwake(string proj)
         {
+            Application.DoEvents();
             DataTable sim = clsManageAction.makeSimpleTable(TwoFiles());
             dsJisseki ds = new dsJisseki();
             clsManageAction.makeMainTable(sim, 1, ref ds);
@@ -51,11 +53,12 @@ namespace Kinmu.Tests
             clsManageAction.createWorkinGridTable(sim, from, to, null, ref kin, out max);
             DataTable pl = new DataTable();
             foreach (string c in new[] { "プロジェクト名", "実績工数（Ｈ）", "実績累計" }) pl.Columns.Add(c);
-            pl.Rows.Add("A", "10.5", "10.5");
-            pl.Rows.Add("B", "5", "5");
+            // 開いたときに選ばれるプロジェクト proj を一覧の先頭に置く
+            string[] a = { "A", "10.5" }, b = { "B", "5" };
+            foreach (string[] r in proj == "A" ? new[] { a, b } : new[] { b, a }) pl.Rows.Add(r[0], r[1], r[1]);
             FUtiwake f = new FUtiwake(TestEnv.MakePattern(), ds, "Free", kin, kin, sim, from, to, from, to, new DateTime(2025, 12, 31))
             {
-                optData = new optionManageData(), dtProjNameList = pl, clpmProj = new dataProject(), clpmProjName = "A",
+                optData = new optionManageData(), dtProjNameList = pl, clpmProj = new dataProject(), clpmProjName = proj,
                 clpmSettei = new dataSettei(), jikannsuu = "8"
             };
             f.Show();
@@ -73,23 +76,21 @@ namespace Kinmu.Tests
         [Fact]
         public void UtiwakeShowsEachProjectsHoursByProcessAndEmployee()
         {
-            FUtiwake f = OpenUtiwake();
-            DataGridView koutei = CollectTests.Get<DataGridView>(f, "gUtiwakeKoutei");
-            DataGridView tantou = CollectTests.Get<DataGridView>(f, "gUtiwakeTantou");
-            Assert.Equal(new[] { "合計:10.5", "設計:4.5", "製造:6" }, Cells(koutei, "工程", "実績累計"));
-            Assert.Equal(new[] { "合計::10.5", "山田:001:9", "佐藤:002:1.5" }, Cells(tantou, "社員名", "社員ＩＤ", "実績累計"));
-
-            Application.DoEvents();
-            CollectTests.Get<ComboBox>(f, "cmbProj").SelectedValue = "B";
-            Assert.Equal(new[] { "合計:5", "設計:5" }, Cells(koutei, "工程", "実績累計"));
-            Assert.Equal(new[] { "合計::5", "山田:001:5" }, Cells(tantou, "社員名", "社員ＩＤ", "実績累計"));
+            FUtiwake f = OpenUtiwake("A");
+            Assert.Equal(new[] { "合計:10.5", "設計:4.5", "製造:6" }, Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
+            Assert.Equal(new[] { "合計::10.5", "山田:001:9", "佐藤:002:1.5" },
+                Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeTantou"), "社員名", "社員ＩＤ", "実績累計"));
+            f.Close();
+            f = OpenUtiwake("B");
+            Assert.Equal(new[] { "合計:5", "設計:5" }, Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
+            Assert.Equal(new[] { "合計::5", "山田:001:5" }, Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeTantou"), "社員名", "社員ＩＤ", "実績累計"));
             f.Close();
         }
 
         [Fact]
         public void SimpleDatasListsOnlyTheChosenProjectAndMonth()
         {
-            FUtiwake f = OpenUtiwake();
+            FUtiwake f = OpenUtiwake("A");
             DataGridView month = CollectTests.Get<DataGridView>(f, "gUtiwakeMonth");
             month.CurrentCell = month["1月", 0];
             string[] rows = ReadModal<FSimpleDatas>(
@@ -99,10 +100,9 @@ namespace Kinmu.Tests
             f.Close();
         }
 
-        // open が開いたモーダル画面 T を read で読んで閉じる（前に閉じた画面が残した終了の知らせを先に片付ける）
+        // open が開いたモーダル画面 T を read で読んで閉じる
         internal static string[] ReadModal<T>(Action open, Func<T, string[]> read) where T : Form
         {
-            Application.DoEvents();
             string[] r = null;
             Timer t = new Timer { Interval = 300 };
             t.Tick += (s, e) =>

@@ -17,6 +17,7 @@ namespace Kinmu.Tests
         // ファイル一覧に wf の二人を置いて 2025年1月を表示したメイン画面
         static FMain OpenMain(workinFileList wf)
         {
+            Application.DoEvents();     // 前に閉じた画面が残した終了の知らせを片付ける
             FMain f = new FMain();
             f.Show();
             typeof(FMain).GetField("pattern", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestEnv.MakePattern());

@@ -592,6 +592,12 @@ namespace Main
                 col.Visible = (Array.IndexOf(disp, col.Name) >= 0);
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
+            // 表示する列で一覧の幅を分ける（Mono は表示列を変えても Fill の幅を計算し直さない）
+            int w = gWorkinFileList.ClientSize.Width - gWorkinFileList.RowHeadersWidth - SystemInformation.VerticalScrollBarWidth;
+            foreach (string c in disp)
+            {
+                if (gWorkinFileList.Columns.Contains(c)) { gWorkinFileList.Columns[c].Width = Math.Max(20, w / disp.Length); }
+            }
 
             // 一覧が空のときは案内を出す（DataSource を差し替えたときは RowsAdded が来ないことがある）
             lblNonMessage.Visible = (gWorkinFileList.Rows.Count == 0);

@@ -13,11 +13,6 @@ namespace Kinmu.Tests
 {
     public class ApproveTests
     {
-        private static object Get(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         private static string SaveKinmu(string dir, string id, Action<dataKinmu> fill)
         {
             dataKinmu k = new dataKinmu();
@@ -63,7 +58,7 @@ namespace Kinmu.Tests
             };
 
             FApprove form = open();
-            DataTable dt = (DataTable)Get(form, "dtApprove");
+            DataTable dt = (DataTable)TestEnv.Get(form, "dtApprove");
             Assert.Equal(new[] { "A01 2025/01/08", "B01 2025/01/07", "B01 2025/01/11" },
                 dt.Rows.Cast<DataRow>().Select(r => r["社員ID"] + " " + r["日付"]).ToArray());
             Assert.Equal("3.00", dt.Rows[0]["時間外"].ToString());
@@ -71,7 +66,7 @@ namespace Kinmu.Tests
             Assert.Equal("4.00", dt.Rows[2]["休日労働"].ToString());
 
             // A01 の 1/8 と B01 の 1/11 を承認
-            DataGridView g = (DataGridView)Get(form, "gApprove");
+            DataGridView g = (DataGridView)TestEnv.Get(form, "gApprove");
             g.ClearSelection();
             g.Rows[0].Selected = true;
             g.Rows[2].Selected = true;
@@ -85,7 +80,7 @@ namespace Kinmu.Tests
             a.saveFile(pathA);
 
             form = open();
-            dt = (DataTable)Get(form, "dtApprove");
+            dt = (DataTable)TestEnv.Get(form, "dtApprove");
             Assert.Equal("部長", dt.Rows[0]["承認者"].ToString());
             Assert.Equal(FApprove.HENKOU_MARK, dt.Rows[0]["変更"].ToString());
             Assert.Equal("", dt.Rows[1]["承認者"].ToString());
@@ -93,13 +88,13 @@ namespace Kinmu.Tests
             Assert.Equal("", dt.Rows[2]["変更"].ToString());
 
             // 承認取消
-            g = (DataGridView)Get(form, "gApprove");
+            g = (DataGridView)TestEnv.Get(form, "gApprove");
             g.ClearSelection();
             g.Rows[2].Selected = true;
             form.GetType().GetMethod("updateApproval", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false });
             form.Dispose();
             form = open();
-            Assert.Equal("", ((DataTable)Get(form, "dtApprove")).Rows[2]["承認者"].ToString());
+            Assert.Equal("", ((DataTable)TestEnv.Get(form, "dtApprove")).Rows[2]["承認者"].ToString());
             form.Dispose();
         }
     }

@@ -15,11 +15,6 @@ namespace Kinmu.Tests
     // 勤怠管理（FCollect）と届出リスト（FUnStandardList）
     public class CollectTests
     {
-        internal static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         // 1 月 6 日から days 日、9:00-18:00 で働いた社員のファイル
         internal static string MakeFile(string id, string name, int days)
         {
@@ -43,7 +38,7 @@ namespace Kinmu.Tests
                 2025, 1, new DateTime(2009, 1, 1), new DateTime(2026, 12, 31));
             f.MASK = true;
             f.Show();
-            DataGridView g = Get<DataGridView>(f, "gMember");
+            DataGridView g = TestEnv.Get<DataGridView>(f, "gMember");
             Assert.Equal(2, g.Rows.Count);
             Assert.Equal("3", g.Rows[0].Cells["勤務日数"].FormattedValue);
             Assert.Equal("002", g.Rows[1].Cells["社員ID"].FormattedValue);
@@ -70,18 +65,18 @@ namespace Kinmu.Tests
                 startDate = new DateTime(2025, 1, 1), endDate = new DateTime(2025, 1, 31)
             };
             f.Show();
-            DataTable dt = Get<DataTable>(f, "dtRestHyou");
+            DataTable dt = TestEnv.Get<DataTable>(f, "dtRestHyou");
             Assert.Equal(new[] { "2025/01/06", "2025/01/07", "2025/01/08" }, Rows(dt, FUnStandardList.COL_REST_DATE));
             Assert.Equal(new[] { "0", "1", "2" }, Rows(dt, FUnStandardList.COL_REST_KBN_L));
 
-            DataGridView g = Get<DataGridView>(f, "dataRest");
+            DataGridView g = TestEnv.Get<DataGridView>(f, "dataRest");
             g[FUnStandardList.COL_REST_CHECK, 0].Value = true;
             // プレビューが開いたら印刷ボタンを押す
             Timer t = new Timer { Interval = 300 };
             t.Tick += (s, e) =>
             {
                 foreach (Form o in Application.OpenForms)
-                    if (o is Print.FPrPrev) { t.Stop(); Get<ToolStripButton>(o, "btnPrint").PerformClick(); return; }
+                    if (o is Print.FPrPrev) { t.Stop(); TestEnv.Get<ToolStripButton>(o, "btnPrint").PerformClick(); return; }
             };
             t.Start();
             typeof(FUnStandardList).GetMethod("btnPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });

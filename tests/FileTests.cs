@@ -13,7 +13,6 @@ namespace Kinmu.Tests
     [Collection("FMain")]
     public class FileTests : IDisposable
     {
-        private const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         private readonly string wfile = Path.Combine(TestEnv.Dir("system"), "WFile.wkb");
         private readonly string dir = Path.Combine(Path.GetTempPath(), "file" + Guid.NewGuid().ToString("N"));
 
@@ -29,16 +28,6 @@ namespace Kinmu.Tests
             File.Delete(wfile);
         }
 
-        private static object Get(FMain f, string name)
-        {
-            return typeof(FMain).GetField(name, ANY).GetValue(f);
-        }
-
-        private static object Call(FMain f, string name, params object[] args)
-        {
-            return typeof(FMain).GetMethod(name, ANY).Invoke(f, args);
-        }
-
         // プログラムと同じく画面を出して起動する（社員ファイル一覧を読み、先頭のファイルを開く）
         private static FMain Start()
         {
@@ -50,7 +39,7 @@ namespace Kinmu.Tests
         private string NewFile(FMain f, string id, string name)
         {
             string path = Path.Combine(dir, id + ".wkn");
-            Assert.Null(Call(f, "newKinmuFile", id, name, "総務", "会社カレンダ", path));
+            Assert.Null(TestEnv.Call(f, "newKinmuFile", id, name, "総務", "会社カレンダ", path));
             return path;
         }
 
@@ -61,15 +50,15 @@ namespace Kinmu.Tests
             using (FMain f = Start())
             {
                 path = NewFile(f, "S01", "佐藤");
-                Assert.True(new dataKinmu(path).equalData(((dataKinmu)Get(f, "kinmu")).Data));
-                Assert.Equal(path, ((DataGridView)Get(f, "gWorkinFileList")).Rows[0].Cells["ファイルパス"].Value);
+                Assert.True(new dataKinmu(path).equalData(((dataKinmu)TestEnv.Get(f, "kinmu")).Data));
+                Assert.Equal(path, ((DataGridView)TestEnv.Get(f, "gWorkinFileList")).Rows[0].Cells["ファイルパス"].Value);
             }
             using (FMain g = Start())
             {
-                dataKinmu k = (dataKinmu)Get(g, "kinmu");
+                dataKinmu k = (dataKinmu)TestEnv.Get(g, "kinmu");
                 Assert.Equal(path, k.dataFilePath);
                 Assert.Equal(new[] { "S01", "佐藤", "総務", "会社カレンダ" }, new[] { k.Data.UserId, k.Data.UserName, k.Data.Busyo, k.Data.PatternName });
-                Assert.Single(((workinFileList)Get(g, "WFile")).FileList);
+                Assert.Single(((workinFileList)TestEnv.Get(g, "WFile")).FileList);
             }
         }
 
@@ -80,14 +69,14 @@ namespace Kinmu.Tests
             {
                 NewFile(f, "S01", "佐藤");
                 string second = Path.Combine(dir, "S02.wkn");
-                Assert.Equal(Get(f, "INFO_MSG_MAX_FILE_FREE"), Call(f, "newKinmuFile", "S02", "鈴木", "", "会社カレンダ", second));
+                Assert.Equal(TestEnv.Get(f, "INFO_MSG_MAX_FILE_FREE"), TestEnv.Call(f, "newKinmuFile", "S02", "鈴木", "", "会社カレンダ", second));
                 Assert.False(File.Exists(second));
 
                 // 一覧にある他の社員IDには変えられない（製品版の一覧のように２件目を置く）
-                workinFileList list = (workinFileList)Get(f, "WFile");
+                workinFileList list = (workinFileList)TestEnv.Get(f, "WFile");
                 clsWorkinFileListAction.Add(list.FileList, "", "S02", "鈴木", "", "S02.wkn", second);
-                Assert.Equal(Get(f, "ERROR_MSG_PROFID_DOUBLE_FALSE"), Call(f, "setProfile", "S02", "佐藤", "総務", "会社カレンダ"));
-                Assert.Equal("S01", ((dataKinmu)Get(f, "kinmu")).Data.UserId);
+                Assert.Equal(TestEnv.Get(f, "ERROR_MSG_PROFID_DOUBLE_FALSE"), TestEnv.Call(f, "setProfile", "S02", "佐藤", "総務", "会社カレンダ"));
+                Assert.Equal("S01", ((dataKinmu)TestEnv.Get(f, "kinmu")).Data.UserId);
                 Assert.Equal("S01", list.FileList[0].UserId);
                 list.FileList.RemoveAt(1);
             }
@@ -99,20 +88,20 @@ namespace Kinmu.Tests
             using (FMain f = Start())
             {
                 NewFile(f, "S01", "佐藤");
-                dataKinmu k = (dataKinmu)Get(f, "kinmu");
+                dataKinmu k = (dataKinmu)TestEnv.Get(f, "kinmu");
                 TestEnv.AddWork(k, new DateTime(2025, 1, 6), "9:00", "18:00", 1);
-                Call(f, "mnuSave_Click", null, EventArgs.Empty);
+                TestEnv.Call(f, "mnuSave_Click", null, EventArgs.Empty);
 
                 TestEnv.AddWork(k, new DateTime(2025, 1, 7), "9:00", "18:00", 1);
-                Assert.Null(Call(f, "setProfile", "S09", "佐藤花子", "総務", "会社カレンダ"));
-                Assert.True((bool)Call(f, "isKinmuChanged"));
+                Assert.Null(TestEnv.Call(f, "setProfile", "S09", "佐藤花子", "総務", "会社カレンダ"));
+                Assert.True((bool)TestEnv.Call(f, "isKinmuChanged"));
 
-                Call(f, "mnuCancel_Click", null, EventArgs.Empty);
-                Assert.False((bool)Call(f, "isKinmuChanged"));
+                TestEnv.Call(f, "mnuCancel_Click", null, EventArgs.Empty);
+                Assert.False((bool)TestEnv.Call(f, "isKinmuChanged"));
                 Assert.Equal(1, k.Data.Work.Tables[0].Rows.Count);
                 Assert.Equal("佐藤", k.Data.UserName);
                 Assert.True(new dataKinmu(k.dataFilePath).equalData(k.Data));
-                Assert.Equal("S01", ((workinFileList)Get(f, "WFile")).FileList[0].UserId);
+                Assert.Equal("S01", ((workinFileList)TestEnv.Get(f, "WFile")).FileList[0].UserId);
             }
         }
     }

@@ -77,13 +77,13 @@ namespace Kinmu.Tests
         public void UtiwakeShowsEachProjectsHoursByProcessAndEmployee()
         {
             FUtiwake f = OpenUtiwake("A");
-            Assert.Equal(new[] { "合計:10.5", "設計:4.5", "製造:6" }, Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
+            Assert.Equal(new[] { "合計:10.5", "設計:4.5", "製造:6" }, Cells(TestEnv.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
             Assert.Equal(new[] { "合計::10.5", "山田:001:9", "佐藤:002:1.5" },
-                Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeTantou"), "社員名", "社員ＩＤ", "実績累計"));
+                Cells(TestEnv.Get<DataGridView>(f, "gUtiwakeTantou"), "社員名", "社員ＩＤ", "実績累計"));
             f.Close();
             f = OpenUtiwake("B");
-            Assert.Equal(new[] { "合計:5", "設計:5" }, Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
-            Assert.Equal(new[] { "合計::5", "山田:001:5" }, Cells(CollectTests.Get<DataGridView>(f, "gUtiwakeTantou"), "社員名", "社員ＩＤ", "実績累計"));
+            Assert.Equal(new[] { "合計:5", "設計:5" }, Cells(TestEnv.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
+            Assert.Equal(new[] { "合計::5", "山田:001:5" }, Cells(TestEnv.Get<DataGridView>(f, "gUtiwakeTantou"), "社員名", "社員ＩＤ", "実績累計"));
             f.Close();
         }
 
@@ -91,11 +91,11 @@ namespace Kinmu.Tests
         public void SimpleDatasListsOnlyTheChosenProjectAndMonth()
         {
             FUtiwake f = OpenUtiwake("A");
-            DataGridView month = CollectTests.Get<DataGridView>(f, "gUtiwakeMonth");
+            DataGridView month = TestEnv.Get<DataGridView>(f, "gUtiwakeMonth");
             month.CurrentCell = month["1月", 0];
             string[] rows = ReadModal<FSimpleDatas>(
                 () => typeof(FUtiwake).GetMethod("displaySimpleData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null),
-                o => Cells(CollectTests.Get<DataGridView>(o, "gDatas"), "社員ID", "工程", "工数"));
+                o => Cells(TestEnv.Get<DataGridView>(o, "gDatas"), "社員ID", "工程", "工数"));
             Assert.Equal(new[] { "001:設計:3", "002:設計:1.5", "001:製造:2" }, rows);
             f.Close();
         }

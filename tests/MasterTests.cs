@@ -13,18 +13,6 @@ namespace Kinmu.Tests
     [Collection("FMain")]
     public class MasterTests
     {
-        private const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static object Get(object o, string name)
-        {
-            return o.GetType().GetField(name, ANY).GetValue(o);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, ANY).Invoke(o, args);
-        }
-
         // 会社カレンダの 2025/1/6（月）～12（日）の所定時間の合計
         private static double SyoteiHour(dataPattern p)
         {
@@ -43,25 +31,25 @@ namespace Kinmu.Tests
             dataPattern p = TestEnv.MakePattern();
             using (M_TimeTable f = new M_TimeTable { clpmPattern = p })
             {
-                Call(f, "M_TimeTable_Load", f, EventArgs.Empty);
-                Assert.Equal("", Call(f, "addTimeTable", "早番"));
-                ((DateTimePicker)Get(f, "dtpStart")).Value = DateTime.Parse("2000/01/01 7:00");
-                ((DateTimePicker)Get(f, "dtpEnd")).Value = DateTime.Parse("2000/01/01 15:00");
-                ((DateTimePicker)Get(f, "dtpRestStart1")).Value = DateTime.Parse("2000/01/01 11:00");
-                ((DateTimePicker)Get(f, "dtpRestEnd1")).Value = DateTime.Parse("2000/01/01 12:00");
-                Call(f, "btnSyoteiCalc_Click", f, EventArgs.Empty);   // 8時間 - 休憩1時間 = 7時間
+                TestEnv.Call(f, "M_TimeTable_Load", f, EventArgs.Empty);
+                Assert.Equal("", TestEnv.Call(f, "addTimeTable", "早番"));
+                ((DateTimePicker)TestEnv.Get(f, "dtpStart")).Value = DateTime.Parse("2000/01/01 7:00");
+                ((DateTimePicker)TestEnv.Get(f, "dtpEnd")).Value = DateTime.Parse("2000/01/01 15:00");
+                ((DateTimePicker)TestEnv.Get(f, "dtpRestStart1")).Value = DateTime.Parse("2000/01/01 11:00");
+                ((DateTimePicker)TestEnv.Get(f, "dtpRestEnd1")).Value = DateTime.Parse("2000/01/01 12:00");
+                TestEnv.Call(f, "btnSyoteiCalc_Click", f, EventArgs.Empty);   // 8時間 - 休憩1時間 = 7時間
 
                 // 月曜に割り当てる：日勤 8時間×4日 + 早番 7時間
                 p.Data.patternMasterList[0].WeekJoho[0].TimeTableName = "早番";
                 Assert.Equal(39.0, SyoteiHour(p));
                 Assert.Equal(7, clsTimeTableAction.getTimeMaster(p, new DateTime(2025, 1, 6), "会社カレンダ", "").dtStart.Hour);
 
-                Assert.Equal("", Call(f, "renameTimeTable", "早"));
+                Assert.Equal("", TestEnv.Call(f, "renameTimeTable", "早"));
                 Assert.Equal("早", p.Data.patternMasterList[0].WeekJoho[0].TimeTableName);
                 Assert.Equal(39.0, SyoteiHour(p));
 
                 // 重複する名前への変更は断り、カレンダも変えない
-                Assert.NotEqual("", Call(f, "renameTimeTable", "日勤"));
+                Assert.NotEqual("", TestEnv.Call(f, "renameTimeTable", "日勤"));
                 Assert.Equal("早", p.Data.patternMasterList[0].WeekJoho[0].TimeTableName);
             }
         }
@@ -72,23 +60,23 @@ namespace Kinmu.Tests
             using (FMain m = new FMain())
             {
                 m.Show();
-                dataSettei settei = (dataSettei)Get(m, "settei");
+                dataSettei settei = (dataSettei)TestEnv.Get(m, "settei");
                 int old = settei.Data.Sime;
                 try
                 {
-                    ToolStripComboBox cmb = (ToolStripComboBox)Get(m, "cmbYear");
-                    cmb.SelectedIndex = (int)Call(m, "getMonthIndex", new DateTime(2025, 1, 1));
+                    ToolStripComboBox cmb = (ToolStripComboBox)TestEnv.Get(m, "cmbYear");
+                    cmb.SelectedIndex = (int)TestEnv.Call(m, "getMonthIndex", new DateTime(2025, 1, 1));
                     using (FSime f = new FSime { clpmSettei = settei })
                     {
-                        Call(f, "FSime_Load", f, EventArgs.Empty);
-                        ((ComboBox)Get(f, "cmbSime")).SelectedIndex = 19;    // 20日
-                        Call(f, "btnOK_Click", f, EventArgs.Empty);
+                        TestEnv.Call(f, "FSime_Load", f, EventArgs.Empty);
+                        ((ComboBox)TestEnv.Get(f, "cmbSime")).SelectedIndex = 19;    // 20日
+                        TestEnv.Call(f, "btnOK_Click", f, EventArgs.Empty);
                         Assert.True(f.clpmUpdFlg);
                     }
-                    Call(m, "updateSime");
+                    TestEnv.Call(m, "updateSime");
 
-                    Assert.Equal(new DateTime(2024, 12, 21), Get(m, "resentFirstDay"));
-                    Assert.Equal(new DateTime(2025, 1, 20), Get(m, "resentLastDay"));
+                    Assert.Equal(new DateTime(2024, 12, 21), TestEnv.Get(m, "resentFirstDay"));
+                    Assert.Equal(new DateTime(2025, 1, 20), TestEnv.Get(m, "resentLastDay"));
                     Assert.Equal(20, new dataSettei().Data.Sime);
                 }
                 finally
@@ -105,18 +93,18 @@ namespace Kinmu.Tests
             using (FMain m = new FMain())
             {
                 m.Show();
-                dataSettei settei = (dataSettei)Get(m, "settei");
-                Button btn = (Button)Get(m, "btnCollect");
+                dataSettei settei = (dataSettei)TestEnv.Get(m, "settei");
+                Button btn = (Button)TestEnv.Get(m, "btnCollect");
                 Assert.True(btn.Visible);
                 try
                 {
                     using (FKinou f = new FKinou { clpmSettei = settei })
                     {
-                        Call(f, "FKinou_Load", f, EventArgs.Empty);
-                        ((CheckBox)Get(f, "chkCollect")).Checked = false;
-                        Call(f, "btnOK_Click", f, EventArgs.Empty);
+                        TestEnv.Call(f, "FKinou_Load", f, EventArgs.Empty);
+                        ((CheckBox)TestEnv.Get(f, "chkCollect")).Checked = false;
+                        TestEnv.Call(f, "btnOK_Click", f, EventArgs.Empty);
                     }
-                    Call(m, "updateKinou");
+                    TestEnv.Call(m, "updateKinou");
 
                     Assert.False(btn.Visible);
                     Assert.False(new dataSettei().DataKinou.Kinou_Collect);

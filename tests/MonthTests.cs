@@ -10,16 +10,6 @@ namespace Kinmu.Tests
     // メイン画面の月の表示（勤務グリッド・集計・有休残）と年間表示
     public class MonthTests
     {
-        private static object Get(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
         // 会社カレンダで 2025/1/6～8 に出勤（8日は残業2時間）、1/9 に有給のファイル
         private static dataKinmu MakeKinmu(int year)
         {
@@ -48,20 +38,20 @@ namespace Kinmu.Tests
             typeof(FMain).GetField("pattern", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestEnv.MakePattern());
             typeof(FMain).GetField("kinmu", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, k);
             typeof(FMain).GetField("KinmuDataOld", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, k.copyData(k.Data));
-            ((dataSettei)Get(f, "settei")).Data.Sime = sime;
-            dataYuukyu y = (dataYuukyu)Get(f, "Yuukyu");
+            ((dataSettei)TestEnv.Get(f, "settei")).Data.Sime = sime;
+            dataYuukyu y = (dataYuukyu)TestEnv.Get(f, "Yuukyu");
             y.updateYuukyuDay("T01", "試験", 10);
             y.updateKurikosiDay("T01", "試験", 5);
             y.updateFuyoDate("T01", "試験", "2024/04/01", true);
-            ToolStripComboBox cmb = (ToolStripComboBox)Get(f, "cmbYear");
-            cmb.SelectedIndex = (int)Call(f, "getMonthIndex", new DateTime(2025, 1, 1));
-            Call(f, "CmbYear_SelectedIndexChanged", cmb, EventArgs.Empty);
+            ToolStripComboBox cmb = (ToolStripComboBox)TestEnv.Get(f, "cmbYear");
+            cmb.SelectedIndex = (int)TestEnv.Call(f, "getMonthIndex", new DateTime(2025, 1, 1));
+            TestEnv.Call(f, "CmbYear_SelectedIndexChanged", cmb, EventArgs.Empty);
             return f;
         }
 
         private static string Text(FMain f, string control)
         {
-            return ((Control)Get(f, control)).Text;
+            return ((Control)TestEnv.Get(f, control)).Text;
         }
 
         [Fact]
@@ -69,7 +59,7 @@ namespace Kinmu.Tests
         {
             using (FMain f = OpenMonth(31))
             {
-                DataGridView g = (DataGridView)Get(f, "gMain");
+                DataGridView g = (DataGridView)TestEnv.Get(f, "gMain");
                 Assert.Equal(31, g.Rows.Count);
                 DataGridViewRow r = g.Rows[7];
                 Assert.Equal("2025/01/08", r.Cells["日付"].Value);
@@ -91,7 +81,7 @@ namespace Kinmu.Tests
         {
             using (FMain f = OpenMonth(20))
             {
-                DataGridView g = (DataGridView)Get(f, "gMain");
+                DataGridView g = (DataGridView)TestEnv.Get(f, "gMain");
                 Assert.Equal("2024/12/21", g.Rows[0].Cells["日付"].Value);
                 Assert.Equal("2025/01/20", g.Rows[g.Rows.Count - 1].Cells["日付"].Value);
             }
@@ -104,10 +94,10 @@ namespace Kinmu.Tests
             {
                 int year = DateTime.Today.Year;
                 typeof(FMain).GetField("kinmu", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, MakeKinmu(year));
-                using (Form his = (Form)Call(f, "createHisForm"))
+                using (Form his = (Form)TestEnv.Call(f, "createHisForm"))
                 {
                     his.Show();
-                    DataGridView g = (DataGridView)Get(his, "gHis");
+                    DataGridView g = (DataGridView)TestEnv.Get(his, "gHis");
                     Assert.Equal(year + "年\n1月", g.Columns[1].HeaderCell.Value);
                     Assert.Equal("1\n9:00-20:00", g.Rows[7].Cells[1].Value);
                 }

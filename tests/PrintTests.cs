@@ -18,16 +18,6 @@ namespace Kinmu.Tests
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static object Get(FMain f, string name)
-        {
-            return typeof(FMain).GetField(name, F).GetValue(f);
-        }
-
-        private static object Call(FMain f, string name, params object[] args)
-        {
-            return typeof(FMain).GetMethod(name, F).Invoke(f, args);
-        }
-
         // 1/6（9:00-18:00、作業 tasks 行）と 1/7（9:00-20:00）に出勤したファイルで、締め日31の ym の月を表示する
         private static FMain Open(DateTime ym, int tasks)
         {
@@ -43,10 +33,10 @@ namespace Kinmu.Tests
             k.dataFilePath = "試験.wkn";
             typeof(FMain).GetField("pattern", F).SetValue(f, TestEnv.MakePattern());
             typeof(FMain).GetField("kinmu", F).SetValue(f, k);
-            ((dataSettei)Get(f, "settei")).Data.Sime = 31;
-            ToolStripComboBox cmb = (ToolStripComboBox)Get(f, "cmbYear");
-            cmb.SelectedIndex = (int)Call(f, "getMonthIndex", ym);
-            Call(f, "CmbYear_SelectedIndexChanged", cmb, EventArgs.Empty);
+            ((dataSettei)TestEnv.Get(f, "settei")).Data.Sime = 31;
+            ToolStripComboBox cmb = (ToolStripComboBox)TestEnv.Get(f, "cmbYear");
+            cmb.SelectedIndex = (int)TestEnv.Call(f, "getMonthIndex", ym);
+            TestEnv.Call(f, "CmbYear_SelectedIndexChanged", cmb, EventArgs.Empty);
             return f;
         }
 
@@ -66,15 +56,15 @@ namespace Kinmu.Tests
         {
             using (FMain f = Open(new DateTime(2025, 1, 1), 6))
             {
-                dataSettei s = (dataSettei)Get(f, "settei");
+                dataSettei s = (dataSettei)TestEnv.Get(f, "settei");
                 s.GeppouInjiOpt.meisai = false;
-                Call(f, "setGeppou");
-                Assert.Equal(32, ((DataTable)Get(f, "dtPrint")).Rows.Count);    // 31日と合計
+                TestEnv.Call(f, "setGeppou");
+                Assert.Equal(32, ((DataTable)TestEnv.Get(f, "dtPrint")).Rows.Count);    // 31日と合計
                 Assert.Equal(1, Pages(f));
 
                 s.GeppouInjiOpt.meisai = true;
-                Call(f, "setGeppou");
-                DataTable dt = (DataTable)Get(f, "dtPrint");
+                TestEnv.Call(f, "setGeppou");
+                DataTable dt = (DataTable)TestEnv.Get(f, "dtPrint");
                 Assert.Equal(31 + 6 + 1, dt.Rows.Count);
                 Assert.Equal(2, Pages(f));
                 Assert.Equal(new object[] { "1/6 月", "9:00 － 18:00", "", "6.00", "画面0、画面1、画面2、画面3、画面4、画面5", "9.00", "", "", "", "1.00", "", "1.00", "" },
@@ -93,12 +83,12 @@ namespace Kinmu.Tests
             DateTime next = DateTime.Today.AddMonths(1);
             using (FMain f = Open(new DateTime(next.Year, next.Month, 1), 0))
             {
-                Assert.Equal("Free", Get(f, "APP_MODE"));
-                Assert.Equal("指定された年月は、フリー版・体験版では出力できません。", Call(f, "getPrintErrMsg"));
-                ((ToolStripComboBox)Get(f, "cmbYear")).SelectedIndex--;
-                Assert.Equal("", Call(f, "getPrintErrMsg"));
-                ((dataKinmu)Get(f, "kinmu")).dataFilePath = null;
-                Assert.Equal("ワーキンファイルが開かれていません。", Call(f, "getPrintErrMsg"));
+                Assert.Equal("Free", TestEnv.Get(f, "APP_MODE"));
+                Assert.Equal("指定された年月は、フリー版・体験版では出力できません。", TestEnv.Call(f, "getPrintErrMsg"));
+                ((ToolStripComboBox)TestEnv.Get(f, "cmbYear")).SelectedIndex--;
+                Assert.Equal("", TestEnv.Call(f, "getPrintErrMsg"));
+                ((dataKinmu)TestEnv.Get(f, "kinmu")).dataFilePath = null;
+                Assert.Equal("ワーキンファイルが開かれていません。", TestEnv.Call(f, "getPrintErrMsg"));
             }
         }
 
@@ -108,7 +98,7 @@ namespace Kinmu.Tests
             using (FMain f = Open(new DateTime(2025, 1, 1), 0))
             {
                 string path = Path.Combine(Path.GetTempPath(), "print.csv");
-                CommonParts.csvOut((DataGridView)Get(f, "gMain"), path, 0);
+                CommonParts.csvOut((DataGridView)TestEnv.Get(f, "gMain"), path, 0);
                 string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS"));
                 Assert.Equal(1 + 31, lines.Length);
                 Assert.StartsWith("1/7,火,", lines[7]);

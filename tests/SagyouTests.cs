@@ -18,9 +18,6 @@ namespace Kinmu.Tests
         private static readonly DateTime D6 = new DateTime(2025, 1, 6);
         private static readonly DateTime D7 = new DateTime(2025, 1, 7);
 
-        private static object Get(object o, string name) { return o.GetType().GetField(name, NP).GetValue(o); }
-        private static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, NP).Invoke(o, args); }
-
         // 1/6 に 9:00-18:00（休憩1時間）と作業 A 1時間・B 2時間のあるファイルを開き、day を選んだメイン画面
         private static FMain Open(DateTime day, out dataKinmu k)
         {
@@ -38,11 +35,11 @@ namespace Kinmu.Tests
             typeof(FMain).GetField("pattern", NP).SetValue(f, TestEnv.MakePattern());
             typeof(FMain).GetField("kinmu", NP).SetValue(f, k);
             typeof(FMain).GetField("KinmuDataOld", NP).SetValue(f, k.copyData(k.Data));
-            ToolStripComboBox cmb = (ToolStripComboBox)Get(f, "cmbYear");
-            cmb.SelectedIndex = (int)Call(f, "getMonthIndex", new DateTime(2025, 1, 1));
-            Call(f, "CmbYear_SelectedIndexChanged", cmb, EventArgs.Empty);
-            Call(f, "selectKinmuRow", day, -1, -1);
-            Call(f, "dispSagyou");
+            ToolStripComboBox cmb = (ToolStripComboBox)TestEnv.Get(f, "cmbYear");
+            cmb.SelectedIndex = (int)TestEnv.Call(f, "getMonthIndex", new DateTime(2025, 1, 1));
+            TestEnv.Call(f, "CmbYear_SelectedIndexChanged", cmb, EventArgs.Empty);
+            TestEnv.Call(f, "selectKinmuRow", day, -1, -1);
+            TestEnv.Call(f, "dispSagyou");
             return f;
         }
 
@@ -53,10 +50,10 @@ namespace Kinmu.Tests
 
         private static void Row(FMain f, string handler, int row)
         {
-            DataGridView g = (DataGridView)Get(f, "gSagyou");
+            DataGridView g = (DataGridView)TestEnv.Get(f, "gSagyou");
             g.ClearSelection();
             g.CurrentCell = g.Rows[row].Cells[dataKinmu.COL_PROJ_PJNM];
-            Call(f, handler, null, EventArgs.Empty);
+            TestEnv.Call(f, handler, null, EventArgs.Empty);
         }
 
         [Fact]
@@ -65,7 +62,7 @@ namespace Kinmu.Tests
             dataKinmu k;
             using (FMain f = Open(D6, out k))
             {
-                Assert.Equal("5.00h", ((ToolStripLabel)Get(f, "lblTimeDiff2")).Text);   // 実働8－作業3
+                Assert.Equal("5.00h", ((ToolStripLabel)TestEnv.Get(f, "lblTimeDiff2")).Text);   // 実働8－作業3
                 Row(f, "btnNaiyouDown_Click", 0);
                 Assert.Equal("B,A", Names(k, D6));
                 Row(f, "mnuRowCopy_Click", 0);
@@ -74,8 +71,8 @@ namespace Kinmu.Tests
                 Row(f, "btnRowDelete_Click", 1);
                 Row(f, "btnRowAdd_Click", 0);
                 Assert.Equal("B,B,", Names(k, D6));
-                Assert.Equal(3, ((DataGridView)Get(f, "gSagyou")).Rows.Count);
-                Assert.True((bool)Call(f, "isKinmuChanged"));
+                Assert.Equal(3, ((DataGridView)TestEnv.Get(f, "gSagyou")).Rows.Count);
+                Assert.True((bool)TestEnv.Call(f, "isKinmuChanged"));
             }
         }
 
@@ -85,15 +82,15 @@ namespace Kinmu.Tests
             dataKinmu k;
             using (FMain f = Open(D6, out k))
             {
-                List<string[]> rows = (List<string[]>)Call(f, "getProjRows", D6);
+                List<string[]> rows = (List<string[]>)TestEnv.Call(f, "getProjRows", D6);
                 rows.Add(new string[] { "", "C", "", "", "45.5" });
-                Assert.False((bool)Call(f, "updateProjSagyou", D6, rows));
+                Assert.False((bool)TestEnv.Call(f, "updateProjSagyou", D6, rows));
                 Assert.Equal("A,B", Names(k, D6));
 
-                DataGridView g = (DataGridView)Get(f, "gSagyou");
+                DataGridView g = (DataGridView)TestEnv.Get(f, "gSagyou");
                 int col = g.Columns[dataKinmu.COL_PROJ_WORKTIME].Index;
                 g.Rows[0].Cells[col].Value = "1.2";
-                Call(f, "gSagyou_CellEndEdit", g, new DataGridViewCellEventArgs(col, 0));
+                TestEnv.Call(f, "gSagyou_CellEndEdit", g, new DataGridViewCellEventArgs(col, 0));
                 Assert.Equal(1.25, (double)k.getProjJoho(D6)[0][dataKinmu.COL_PROJ_WORKTIME]);
             }
         }
@@ -105,12 +102,12 @@ namespace Kinmu.Tests
             using (FMain f = Open(D7, out k))
             using (FRireki frm = new FRireki())
             {
-                frm.clpmRirekiList = (List<dataRirekiList>)Call(f, "getRirekiList", D7);
+                frm.clpmRirekiList = (List<dataRirekiList>)TestEnv.Call(f, "getRirekiList", D7);
                 frm.clpmDate = D7;
                 frm.Show();
-                ((DataGridView)Get(frm, "gRireki")).SelectAll();
-                Call(frm, "btnOK_Click", null, EventArgs.Empty);
-                Call(f, "addRirekiRows", frm.clpmSelectList);
+                ((DataGridView)TestEnv.Get(frm, "gRireki")).SelectAll();
+                TestEnv.Call(frm, "btnOK_Click", null, EventArgs.Empty);
+                TestEnv.Call(f, "addRirekiRows", frm.clpmSelectList);
                 Assert.Equal("A,B", Names(k, D7));
                 Assert.Equal("A,B", Names(k, D6));
             }

@@ -20,11 +20,11 @@ namespace Kinmu.Tests
             {
                 FMain f = new FMain();
                 f.Show();
-                Assert.Equal("Free", CollectTests.Get<string>(f, "APP_MODE"));
-                Assert.True(CollectTests.Get<bool>(f, "MASK"));
-                Assert.True(CollectTests.Get<Label>(f, "lblSeigen1").Visible);
+                Assert.Equal("Free", TestEnv.Get<string>(f, "APP_MODE"));
+                Assert.True(TestEnv.Get<bool>(f, "MASK"));
+                Assert.True(TestEnv.Get<Label>(f, "lblSeigen1").Visible);
                 DateTime today = DateTime.Today;
-                Assert.Equal(new DateTime(today.Year, today.Month, DateTime.DaysInMonth(today.Year, today.Month)), CollectTests.Get<DateTime>(f, "MAX_DATE"));
+                Assert.Equal(new DateTime(today.Year, today.Month, DateTime.DaysInMonth(today.Year, today.Month)), TestEnv.Get<DateTime>(f, "MAX_DATE"));
                 f.Close();
             }
             finally
@@ -41,17 +41,17 @@ namespace Kinmu.Tests
             string path = CollectTests.MakeFile("101", "田中", 1);
             FMain f = new FMain();
             f.Show();
-            CollectTests.Get<workinFileList>(f, "WFile").FileList.Add(new workinFileJoho { UserId = "101", UserName = "田中", FilePath = path, FileName = "101.wkn" });
-            CollectTests.Get<ToolStripComboBox>(f, "cmbDispMode").SelectedIndex = 1;
-            CollectTests.Get<ToolStripComboBox>(f, "cmbYear").Text = "2025年 1月";
+            TestEnv.Get<workinFileList>(f, "WFile").FileList.Add(new workinFileJoho { UserId = "101", UserName = "田中", FilePath = path, FileName = "101.wkn" });
+            TestEnv.Get<ToolStripComboBox>(f, "cmbDispMode").SelectedIndex = 1;
+            TestEnv.Get<ToolStripComboBox>(f, "cmbYear").Text = "2025年 1月";
             f.Close();
 
             FMain g = new FMain();
             g.Show();
-            Assert.Equal(1, CollectTests.Get<ToolStripComboBox>(g, "cmbDispMode").SelectedIndex);
-            Assert.Equal("2025年 1月", CollectTests.Get<ToolStripComboBox>(g, "cmbYear").Text);
-            Assert.Equal(1, CollectTests.Get<DataGridView>(g, "gWorkinFileList").Rows.Count);
-            Assert.Equal("101", CollectTests.Get<dataKinmu>(g, "kinmu").Data.UserId);
+            Assert.Equal(1, TestEnv.Get<ToolStripComboBox>(g, "cmbDispMode").SelectedIndex);
+            Assert.Equal("2025年 1月", TestEnv.Get<ToolStripComboBox>(g, "cmbYear").Text);
+            Assert.Equal(1, TestEnv.Get<DataGridView>(g, "gWorkinFileList").Rows.Count);
+            Assert.Equal("101", TestEnv.Get<dataKinmu>(g, "kinmu").Data.UserId);
             g.Close();
             File.Delete(Path.Combine(TestEnv.Dir("system"), "WFile.wkb"));
         }

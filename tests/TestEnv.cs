@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Datas;
@@ -13,6 +14,24 @@ namespace Kinmu.Tests
     // テスト共通：exe と同じフォルダ（system\ master\ option\）と、勤務データの作成
     internal static class TestEnv
     {
+        private const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        // 画面・データの private なフィールドとメソッド（ハンドラを含む）
+        public static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, ANY).GetValue(o);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)Get(o, name);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, ANY).Invoke(o, args);
+        }
+
         public static string AppPath
         {
             get { return Path.GetDirectoryName(Application.ExecutablePath); }

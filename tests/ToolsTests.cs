@@ -22,7 +22,7 @@ namespace Kinmu.Tests
             f.Show();
             typeof(FMain).GetField("pattern", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, TestEnv.MakePattern());
             typeof(FMain).GetField("WFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, wf);
-            CollectTests.Get<ToolStripComboBox>(f, "cmbYear").Text = "2025年 1月";
+            TestEnv.Get<ToolStripComboBox>(f, "cmbYear").Text = "2025年 1月";
             return f;
         }
 
@@ -47,7 +47,7 @@ namespace Kinmu.Tests
             wf.FileList.Add(new workinFileJoho { UserId = "002", UserName = "佐藤", FilePath = CollectTests.MakeFile("002", "佐藤", 2) });
             FMain f = OpenMain(wf);
             string[] rows = Click<FCollect>(f, "tBtnCollect_Click",
-                o => ManageTests.Cells(CollectTests.Get<DataGridView>(o, "gMember"), "社員ID", "年月", "勤務日数"));
+                o => ManageTests.Cells(TestEnv.Get<DataGridView>(o, "gMember"), "社員ID", "年月", "勤務日数"));
             Assert.Equal(new[] { "001:20251:3", "002:20251:2" }, rows);
             Close(f);
         }
@@ -58,9 +58,9 @@ namespace Kinmu.Tests
             FMain f = OpenMain(ManageTests.TwoFiles());
             string[] rows = Click<FUtiwake>(f, "tBtnManage_Click", o =>
             {
-                ComboBox proj = CollectTests.Get<ComboBox>(o, "cmbProj");
+                ComboBox proj = TestEnv.Get<ComboBox>(o, "cmbProj");
                 return new[] { proj.Items.Count + ":" + proj.SelectedValue }
-                    .Concat(ManageTests.Cells(CollectTests.Get<DataGridView>(o, "gUtiwakeTantou"), "社員ＩＤ", "実績累計")).ToArray();
+                    .Concat(ManageTests.Cells(TestEnv.Get<DataGridView>(o, "gUtiwakeTantou"), "社員ＩＤ", "実績累計")).ToArray();
             });
             Assert.Equal(new[] { "2:A", ":10.5", "001:9", "002:1.5" }, rows);
             Close(f);

@@ -21,9 +21,6 @@ namespace Datas
             tbl.Columns.Add("事由", typeof(string));
             tbl.Columns.Add("場所", typeof(string));
             tbl.Columns.Add("出力日", typeof(string));
-            tbl.Columns.Add("シリアル番号", typeof(string));
-            tbl.Columns.Add("実働時間", typeof(double));
-            tbl.Columns.Add("時間名", typeof(string));
         }
 
         //保存ファイルからの復元（テーブルは保存された内容で作られる）

@@ -104,5 +104,21 @@ namespace Kinmu.Tests
                 Assert.Equal("S01", ((workinFileList)TestEnv.Get(f, "WFile")).FileList[0].UserId);
             }
         }
+
+        [Fact]
+        public void ProfileChangeAnsweredNoLeavesTheListWithTheSavedProfile()
+        {
+            using (FMain f = Start())
+            {
+                NewFile(f, "S01", "佐藤");
+                Assert.Null(TestEnv.Call(f, "setProfile", "S01", "佐藤花子", "営業", "会社カレンダ"));
+
+                // 「保存しますか？」に いいえ
+                TestEnv.AnswerModal(f, () => Assert.True((bool)TestEnv.Call(f, "saveConfirm")), o => o.DialogResult = DialogResult.No);
+
+                workinFileJoho jh = clsWorkinFileListAction.readDataFile().FileList[0];
+                Assert.Equal(new[] { "S01", "佐藤", "総務" }, new[] { jh.UserId, jh.UserName, jh.Busyo });
+            }
+        }
     }
 }

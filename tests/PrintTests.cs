@@ -93,6 +93,21 @@ namespace Kinmu.Tests
         }
 
         [Fact]
+        public void WeekRunningPastTheUsageLimitIsRefusedInTheFreeEdition()
+        {
+            using (FMain f = Open(new DateTime(2025, 1, 1), 0))
+            {
+                // 使用期限 1/8（水）、1/7（火）の週 1/6～1/12 は期限を越える
+                typeof(FMain).GetField("MAX_DATE", F).SetValue(f, new DateTime(2025, 1, 8));
+                DataGridView g = (DataGridView)TestEnv.Get(f, "gMain");
+                g.CurrentCell = g.Rows[6].Cells[g.FirstDisplayedScrollingColumnIndex];
+
+                // 警告ならメッセージボックス、出力ならプレビューが出る
+                Assert.Equal("MessageBoxForm", TestEnv.AnswerModal(f, () => TestEnv.Call(f, "btnSyuho_Click", null, EventArgs.Empty), o => o.Close()));
+            }
+        }
+
+        [Fact]
         public void CsvOfTheMonthHasOneLinePerDay()
         {
             using (FMain f = Open(new DateTime(2025, 1, 1), 0))

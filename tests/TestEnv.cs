@@ -32,6 +32,22 @@ namespace Kinmu.Tests
             return o.GetType().GetMethod(name, ANY).Invoke(o, args);
         }
 
+        // open が出したモーダル画面（メッセージボックスも）に answer で答え、その型名を返す
+        public static string AnswerModal(Form owner, Action open, Action<Form> answer)
+        {
+            string shown = null;
+            Timer t = new Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o != owner) { t.Stop(); shown = o.GetType().Name; answer(o); return; }
+            };
+            t.Start();
+            open();
+            t.Stop();
+            return shown;
+        }
+
         public static string AppPath
         {
             get { return Path.GetDirectoryName(Application.ExecutablePath); }

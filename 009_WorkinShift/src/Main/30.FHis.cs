@@ -191,6 +191,9 @@ namespace Main
                 grid.ColumnHeadersDefaultCellStyle.BackColor = System.Drawing.Color.LightCoral;
                 grid.ColumnHeadersDefaultCellStyle.ForeColor = System.Drawing.Color.White;
                 grid.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font( "Meiryo", 8 );
+                // 見出しは「yyyy年\nM月」の２行（Mono の AutoSize は２行に伸びないので高さを決める）
+                grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                grid.ColumnHeadersHeight = 40;
                 //-----------------------------------
 
                 grid.RowHeadersVisible = false;   // 行ヘッダを非表示にします

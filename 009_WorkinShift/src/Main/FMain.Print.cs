@@ -103,6 +103,12 @@ namespace Main
                         end = (end > resentLastDay) ? resentLastDay : end;
                     }
                 }
+                // フリー版・体験版では、使用期限（MAX_DATE）より後の日が入る週は出力しない
+                if (APP_MODE != MODE_PRO && end > MAX_DATE)
+                {
+                    MessageBox.Show(WARN_MSG_SEIGEN, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 setSyuuhou(start, end);
                 showPrintPreview();
             }

@@ -396,6 +396,11 @@ namespace Main
         {
             try
             {
+                // Mono は編集を終えて一覧を離れるとキーボードのフォーカスを戻さないので、左クリックで戻す
+                if (e.Button == MouseButtons.Left && !gSagyou.ContainsFocus)
+                {
+                    gSagyou.Focus();
+                }
                 sagyouDragRow = -1;
                 DataGridView.HitTestInfo hit = gSagyou.HitTest(e.X, e.Y);
                 if (hit.RowIndex < 0 || (hit.Type != DataGridViewHitTestType.RowHeader && hit.Type != DataGridViewHitTestType.Cell))

@@ -340,12 +340,13 @@ namespace Main
         }
 
         /// <summary>
-        /// 編集中のファイルを保存する
+        /// 編集中のファイルを保存し、ファイル一覧の行にもそのプロフィールを写す
         /// </summary>
         private void saveKinmuFile()
         {
             kinmu.saveFile(kinmu.dataFilePath);
             KinmuDataOld = kinmu.copyData(kinmu.Data);
+            updateWFileJoho();
         }
 
         /// <summary>
@@ -366,6 +367,17 @@ namespace Main
             if (res == DialogResult.Yes)
             {
                 saveKinmuFile();
+                setKinmuChanged();
+            }
+            else
+            {
+                // 保存しない：ファイル一覧の行を保存してあるプロフィールに戻す
+                int index = clsWorkinFileListAction.getIndex_ByPath(WFile.FileList, kinmu.dataFilePath);
+                if (index >= 0)
+                {
+                    setWFileJoho(WFile.FileList[index], KinmuDataOld);
+                    clsWorkinFileListAction.saveDataFile(WFile);
+                }
             }
             return true;
         }

@@ -59,7 +59,7 @@ namespace Kinmu.Tests
             FUtiwake f = new FUtiwake(TestEnv.MakePattern(), ds, "Free", kin, kin, sim, from, to, from, to, new DateTime(2025, 12, 31))
             {
                 optData = new optionManageData(), dtProjNameList = pl, clpmProj = new dataProject(), clpmProjName = proj,
-                clpmSettei = new dataSettei(), jikannsuu = "8"
+                clpmSettei = new dataSettei()
             };
             f.Show();
             return f;
@@ -97,6 +97,29 @@ namespace Kinmu.Tests
                 () => typeof(FUtiwake).GetMethod("displaySimpleData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null),
                 o => Cells(TestEnv.Get<DataGridView>(o, "gDatas"), "社員ID", "工程", "工数"));
             Assert.Equal(new[] { "001:設計:3", "002:設計:1.5", "001:製造:2" }, rows);
+            f.Close();
+        }
+
+        [Fact]
+        public void SwitchingTheProjectShowsItsHours()
+        {
+            FUtiwake f = OpenUtiwake("A");
+            TestEnv.Get<ComboBox>(f, "cmbProj").SelectedIndex = 1;
+            Assert.Equal("5", TestEnv.Get<DataGridView>(f, "gUtiwakeYear")["全年", 1].Value);
+            Assert.Equal(new[] { "合計:5", "設計:5" }, Cells(TestEnv.Get<DataGridView>(f, "gUtiwakeKoutei"), "工程", "実績累計"));
+            f.Close();
+        }
+
+        [Fact]
+        public void CrossFollowsHoursPerDay()
+        {
+            FUtiwake f = OpenUtiwake("A");
+            TestEnv.Call(f, "chkUnitNichi_Click", null, EventArgs.Empty);
+            TestEnv.Get<TabControl>(f, "tabMonth").SelectedIndex = 1;
+            TestEnv.Get<ToolStripComboBox>(f, "cmbJikansuu").SelectedItem = "7.50";
+            DataGridView g = TestEnv.Get<DataGridView>(f, "gCross");
+            Assert.Equal(new[] { "合計:0.60人日", "山田:0.40人日", "佐藤:0.20人日" },
+                Array.ConvertAll(new[] { 0, 1, 2 }, i => g["社員名", i].Value + ":" + g["設計", i].FormattedValue));
             f.Close();
         }
 

@@ -730,10 +730,11 @@ namespace Manage
             // rebuilds the grid from scratch.
             if (this.cmbProj.SelectedIndex < 0) { return; }
 
-            //カラムのセット
-            g.Columns.Clear();
-            g.Rows.Clear();
+            //カラムのセット（列選択のまま列を消すと Mono で落ちるので、先に選択と行を外す）
+            g.CurrentCell = null;
             g.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            g.Rows.Clear();
+            g.Columns.Clear();
 
             g.Columns.Add(COL_YEAR_TOTAL, COL_YEAR_TOTAL);
 

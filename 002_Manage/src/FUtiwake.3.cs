@@ -456,11 +456,11 @@ namespace Manage
                     //20190227 Mod --->>>
                         if(UNIT_DISP_MARUME == 0)
                         {
-                            e.Value = CommonParts.exchangeUnitDisp (unitMode, double.Parse(jikannsuu), totalJikkou); //工数単位に合わせて 1日＝7Ｈ表示（全日表示）
+                            e.Value = CommonParts.exchangeUnitDisp (unitMode, optData.time, totalJikkou); //工数単位に合わせて 1人日の時間数で表示（全日表示）
                         }
                         else
                         {
-                            e.Value = CommonParts.exchangeUnitDispMarume(unitMode, double.Parse(jikannsuu), totalJikkou); //工数単位に合わせて 1日＝7Ｈ表示（全日表示）
+                            e.Value = CommonParts.exchangeUnitDispMarume(unitMode, optData.time, totalJikkou); //工数単位に合わせて 1人日の時間数で表示（全日表示）
                         }
                     //20190227 Mod <<<---
                     }
@@ -474,11 +474,11 @@ namespace Manage
                             //20190227 Mod --->>>
                             if(UNIT_DISP_MARUME == 0)
                             {
-                                e.Value = CommonParts.exchangeUnitDisp(unitMode, double.Parse(jikannsuu), jikkousuu); //工数単位に合わせて 1日＝7Ｈ表示（全日表示）
+                                e.Value = CommonParts.exchangeUnitDisp(unitMode, optData.time, jikkousuu); //工数単位に合わせて 1人日の時間数で表示（全日表示）
                             }
                             else
                             {
-                                e.Value = CommonParts.exchangeUnitDispMarume(unitMode, double.Parse(jikannsuu), jikkousuu); //工数単位に合わせて 1日＝7Ｈ表示（全日表示）
+                                e.Value = CommonParts.exchangeUnitDispMarume(unitMode, optData.time, jikkousuu); //工数単位に合わせて 1人日の時間数で表示（全日表示）
                             }
                         }
                         //20190227 Mod <<<---

@@ -854,6 +854,7 @@ namespace Manage
                 this.gUtiwakeKoutei.Refresh();
                 this.gUtiwakeTantou.Refresh();
                 this.gSagyouNaiyou.Refresh();
+                this.gCross.Refresh();
             }
             catch (Exception ex){
                 MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";02-05");
@@ -868,6 +869,7 @@ namespace Manage
         private void gUtiwakeKoutei_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0){ return; }
+            gUtiwakeKoutei.Focus();  // 右クリックメニューと同じく、行の絞り込みのためにフォーカスを置く
             displaySimpleData();
         }
         /// <summary>
@@ -878,6 +880,7 @@ namespace Manage
         private void gUtiwakeTantou_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0){ return; }
+            gUtiwakeTantou.Focus();  // 右クリックメニューと同じく、行の絞り込みのためにフォーカスを置く
             displaySimpleData();
         }
 

@@ -26,11 +26,6 @@ namespace Manage
 
         #region Evolution間共通フィールド
         /// <summary>
-        /// 工数単位の値
-        /// </summary>
-        public string jikannsuu;
-
-        /// <summary>
         /// 利用開始日
         /// </summary>
         public DateTime USE_START_DATE;
@@ -298,6 +293,7 @@ namespace Manage
             // 単位を作成
             unitMode = optData.unitMode;
             setUnit();
+            cmbJikansuu.SelectedItem = optData.time.ToString("0.00");  // 1人日の時間数
 
             //プロジェクトコンボボックス作成
             setProjCmb();

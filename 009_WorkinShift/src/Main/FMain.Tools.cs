@@ -81,7 +81,6 @@ namespace Main
                 fUtiwake.clpmSettei = settei;
                 fUtiwake.clpmYear = ym.Year;
                 fUtiwake.clpmMonth = ym.Month;
-                fUtiwake.jikannsuu = optData.time.ToString();
                 fUtiwake.USE_START_DATE = USE_START_DATE;
                 fUtiwake.USE_END_DATE = USE_END_DATE;
                 fUtiwake.UNIT_DISP_MARUME = 1;

@@ -48,6 +48,19 @@ namespace Kinmu.Tests
         }
 
         [Fact]
+        public void SalaryShowsTheMonthAfterMovingAwayAndBack()
+        {
+            workinFileList wf = new workinFileList();
+            wf.FileList.Add(new workinFileJoho { UserId = "001", UserName = "山田", FilePath = MakeFile("001", "山田", 3) });
+            FCollectSalary f = new FCollectSalary(wf, new dataSettei(), TestEnv.MakePattern(), 2025, 1, new DateTime(2009, 1, 1), new DateTime(2026, 12, 31));
+            f.Show();
+            TestEnv.Call(f, "tBtnBeforeMonth_Click", null, EventArgs.Empty);
+            TestEnv.Call(f, "tBtnNextMonth_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "001:24.00" }, ManageTests.Cells(TestEnv.Get<DataGridView>(f, "gMember"), "社員ID", "平日\r\n（所定内）"));
+            f.Close();
+        }
+
+        [Fact]
         public void NoticeListGroupsDaysAndStampsPrintedOnes()
         {
             dataPattern p = TestEnv.MakePattern();

@@ -185,11 +185,8 @@ namespace Collect
 			{
 				try
 				{
-					// The data source is bound only once.
-					if (gMember.DataSource == null)
-					{
-						gMember.DataSource = dtKinmuJH;
-					}
+					// 作り直すたびに表が新しくなるので、いま作った表に結び付ける
+					gMember.DataSource = dtKinmuJH;
 					setGrid();
 				}
 				catch (Exception ex)
@@ -209,6 +206,8 @@ namespace Collect
 					dataGridView.EnableHeadersVisualStyles = false;
 					dataGridView.ColumnHeadersDefaultCellStyle.BackColor = GridHeadColor;
 					dataGridView.ColumnHeadersDefaultCellStyle.Font = new Font("Meiryo", 8f);
+					dataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+					dataGridView.ColumnHeadersHeight = 36;
 					dataGridView.AllowUserToOrderColumns = false;
 					dataGridView.RowHeadersVisible = false;
 					dataGridView.AllowUserToAddRows = false;
@@ -599,8 +598,8 @@ namespace Collect
 			dataRow["年月"] = DateTime.Parse(cmbYear.Text).Year.ToString() + DateTime.Parse(cmbYear.Text).Month;
 			setRowSalaryTimeData(dataSalaryTime, ref dataRow);
 			dataTable.Rows.Add(dataRow);
-			// This replaces the table object, so any code holding the old reference (such as a
-			// grid data source) does not see the new rows.
+			// This replaces the table object, so any code holding the old reference does not see
+			// the new rows; displayWorkinGrid binds the grid to the new one.
 			dtKinmuJH = dataTable.Copy();
 		}
 

@@ -26,6 +26,11 @@ namespace Manage
 
         #region Evolution間共通フィールド
         /// <summary>
+        /// 工数単位の値
+        /// </summary>
+        public string jikannsuu;
+
+        /// <summary>
         /// 利用開始日
         /// </summary>
         public DateTime USE_START_DATE;

@@ -114,7 +114,7 @@ namespace Kinmu.Tests
                 Assert.Null(TestEnv.Call(f, "setProfile", "S01", "佐藤花子", "営業", "会社カレンダ"));
 
                 // 「保存しますか？」に いいえ
-                TestEnv.AnswerModal(f, () => Assert.True((bool)TestEnv.Call(f, "saveConfirm")), o => o.DialogResult = DialogResult.No);
+                TestEnv.AnswerModal(() => Assert.True((bool)TestEnv.Call(f, "saveConfirm")), o => o.DialogResult = DialogResult.No);
 
                 workinFileJoho jh = clsWorkinFileListAction.readDataFile().FileList[0];
                 Assert.Equal(new[] { "S01", "佐藤", "総務" }, new[] { jh.UserId, jh.UserName, jh.Busyo });

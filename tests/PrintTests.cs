@@ -103,7 +103,7 @@ namespace Kinmu.Tests
                 g.CurrentCell = g.Rows[6].Cells[g.FirstDisplayedScrollingColumnIndex];
 
                 // 警告ならメッセージボックス、出力ならプレビューが出る
-                Assert.Equal("MessageBoxForm", TestEnv.AnswerModal(f, () => TestEnv.Call(f, "btnSyuho_Click", null, EventArgs.Empty), o => o.Close()));
+                Assert.Equal("MessageBoxForm", TestEnv.AnswerModal(() => TestEnv.Call(f, "btnSyuho_Click", null, EventArgs.Empty), o => o.Close()));
             }
         }
 

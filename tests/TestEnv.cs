@@ -33,14 +33,14 @@ namespace Kinmu.Tests
         }
 
         // open が出したモーダル画面（メッセージボックスも）に answer で答え、その型名を返す
-        public static string AnswerModal(Form owner, Action open, Action<Form> answer)
+        public static string AnswerModal(Action open, Action<Form> answer)
         {
             string shown = null;
             Timer t = new Timer { Interval = 300 };
             t.Tick += (s, e) =>
             {
                 foreach (Form o in Application.OpenForms)
-                    if (o != owner) { t.Stop(); shown = o.GetType().Name; answer(o); return; }
+                    if (o.Modal) { t.Stop(); shown = o.GetType().Name; answer(o); return; }
             };
             t.Start();
             open();

@@ -56,6 +56,9 @@ namespace Pattern
         private int hoverRowIndex = -1;
         private int hoverColIndex = -1;
 
+        /// <summary> 模擬時刻表を開いた時の選択セル </summary>
+        private DataGridViewCell[] tmSelectedCells = null;
+
         private Color selectBackColor = Color.Gray;
         private Color selectForeColor = Color.White;
         private Color notSelectBackColor = Color.White;
@@ -1392,6 +1395,10 @@ namespace Pattern
                 return;
             }
 
+            // Mono では右クリックの後でグリッドが選択を押したセルへ移すので、開いた時の選択セルを覚えておく
+            this.tmSelectedCells = new DataGridViewCell[gDate.SelectedCells.Count];
+            gDate.SelectedCells.CopyTo(this.tmSelectedCells, 0);
+
             this.setTimeTableTable();
             // The grid is bound once. The table's rows are rebuilt on each open.
             if (gTmTable.DataSource == null)
@@ -1431,6 +1438,8 @@ namespace Pattern
 
             pnlTmTable.Location = new Point(gDate.Location.X + cellRect.X + 50 + moveX, gDate.Location.Y + cellRect.Y + 8 + moveY);
             pnlTmTable.Visible = true;
+            // Mono では初めて表示されたときに列が作り直され、列幅・行高の定義が消えるので表示後に定義する
+            defineTimeTableGrid();
             gTmTable.Focus();
             // The first row is preselected so hover and keys start there.
             gTmTable[COL_TIMETABLE_NAME, 0].Selected = true;
@@ -1587,6 +1596,9 @@ namespace Pattern
         {
             DataGridView gDate = this.gDate;
 
+            // 模擬時刻表を開いた時の選択に戻す
+            gDate.ClearSelection();
+            foreach (DataGridViewCell cell in this.tmSelectedCells) cell.Selected = true;
             if (gDate.SelectedCells.Count <= 0) return;
 
             DateTime curDate = new DateTime();

@@ -562,7 +562,7 @@ namespace Collect
 					{
 						this.kinmu = new dataKinmu(filePath);
 					}
-					if (!this.kinmu.ReadErrorFlg)
+					if (filePath != "" && !this.kinmu.ReadErrorFlg)
 					{
 						this.createKinmuJH(this.kinmu, this.settei, filePath);
 						// Progress moves in steps of 10. For example, 25 files give num = 20, so a

@@ -131,12 +131,15 @@ namespace Collect
                     {
                         string tmpFilePaht = WFile.FileList[cnt].FilePath;
 
-                        // An empty path creates no new dataKinmu, so the check below sees the
-                        // object left from the previous file.
+                        // An empty path creates no new dataKinmu, so the entry is skipped.
                         if (tmpFilePaht != "")
                         {
                             kinmu = new dataKinmu(tmpFilePaht);
 
+                        }
+                        else
+                        {
+                            continue;
                         }
 
                         if (kinmu.ReadErrorFlg == false)

@@ -37,6 +37,10 @@ namespace Collect
                 {
                     kData = new dataKinmu(filePath);
                 }
+                else
+                {
+                    kData = new dataKinmu();
+                }
 
                 // A file that failed to read adds nothing to the sum.
                 if (!kData.ReadErrorFlg)

@@ -1283,7 +1283,7 @@ namespace Manage
                     }
                     // The date is committed or discarded before moving, then the box reopens on
                     // the neighbouring row.
-                    g[colIndex, rowIndex - 1].Selected = true;
+                    g.CurrentCell = g[colIndex, rowIndex - 1];
                     if (rowIndex > 0) { displayDateControl(""); }
                     e.Handled = true;
                     break;
@@ -1297,7 +1297,7 @@ namespace Manage
                     {
                         updateDateInput(vle);
                     }
-                    g[colIndex, rowIndex + 1].Selected = true;
+                    g.CurrentCell = g[colIndex, rowIndex + 1];
                     if (g.RowCount - 1 != rowIndex) { displayDateControl(""); }
                     e.Handled = true;
                     break;

@@ -377,8 +377,8 @@ namespace Manage
 
         for (int i = 0; i < pmWFile.FileList.Count; i++)
         {
-          // A failing file is skipped silently and the remaining files are still read; the message
-          // is captured but not shown.
+          // The rest of a failing file is skipped and the remaining files are still read; the message
+          // is shown with the file path.
           try
           {
             wfileName = pmWFile.FileList[i].FilePath;
@@ -411,6 +411,7 @@ namespace Manage
           catch (Exception ex)
           {
             String fugen = ex.Message;
+            MessageBox.Show(ERROR_MSG + ";" + wfileName + ";" + fugen);
           }
         }
       }
@@ -483,8 +484,9 @@ namespace Manage
       int cnt = pmDtSimpleTable.Rows.Count;
       for (int row = 0; row < cnt; row++)
       {
-        // 工数が値の場合のみ実行する
-        if (pmDtSimpleTable.Rows[row][COL_MOTO_KOUSUU].ToString().Trim() != "")
+        // 工数と作業日が値の場合のみ実行する
+        if (pmDtSimpleTable.Rows[row][COL_MOTO_KOUSUU].ToString().Trim() != "" &&
+          pmDtSimpleTable.Rows[row][COL_MOTO_DATE].ToString().Trim() != "")
         {
           // 作業管理取込終了月集計処理で集計に使うテーブルのレコードを作成してカラムに値を登録する
           DataRow r = dtCalc.NewRow();

@@ -96,6 +96,30 @@ namespace Kinmu.Tests
             form = open();
             Assert.Equal("", ((DataTable)TestEnv.Get(form, "dtApprove")).Rows[2]["承認者"].ToString());
             form.Dispose();
+
+            // 休憩のある B01 の 1/7 を承認し、後で休憩を消すと変更の印。承認し直すと印は消える
+            Action<Action<dataKinmu>> editB = edit => { dataKinmu b = new dataKinmu(pathB); edit(b); b.saveFile(pathB); };
+            Action approveRow1 = () =>
+            {
+                form = open();
+                g = (DataGridView)TestEnv.Get(form, "gApprove");
+                g.ClearSelection();
+                g.Rows[1].Selected = true;
+                form.GetType().GetMethod("btnApprove_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Dispose();
+            };
+            dataRestClass rest = new dataRestClass();
+            rest.dtRestStart1 = DateTime.Parse("2000/01/01 11:00"); rest.dtRestTime1 = 1;
+            editB(b => b.updateRestJoho(new DateTime(2025, 1, 7), rest));
+            approveRow1();
+            editB(b => b.deleteRestJoho(new DateTime(2025, 1, 7)));
+            form = open();
+            Assert.Equal(FApprove.HENKOU_MARK, ((DataTable)TestEnv.Get(form, "dtApprove")).Rows[1]["変更"].ToString());
+            form.Dispose();
+            approveRow1();
+            form = open();
+            Assert.Equal("", ((DataTable)TestEnv.Get(form, "dtApprove")).Rows[1]["変更"].ToString());
+            form.Dispose();
         }
     }
 }

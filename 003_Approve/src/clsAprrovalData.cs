@@ -143,6 +143,10 @@ namespace Approve
                     return false;
                 }
             }
+            else if (getRestJoho(pmDate) != null)
+            {
+                return false;
+            }
 
             if (changeRow!=null)
             {
@@ -156,6 +160,10 @@ namespace Approve
                 {
                     return false;
                 }
+            }
+            else if (getChangeJoho(pmDate) != null)
+            {
+                return false;
             }
 
             return true;
@@ -171,17 +179,17 @@ namespace Approve
             dataApprovalClass start = this.Data;
             dataApprovalClass end = pmData;
 
-            if (start.Aprvl.Tables[0].Rows.Count != end.Aprvl.Tables[0].Rows.Count)
+            if (start.Aprvl.Tables[0].Select().Length != end.Aprvl.Tables[0].Select().Length)
             {
                 return false;
             }
 
-            if (start.Rest.Tables[0].Rows.Count != end.Rest.Tables[0].Rows.Count)
+            if (start.Rest.Tables[0].Select().Length != end.Rest.Tables[0].Select().Length)
             {
                 return false;
             }
 
-            if (start.Change.Tables[0].Rows.Count != end.Change.Tables[0].Rows.Count)
+            if (start.Change.Tables[0].Select().Length != end.Change.Tables[0].Select().Length)
             {
                 return false;
             }
@@ -322,6 +330,11 @@ namespace Approve
                     this.Data.Rest.Tables[0].Rows.Add(newRestRow);
                 }
             }
+            else
+            {
+                DataRow restdr = getRestJoho(pmDate);
+                if (restdr != null) restdr.Delete();
+            }
 
 
             //change
@@ -340,6 +353,10 @@ namespace Approve
                     newchangeRow[Approve.dataApproval.COL_CHANGE_DAITAI_DATE] = changeRow[Approve.dataApproval.COL_CHANGE_DAITAI_DATE].ToString();
                     this.Data.Change.Tables[0].Rows.Add(newchangeRow);
                 }
+            }
+            else
+            {
+                this.deleteChangeJoho(pmDate);
             }
         }
 

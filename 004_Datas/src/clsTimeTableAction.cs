@@ -33,6 +33,7 @@ namespace Datas
             sb.Append(pmTMastar.TimeTableName);
             sb.Append(prDlm);
             sb.Append(pmTMastar.ForeColor.ToString());
+            sb.Append(prDlm);
             sb.Append(pmTMastar.BackColor.ToString());
             sb.Append(prDlm);
             sb.Append(prDlm);//レガシー保存専用

@@ -565,6 +565,7 @@ namespace Datas
             }
             else
             {
+                if (Data.Rest == null) { Data.Rest = new dsRest(); }
                 row = Data.Rest.Tables[0].NewRow();
             }
 

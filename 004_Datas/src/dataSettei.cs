@@ -72,13 +72,13 @@ namespace Datas
 
             // ファイルの読み込み
             Data = new dataBase();
-            // ReadErrorFlg is assigned by each of the three master reads, so after construction it
-            // holds only the 機能設定 result. ReadPlaceErrorFlg is not set here.
+            // ReadErrorFlg is assigned by the 締め日 and 機能設定 reads, so after construction it
+            // holds only the 機能設定 result. ReadPlaceErrorFlg holds the 場所 result.
             ReadErrorFlg = readDataFile(appPath + masterFolder + baseFileName);
 
             // 場所ファイルの読み込み
             DataPlace = new dataPlace();
-            ReadErrorFlg = readDataPlaceFile(appPath + masterFolder + placeFileName);
+            ReadPlaceErrorFlg = readDataPlaceFile(appPath + masterFolder + placeFileName);
 
             // 機能設定ファイルの読込み
             DataKinou = new dataKinou();

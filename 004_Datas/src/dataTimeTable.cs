@@ -103,6 +103,11 @@ namespace Datas
             }
             catch (Exception ex)
             {
+                DtHoliday = new DataTable();
+                DtHoliday.Columns.Add("年");
+                DtHoliday.Columns.Add("月");
+                DtHoliday.Columns.Add("日");
+                DtHoliday.Columns.Add(COL_HOLIDAY_NAME);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -1362,7 +1367,7 @@ namespace Datas
                             drOut["実働時間"] = dayMinute.kadou.ToString("0.00");
                             drOut["休憩時間"] = dayMinute.rest.ToString("0.00");
                         }
-                        drOut["勤怠"] = parmKintai.getKintaiMiniString(int.Parse(dr["勤務状況"].ToString()));
+                        drOut["勤怠"] = parmKintai.getKintaiMiniString(kStatus);
                         drOut["事由"] = dr["事由"].ToString();
 
                         // Status "1" marks a day whose time table has no scheduled hours. Rows for
@@ -1586,7 +1591,11 @@ namespace Datas
             }
 
 
+            var marumeStart = dayKinmuTime.marumeStart;
+            var marumeEnd = dayKinmuTime.marumeEnd;
             calculateKinmuTime(parmSettei, dtKinmuStart, dtKinmuEnd, dbl_jitu, tmTableYotei, dataRest, out dayKinmuTime);
+            dayKinmuTime.marumeStart = marumeStart;
+            dayKinmuTime.marumeEnd = marumeEnd;
 
 
 

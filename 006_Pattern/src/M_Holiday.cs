@@ -84,19 +84,28 @@ namespace Pattern
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             this.Enabled = false;
+            try
+            {
+                // Pending cell edits are committed, and the current cell is cleared so the edited row
+                // is pushed into the table before rows with no data are removed. Only after that is
+                // the result treated as the new baseline.
+                gHoliday.EndEdit();
+                gHoliday.CurrentCell = null;
+                dataPattern.deleteNullRow(clpmPattern.DtHoliday);
 
-            // Pending cell edits are committed, and the current cell is cleared so the edited row
-            // is pushed into the table before rows with no data are removed. Only after that is
-            // the result treated as the new baseline.
-            gHoliday.EndEdit();
-            gHoliday.CurrentCell = null;
-            dataPattern.deleteNullRow(clpmPattern.DtHoliday);
-
-            // Saving here means only the in-memory baseline moves forward and clpmUpdFlg is
-            // raised. The caller reads clpmUpdFlg to decide whether to persist.
-            oldHoliday = clpmPattern.DtHoliday.Copy();
-            clpmUpdFlg = true;
-            this.Enabled = true;
+                // Saving here means only the in-memory baseline moves forward and clpmUpdFlg is
+                // raised. The caller reads clpmUpdFlg to decide whether to persist.
+                oldHoliday = clpmPattern.DtHoliday.Copy();
+                clpmUpdFlg = true;
+            }
+            catch (InvalidOperationException)
+            {
+                // The cell value was rejected by CellValidating, which has already informed the user.
+            }
+            finally
+            {
+                this.Enabled = true;
+            }
         }
 
         /// <summary>

@@ -29,6 +29,9 @@ namespace Kinmu.Tests
         public void TimePatternMadeInEditorIsWhatCalendarTotalsUseAndFollowsRename()
         {
             dataPattern p = TestEnv.MakePattern();
+            syukkinPattern dp = new syukkinPattern { PatternName = "日付カレンダ", ItemDiv = 3 };
+            dp.DateJoho.Add(new patternItem { TimeTableName = "日勤", SettingDate = new DateTime(2025, 1, 6) });
+            p.Data.patternMasterList.Add(dp);
             using (M_TimeTable f = new M_TimeTable { clpmPattern = p })
             {
                 TestEnv.Call(f, "M_TimeTable_Load", f, EventArgs.Empty);
@@ -51,6 +54,14 @@ namespace Kinmu.Tests
                 // 重複する名前への変更は断り、カレンダも変えない
                 Assert.NotEqual("", TestEnv.Call(f, "renameTimeTable", "日勤"));
                 Assert.Equal("早", p.Data.patternMasterList[0].WeekJoho[0].TimeTableName);
+
+                // 日付で割り当てたカレンダも名前の変更に従い、閉じる時に「いいえ」なら開いた時の名前に戻る
+                TestEnv.Call(f, "setTimeTableList", "日勤");
+                Assert.Equal("", TestEnv.Call(f, "renameTimeTable", "通常"));
+                Assert.Equal("通常", p.Data.patternMasterList[1].DateJoho[0].TimeTableName);
+                TestEnv.AnswerModal(() => TestEnv.Call(f, "M_TimeTable_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false)),
+                    o => o.DialogResult = DialogResult.No);
+                Assert.Equal("日勤", p.Data.patternMasterList[1].DateJoho[0].TimeTableName);
             }
         }
 

@@ -188,11 +188,14 @@ namespace Pattern
         /// <param name="pmToItems"></param>
         private static void getPatItemValueDateCopy(List<patternItem> pmFromItems, List<patternItem> pmToItems)
         {
-            // The target is cleared and refilled with the source's elements in the same order.
+            // The target is cleared and refilled with copies of the source's elements in the same order.
             pmToItems.Clear();
             for (int i = 0; i < pmFromItems.Count; i++)
             {
-                pmToItems.Add(pmFromItems[i]);
+                patternItem pti = new patternItem();
+                pti.TimeTableName = pmFromItems[i].TimeTableName;
+                pti.SettingDate = pmFromItems[i].SettingDate;
+                pmToItems.Add(pti);
             }
         }
 
@@ -348,13 +351,13 @@ namespace Pattern
                 switch (pmKptn[i].ItemDiv)
                 {
                     case (1):
-                        iChanged = refactSub(pmKptn[i].WeekJoho, pmOldName, pmNewName);
+                        iChanged += refactSub(pmKptn[i].WeekJoho, pmOldName, pmNewName);
                         break;
                     case (2):
-                        iChanged = refactSub(pmKptn[i].MonthJoho, pmOldName, pmNewName);
+                        iChanged += refactSub(pmKptn[i].MonthJoho, pmOldName, pmNewName);
                         break;
                     case (3):
-                        iChanged = refactSub(pmKptn[i].DateJoho, pmOldName, pmNewName);
+                        iChanged += refactSub(pmKptn[i].DateJoho, pmOldName, pmNewName);
                         break;
                 }
             }
@@ -391,7 +394,7 @@ namespace Pattern
 
             for (int i = 0; i < pmKptn.Count; i++)
             {
-                iChanged = deleteSub(pmKptn[i].DateJoho, pmName);
+                iChanged += deleteSub(pmKptn[i].DateJoho, pmName);
             }
 
             return iChanged;

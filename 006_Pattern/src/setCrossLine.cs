@@ -1006,20 +1006,19 @@ namespace Pattern {
 			// 左上のセルの行が固定行以上にある
 			bool inSideCol = false;
 			bool inSideRow = false;
-			// Visibility is tested on X, as in getPatternA, though this variant otherwise works on
-			// rows. A cell scrolled off vertically also gets an empty rectangle, so X is 0 there
-			// as well.
-			if (recCellIni.X > 0) {
+			// Visibility is tested on the start row's display rectangle, so a start column
+			// scrolled off horizontally does not make a visible start row count as off-screen.
+			if (grid.GetRowDisplayRectangle(rStart, true).Y > 0) {
 				if (KoteiRow <= rStart) {
 					inSideCol = true;
 					leftTopX = recCellIni.X;
-					leftTopY = recCellIni.Y;
+					leftTopY = grid.GetRowDisplayRectangle(rStart, true).Y;
 				}
 				else {
 					inSideCol = false;
 					Rectangle recCell = grid.GetCellDisplayRectangle(cStart, KoteiRow, true);
 					leftTopX = recCell.X;
-					leftTopY = recCell.Y;
+					leftTopY = grid.GetRowDisplayRectangle(KoteiRow, true).Y;
 				}
 			}
 			else {

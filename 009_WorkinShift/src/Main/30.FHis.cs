@@ -400,7 +400,7 @@ namespace Main
                     // <年 及び 月> と <日 にち> を結合して日付にします
                     String fhYear = dgv.Columns[e.ColumnIndex].HeaderCell.Value.ToString();
                     DateTime fhDayDate = new DateTime();
-                    DateTime.TryParse( fhDay + fhYear, out fhDayDate );
+                    DateTime.TryParse( fhYear + fhDay, out fhDayDate );
 
                     String wtagTK = "";
                     timeTable tt = clsTimeTableAction.getTimeMaster( this.dataP, fhDayDate, this.syoteiM, wtagTK );

@@ -247,9 +247,11 @@ namespace WorkinShift
                     {
                         cmbRank.Items.Add(TimeTable.Data.timeTableMasterList[i].TimeTableName);
                     }
-                    // Throws if there are no time slots, because SelectedIndex 0 does not exist in
-                    // an empty list.
-                    this.cmbRank.SelectedIndex = 0;
+                    // With no time slots the list is empty and no item is selected.
+                    if (this.cmbRank.Items.Count > 0)
+                    {
+                        this.cmbRank.SelectedIndex = 0;
+                    }
                     break;
                 case 2: // 勤怠
                     this.cmbRank.Items.Add(COL_MONTH_KINMU_DAY);

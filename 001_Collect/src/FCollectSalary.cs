@@ -352,9 +352,7 @@ namespace Collect
 					{
 						kinmu = new dataKinmu(filePath);
 					}
-					// The check uses whatever kinmu holds, which may be the object left from the
-					// previous file.
-					if (!kinmu.ReadErrorFlg)
+					if (filePath != "" && !kinmu.ReadErrorFlg)
 					{
 						createKinmuJH(kinmu, settei, filePath);
 						// The file count is rounded down to a multiple of ten, e.g. 25 files gives

@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 exe=bin/Debug/net48/Kinmu.exe
 
 # ビルド（exe が無いか、ソースの方が新しいとき）
-if [ ! -f "$exe" ] || [ -n "$(find Kinmu.csproj 0*_*/src stubs -newer "$exe" -type f -print -quit)" ]; then
+if [ ! -f "$exe" ] || [ -n "$(find . \( -name bin -o -name obj -o -name tests -o -name .git \) -prune -o -type f -newer "$exe" -print -quit)" ]; then
   dotnet build Kinmu.csproj -nologo -v q
 fi
 

@@ -2,7 +2,7 @@ namespace Manage
 {
     partial class FUtiwake
     {
-        // components、コントロールの宣言は FUtiwake.cs.cs、Dispose は FUtiwake.4.cs にある
+        // components、コントロールの宣言は FUtiwake.cs、Dispose は FUtiwake.GeppouPrint.cs にある
 
         #region Windows フォーム デザイナーで生成されたコード
 

@@ -1,960 +1,1139 @@
 using Common;
+using Datas;
+using Pattern;
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
+using System.Text;
 using System.Windows.Forms;
-using static Common.CommonConst;
-using static Common.CommonParts;
-using static Datas.ClsPublicVariable;
-using static System.Drawing.Color;
+
 
 namespace Manage
 {
-    /// <summary>
-    /// 内訳画面クラス
-    /// </summary>
 
     public partial class FUtiwake : Form
     {
+        #region General
+        public dataPattern clpmPattern;
+        public dataSettei clpmSettei;
+        public optionManageData optData;
+        public DataTable dtProjNameList;
+        public string clpmProjName;
+        public int clpmYear;
+        public int clpmMonth;
+        public DataTable dtMonthlyTable;
+
+        #region Evolution間共通フィールド
         /// <summary>
-        /// 簡易入力
+        /// 工数単位の値
         /// </summary>
-
-        private void displaySimpleData() {
-            try 
-             {
-                // 簡易入力画面へパラメータ引渡し
-                DateTime current_month = new DateTime();    //　日付抽出開始日
-                DateTime end_date = new DateTime();         //　日付抽出終了日
-
-                FSimpleDatas simple_input = new FSimpleDatas{
-                    clpmSettei = this.clpmSettei,
-                    dtSimpleTable = this.dtSimpleTable.Copy(),
-                    clpmProjectName = this.getCurrentProjectName()
-                };
-
-                switch (tabMonth.SelectedTab.Text){
-                    case TAB_UTIWAKE_GRAPH :
-                        if (this.gUtiwakeKoutei.CurrentRow != null){
-                            if (gUtiwakeKoutei.Focused || gUtiwakeTantou.Focused){
-                                // Index 0 is the total row, so a process is passed only when a
-                                // detail row is selected.
-                                if (this.gUtiwakeKoutei.CurrentRow.Index > 0){
-                                    simple_input.clpmKoutei = this.gUtiwakeKoutei[COL_KOUTEI,this.gUtiwakeKoutei.CurrentRow.Index].Value.ToString();
-                                }
-                            }
-                        }
-                        if (this.gUtiwakeTantou.CurrentRow != null){
-                            if (gUtiwakeTantou.Focused && this.gUtiwakeTantou.CurrentRow.Index > 0){
-                                simple_input.clpmSyainIdName = this.gUtiwakeTantou["社員ＩＤ",this.gUtiwakeTantou.CurrentRow.Index].Value.ToString();
-                            }
-                        }
-						this.getCurrentMonthUtiwake(getCurrentProjectName(),out current_month,out end_date);
-                        simple_input.clpmStartDate = current_month;
-                        simple_input.clpmEndDate = end_date;
-                        break;
-                    case TAB_CROSS :
-                        int current_row_index = 0;      // 行Index取得
-                        int current_col_index = 0;      // 列Index取得
-                        if (this.gCross.CurrentCell == null){
-                            current_row_index = -1;     // 行Index－１
-                            current_col_index = -1;     // 列Index－１
-                        }
-                        else{
-                            current_row_index = this.gCross.CurrentCell.RowIndex;
-                            current_col_index = this.gCross.CurrentCell.ColumnIndex;
-                        }
-                        if (gCross.Focused){
-                            // The first three columns of the cross grid are fixed columns; only
-                            // later columns are process names that can be passed on.
-                            if (current_col_index >= 3){
-                                simple_input.clpmKoutei = gCross.Columns[current_col_index].Name;
-                            }
-                            // Row 0 is skipped because it is the total row. A CurrentCell of null
-                            // gives -1 here, but that case only occurs when the grid is not
-                            // focused.
-                            if (current_row_index != 0){
-                                simple_input.clpmSyainIdName = this.gCross["社員ＩＤ",current_row_index].Value.ToString();
-                            }
-                        }
-						this.getCurrentMonthUtiwake(getCurrentProjectName(),out current_month,out end_date);
-                        simple_input.clpmStartDate = current_month;
-                        simple_input.clpmEndDate = end_date;
-                        break;
-                    case TAB_GEPPOU :
-                        DataGridView g = gGekkanPro;
-                        if (g.CurrentCell != null){
-                            // Columns from KOTEI_COL_GEPPOU_NO onward are named with parseable
-                            // dates, and selecting one limits the dialog to that single day.
-                            // Otherwise the full month starting at the picker date is used, for
-                            // example 4/1 to 4/30.
-                            if (g.CurrentCell.ColumnIndex >= KOTEI_COL_GEPPOU_NO) {
-                                current_month = DateTime.Parse(g.Columns[g.CurrentCell.ColumnIndex].Name);
-                                end_date = current_month;
-                            }
-                            else {
-                                current_month = new DateTime(dtpGeppouStartDate.Value.Year,dtpGeppouStartDate.Value.Month,dtpGeppouStartDate.Value.Day);
-                                end_date = current_month.AddMonths(1);
-                                end_date = end_date.AddDays(-1);
-                            }
-                            if (g.CurrentCell.RowIndex > 0){
-                                // In the monthly grid, the employee key is read from the name
-                                // cell's Tag, not from a hidden ID column.
-                                simple_input.clpmSyainIdName = g["社員名",g.CurrentCell.RowIndex].Tag.ToString();
-                            }
-                        }
-                        else {
-                            current_month = new DateTime(dtpGeppouStartDate.Value.Year,dtpGeppouStartDate.Value.Month,dtpGeppouStartDate.Value.Day);
-                            end_date = current_month.AddMonths(1);
-                            end_date = end_date.AddDays(-1);
-                        }
-                        simple_input.clpmStartDate = current_month;
-                        simple_input.clpmEndDate = end_date;
-                        break;
-                }
-
-                simple_input.chkDateFlg = true;
-                simple_input.UNIT_DISP_MARUME = UNIT_DISP_MARUME;
-                simple_input.MAX_DATE = MAX_DATE;
-                simple_input.WARN_MSG_SEIGEN = WARN_MSG_SEIGEN;
-                simple_input.MASK = MASK;
-                simple_input.APP_MODE = APP_MODE;
-                simple_input.ShowDialog();
-			}
-             catch(Exception e) 
-             {
-                MessageBox.Show("予期せぬエラーが発生しました。;" + e.Message + ";06-20");
-            }
-        }
+        public string jikannsuu;
 
         /// <summary>
-        /// 内訳グリッド初期化
+        /// 利用開始日
         /// </summary>
-        /// <param name="g"></param>
-
-        private void setUtiwakeGrid(DataGridView g){
-            try{
-                //列ヘッダー表示位置指定
-                //行ヘッダー表示位置指定
-                //ヘッダーのスタイル
-                g.EnableHeadersVisualStyles = false;
-                g.ColumnHeadersDefaultCellStyle.BackColor = GridHeadColor;
-                g.RowHeadersVisible = false;
-                //グリッドの列の幅
-                g.CellBorderStyle = DataGridViewCellBorderStyle.SingleVertical;
-                g.AllowUserToAddRows = false;
-                g.AllowUserToResizeRows = false;
-                g.AllowUserToResizeColumns = false;
-
-                // 共通設定
-                for (var i = 0; i < g.Columns.Count; i++){
-                    g.Columns[i].Width = 70;
-                    //列のアライメント指定
-                    //列のフォント指定
-                    //列の並び替え指定
-                    g.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    g.Columns[i].DefaultCellStyle.Font = new Font(FONT_STYLE, getFontSize());
-                    g.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
-                    g.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    g.Columns[i].ReadOnly = true;
-                }
-                // ヘッダー、不可カラム名前指定
-                g.Columns["実績累計"].HeaderText = "実績";
-                g.Columns["開始日"].HeaderText = "着手日";
-                g.Columns["終了日"].HeaderText = "最終日";
-                g.Columns["社員ＩＤ"].Visible = false;
-
-                // The process grid hides the employee name and the employee grid hides the
-                // process, so one method serves both grids.
-                if (g.Name == gUtiwakeKoutei.Name){
-                    g.Columns["社員名"].Visible = false;
-                }
-                else{
-                    g.Columns[COL_KOUTEI].Visible = false;
-                }
-                g.Columns["開始日"].Visible = false;
-                g.Columns["終了日"].Visible = false;
-                g.Columns["社員名"].Width = 113;
-                g.Columns[COL_KOUTEI].Width = H_y;
-                g.Columns["実績累計"].Width = 162;
-                g.Columns["実績累計"].MinimumWidth = 74;
-
-                g.Columns["社員名"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                g.Columns[COL_KOUTEI].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                g.Columns["実績累計"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                                
-                g.Columns["社員名"].Resizable = DataGridViewTriState.True;
-                g.Columns[COL_KOUTEI].Resizable = DataGridViewTriState.True;
-                g.Columns["実績累計"].Resizable = DataGridViewTriState.True;
-                //グリッドの選択形式指定
-                //グリッドで複数行を選択できるか　False:できない　True:できる
-                g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                g.MultiSelect = false;
-
-                //グリッドの高さ
-                int height = getGridRowHeight();
-                for(var i = 0; i < g.Rows.Count; i++){
-                    g.Rows[i].Height = height;
-                }
-
-                // 固定列設定
-                g.Columns["実績累計"].Frozen = true;
-
-                // 選択時色変更
-                g.DefaultCellStyle.SelectionBackColor = Color.LightSlateGray;
-                // 先頭行固定
-                if (g.Rows.Count > 0){
-                    g.Rows[0].Frozen = true;
-                }
-			}
-            catch(Exception e) 
-            {
-                MessageBox.Show("予期せぬエラーが発生しました。;" + e.Message + ";05-01");
-            }
-        }
+        public DateTime USE_START_DATE;
 
         /// <summary>
-        /// 社員別・工程別内訳　セルフォーマッティングイベント
+        /// 利用終了日
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void gMember_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        public DateTime USE_END_DATE;
+
+        /// <summary>
+        /// 表示単位マルメ数
+        /// </summary>
+        public int UNIT_DISP_MARUME;
+
+        /// <summary>
+        /// 入力可能な最大日付
+        /// </summary>
+        public DateTime MAX_DATE;
+
+        /// <summary>
+        /// 利用制限中メッセージ
+        /// </summary>
+        public string WARN_MSG_SEIGEN;
+
+        /// <summary>
+        /// マスク対象か
+        /// </summary>
+        public bool MASK;
+
+        /// <summary>
+        /// モード
+        /// </summary>
+        public string APP_MODE;
+
+        /// <summary>
+        /// ロゴ非表示
+        /// </summary>
+        public bool LOGO_NOT_DISP;
+        #endregion
+        #endregion
+
+        #region Local
+
+        private const int MaxRowTate = 26;
+        private const int H_x = 115;
+        private const int H_y = 100;
+        private int unitMode;
+        private int yearGridCount;
+        private DataTable dtProjCmb = new DataTable();
+        private DataTable dtKinmuJH = new DataTable();
+        private DataTable dtCrossKinmuJH;
+        private DataTable dtAllKinmuJH = new DataTable();
+        private DateTime StartDate;
+        private DateTime EndDate;
+        private DateTime resetStartDate;
+        private DateTime resetEndDate;
+        private double maxKousuuKoutei;
+        private double maxKousuuTantou;
+        private double totalKousuuKoutei;
+        private double totalKousuuTantou;
+        private double maxKousuuSagyouNaiyou;
+        private double totalKousuuSagyouNaiyou;
+        private DataTable dtSimpleTable = new DataTable();
+        private dsJisseki dsMonthlyTable = new dsJisseki();
+        private DataTable dtUtiwakeKoutei = new DataTable();
+        private DataTable dtUtiwakeTantou = new DataTable();
+        private bool UtiwakeLoad = false;
+        private bool CrossLoad = false;
+        private bool GeppouLoad = false;
+        private const string TAB_MONTH_GRAPH = "月別集計";
+        private const string TAB_JISSEKI_GRAPH = "残工数チェック";
+        private const string TAB_UTIWAKE_GRAPH = "内訳チャート";
+        private const string TAB_CROSS = "クロス集計";
+        private const string TAB_GEPPOU = "プロジェクト月報";
+        private const string COL_YEAR = "年";
+        private const string COL_KOUSUU = "工数";
+        private const string COL_KOUTEI = "工程";
+        private const string COL_SYAIN = "参画社員";
+        private const string COL_YEAR_TOTAL = "全年";
+        private const string COL_MONTH_TOTAL = "全月";
+        private const int MaxRowYoko = 27;
+        private const string ERROR_MSG = "予期せぬエラーが発生しました。";
+        private const string NOTDATA_MSG = "出力するデータがありません。";
+        private const string NOTKOUSUUDATA1_MSG = "工数データがありません。メイン画面にて作業内容を入力して下さい。";
+        private const string NOTKOUSUUDATA2_MSG = "対象期間に工数データがありません。";
+        private int pageNo = 1;
+        private int lastPageNo = 1;
+        private Pattern.setCrossLine crossLineYear;
+        private Pattern.setCrossLine crossLineMonth;
+        private Pattern.setCrossLine crossLineKoutei;
+        private Pattern.setCrossLine crossLineTantou;
+        private Pattern.setCrossLine crossLineCross;
+        private Pattern.setCrossLine crossLineGeppou;
+        private int MASK_ROW_COUNT = 2;
+        public dataProject clpmProj;
+        private const int KOTEI_CROSS_CNT = 3;
+        private List<String> kouteiList = new List<string>();
+        #region プロ月private
+        private DateTime iniDate = new DateTime(1900, 1, 1);
+        private int KOTEI_COL_GEPPOU_NO = 1;
+        private DataView dvMember;
+        #endregion
+        #region 印刷private
+        private DataTable dtPrintUtiwake;
+        #endregion
+        #region クロス集計private
+        private DataTable dtCross;
+        private double Kousuu;
+        private string FONT_STYLE = "MS ゴシック";
+        //月別集計
+        private Brush MonthJissekiTotalColor = Brushes.LightSteelBlue;
+        private Brush MonthJissekiMainColor = Brushes.LightSteelBlue;
+        private Brush MonthJissekiSubColor = Brushes.Yellow;
+        private Brush RuikeiMainColor = Brushes.GreenYellow;
+        private Brush RuikeiSubColor = Brushes.Orange;
+        private Brush KakomiColor = Brushes.Gray;
+        private Color ToMonthColor = Color.FromArgb(202, 255, 202);
+        private Color UtiwakeSelectColor = Color.FromArgb(114, 149, 196);
+        private Color TotalColor = Color.LightGray;
+        private Color TotalUtiwakeColor = Color.FromArgb(252, 222, 162);
+        private Color YearMonthHeadColor = Color.LightYellow;
+        private Color GridHeadColor = SystemColors.Control;
+        private Color GridCrossHeadColor = SystemColors.Control;
+        private Color RestColor = Color.Gainsboro;
+        private int GraphHeight = 8;
+        Color ckDispForeClr = Color.Black;
+        Color ckDispBackClr = Color.LightSteelBlue;
+        Color ckNotDispForeClr = Color.Gray;
+        Color ckNotDispBackClr = Color.White;
+        #endregion
+        #endregion
+
+        #region コントロール
+        private System.ComponentModel.IContainer components;
+        private ImageList imageList;
+        private ToolTip toolTip;
+        private ImageList imageListCsv;
+        private ToolStrip toolStrip2;
+        private ToolStripLabel toolStripLabel6;
+        private ToolStripComboBox cmbJikansuu;
+        private ToolStripLabel toolStripLabel7;
+        private ToolStripButton chkUnit;
+        private ToolStripLabel toolStripLabel1;
+        private ToolStripLabel lblUnit;
+        private ToolStripButton chkUnitGetu;
+        private ToolStripButton chkUnitNichi;
+        private ToolStripButton chkUnitJikan;
+        private DataGridView gUtiwakeKoutei;
+        private SplitContainer spSub;
+        private SplitContainer spUchiwake;
+        private DataGridView gUtiwakeTantou;
+        private Label label1;
+        private Label label2;
+        private Button btnPrintUtiwakeTantou;
+        private Button btnCsvUtiwakeTantou;
+        private Button btnCsvUtiwakeKoutei;
+        private Button btnPrintUtiwakeKoutei;
+        private DataGridView gSagyouNaiyou;
+        private SplitContainer spUtiwakeSyain;
+        private Label lblSagyouNaiyou;
+        private ContextMenuStrip mnuItem;
+        private ToolStripMenuItem cMnuData;
+        private ImageList imageListTab;
+        private DataGridView gCross;
+        private DateTimePicker dtpCrossStart;
+        private DateTimePicker dtpCrossEnd;
+        private DataGridView gGekkanPro;
+        private DateTimePicker dtpGeppouStartDate;
+        private Label lblTo;
+        private ComboBox cmbProj;
+        private Label label3;
+        private DataGridView gUtiwakeMonth;
+        private DataGridView gUtiwakeYear;
+        private SplitContainer spSelectMonth;
+        private TabControl tabMonth;
+        private TabPage tabUtiwake;
+        private TabPage tabCross;
+        private TabPage tabGeppou;
+        private Button btnCrossCsvOut;
+        private Button btnCsvOutGeppou;
+        private Button btnPrintGeppou;
+        private Label lblGeppouTotal;
+        private Button btnClose;
+        private Label lblChartSyain;
+        private Label lblChartSagyou2;
+        private Label lblChartSagyou1;
+        #endregion
+
+        /// <summary>
+        /// Any exception during construction, including from InitializeComponent, is only shown in
+        /// a message box. The form is still returned to the caller, possibly half initialised.
+        /// </summary>
+        public FUtiwake(dataPattern pattern, dsJisseki monthly, string appMode, DataTable dtallkin, DataTable dtkin, DataTable dtSim , DateTime start, DateTime end, DateTime rstart, DateTime rend, DateTime maxDate)
         {
-            DataGridView g = (DataGridView)sender;
-            try{
-                // 合計行背景色
-                if (e.RowIndex == 0){
-                    e.CellStyle.BackColor = TotalUtiwakeColor;
-                }
-                switch (g.Columns[e.ColumnIndex].Name){
-                    case "社員名":case COL_KOUTEI:
-                        break;
-                    default:
-                        // Every column except the name and the process is blanked here, because
-                        // the value is drawn as bar and text in CellPainting. e.Value is still
-                        // read there, since formatting does not change the underlying cell value.
-                        e.Value = "";
-                        break;
-                }
-            }
-            catch (Exception){
-                return;
-            }
-            finally{
-                // 選択状態の色を現在のセル色に合わせる
-                e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
-                e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
-            }
-        }
-
-        /// <summary>
-        ///  社員別・工程別内訳　ペイント
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-
-        private void gMember_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
-        {
-            DataGridView g = (DataGridView)sender;
-            // 下罫線
-            if (e.ColumnIndex < 0){ return; }
-            if (e.RowIndex == g.Rows.Count-1){
-                e.AdvancedBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.Single;
-            }
-            // Custom painting applies only to body cells whose background is part of this paint
-            // pass; header cells and partial passes fall through to the default paint.
-            if (e.RowIndex < 0 || (e.PaintParts & DataGridViewPaintParts.Background) != DataGridViewPaintParts.Background){
-                return;
-            }
-            try{
-                Color cellColorF;
-                Color cellColorT;
-                // 現在選択されているセルかどうか
-                if ((e.PaintParts & DataGridViewPaintParts.SelectionBackground) == DataGridViewPaintParts.SelectionBackground 
-                 && (e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected){
-                    cellColorF = e.CellStyle.SelectionBackColor;
-                    cellColorT = e.CellStyle.SelectionBackColor;
-                }
-                else{
-                    cellColorF = e.CellStyle.BackColor;
-                    cellColorT = e.CellStyle.BackColor;
-                }
-                // 背景色をセルの色に塗る。
-                using(LinearGradientBrush gb = new LinearGradientBrush(
-                    e.CellBounds, cellColorF, cellColorT, LinearGradientMode.Horizontal)){
-                    e.Graphics.FillRectangle(gb, e.CellBounds);
-                }
-
-                // 第一列のグラフ
-                if (g.Columns[e.ColumnIndex].Name == "実績累計"){
-                    double maxKousuu = 0;
-                    if (g.Name == gUtiwakeKoutei.Name ){
-                        maxKousuu = totalKousuuKoutei;
-                    }
-                    else{
-                        maxKousuu = totalKousuuTantou;
-                    }
-
-                    // 文字幅
-                    SizeF sz = e.Graphics.MeasureString( "100.00人月", new Font(FONT_STYLE, getFontSize()));
-
-                    // ゼロベースにキャプション分を白地とする
-                    Rectangle rect = e.CellBounds;
-                    // The bar scales so that a value equal to the grid total spans about 1/1.1 of
-                    // the space left after reserving room for the caption. Example: 300px cell,
-                    // 100px caption, total 200h gives 200 / 220 px per hour, so a 110h row draws
-                    // 100px.
-                    double width = rect.Width - sz.Width;
-                    double maxkousuu = maxKousuu * 1.1;            // グラフ長の基準を１．１倍とする
-                    double pre = width / maxkousuu;
-                    double kousuu = 0;
-                    double.TryParse(e.Value.ToString(), out kousuu);
-                    double graphWidth = kousuu * pre;
-                    rect.Width = (int)graphWidth;
-                    rect.Height = GraphHeight;
-                    rect.Location = new Point(rect.Location.X,rect.Location.Y + (e.CellBounds.Height / 2) - (rect.Height/2));
-                    e.Graphics.FillRectangle( MonthJissekiSubColor,rect);
-
-                    // 囲み枠
-                    System.Drawing.Pen p = new System.Drawing.Pen(KakomiColor, 1.5f);
-                    e.Graphics.DrawRectangle(p,rect);
-
-                    // 文字を表示する
-                    Font font = new Font(FONT_STYLE, getFontSize(), FontStyle.Regular);
-                    Brush brush = Brushes.Black;
-                    string txt = "";
-                    // Rows at or past MASK_ROW_COUNT show *** instead of hours when masking is on;
-                    // the rows above that count, including the total row, stay visible.
-                    if (MASK && e.RowIndex >= MASK_ROW_COUNT){
-                        txt = "***";                                                    // マスクして表示
-                        setMaskToolTip(g[e.ColumnIndex,e.RowIndex]);
-                    }
-                    else {
-                        if (UNIT_DISP_MARUME == 0){
-                            txt = exchangeUnitDisp(unitMode,optData.time,kousuu);
-                        }
-                        else{
-                            txt = exchangeUnitDispMarume(unitMode,optData.time,kousuu);
-                        }
-                    }
-                    if (e.RowIndex == 0){
-                        font = new Font(FONT_STYLE, getFontSize(), FontStyle.Regular);
-                    }
-                    rect = e.CellBounds;
-                    e.Graphics.DrawString(txt, font, brush, rect.Location.X + ((int)(Math.Ceiling(graphWidth))) + 3, rect.Location.Y + 5);
-                }
-                // 上下罫線
-                if (e.RowIndex != 0 
-                && e.RowIndex != g.Rows.Count-1)
-                {
-                    Pen linePen = new Pen(System.Drawing.Brushes.Gainsboro);
-                    linePen.DashStyle = DashStyle.Dash;
-                    Rectangle rect = e.CellBounds;
-                    e.Graphics.DrawLine(linePen,rect.Location.X,rect.Location.Y + rect.Height - 1,rect.Location.X + rect.Width,rect.Location.Y + rect.Height - 1);
-                }
-                // 標準の処理を行います。
-                DataGridViewPaintParts paintPart =e.PaintParts & ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
-                e.Paint(e.ClipBounds, paintPart);
-                // セルの描画完了
-                e.Handled = true;           
-            }
-            catch (Exception ex){
-                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message);
-            }
-        }
-        /// <summary>
-        /// 内訳グリッド表示
-        /// </summary>
-        /// <param name="g"></param>
-
-        private void displayUtiwakeGrid(DataGridView g,string ColNm){
-            //変数宣言
-            string projectName = "";
-            bool current_flg = false;
-            DateTime current_month,end_date;
-            current_month = new DateTime();
-            end_date = new DateTime();
-            String koutei = null;
-
-            // ラベルクリア
-            lblChartSyain.Text = "";
-            lblChartSagyou1.Text = "";
-            lblChartSagyou2.Text = "";
-            
-            // 表示チェック
-            if (gUtiwakeYear.Rows.Count == 0){
-                return;
-            }
-
-            // 月別のカラム数がなければ表示しない
-            if (gUtiwakeMonth.ColumnCount == 0){
-                return;
-            }
-
-            // 初期表示
-            if (dtKinmuJH == null){
-                return;
-            }
-            // データ作成
-            projectName = getCurrentProjectName();
-            current_flg = this.getCurrentMonthUtiwake(projectName,out current_month,out end_date);
-            // The employee grid narrows to the process selected in the process grid, unless that
-            // selection is the total row at index 0.
-            if (ColNm == "社員ＩＤ"){
-                if(gUtiwakeKoutei.Rows.Count > 0 && gUtiwakeKoutei.CurrentCell != null){
-                    if(gUtiwakeKoutei.CurrentCell.RowIndex != 0){
-                        koutei = getCurrentKoutei();
-                    }
-                }
-            }
-
-			try{
-                DataTable dtGrid = new DataTable();
-                dtGrid.Columns.Add("社員名");
-                dtGrid.Columns.Add("社員ＩＤ");
-                dtGrid.Columns.Add(COL_KOUTEI);
-                dtGrid.Columns.Add("実績累計",typeof(double));
-                dtGrid.Columns.Add("開始日");
-                dtGrid.Columns.Add("終了日");
-
-                // 集計データ作成
-                DataTable dtWork = dtKinmuJH.Clone();
-                double maxKousuu = 0d;
-
-                // Figures are recomputed from the detail table for a limited month range or for a
-                // selected process; otherwise the precomputed table is copied so that the shared
-                // one is not filtered in place.
-                if (current_flg == false ||  koutei != null){
-                    clsManageAction.createWorkinGridTable(this.dtSimpleTable,current_month,end_date,koutei,ref dtWork,out maxKousuu);
-                }
-                else{
-                    dtWork = this.dtKinmuJH.Copy();
-                }
-
-				// 工程別の格納
-                String usage = "";
-                if (ColNm == COL_KOUTEI){
-                    usage = "2";   
-                }
-                else{
-                    usage = "1";
-                }
-                String filter = "プロジェクト名 = '" + Common.CommonParts.Esc(projectName) + "' AND モード = '" + usage + "'";
-                String orderby = "開始日（集計単位）,順序";
-                DataView dv = new DataView(dtWork);
-                dv.RowFilter = filter;
-                dv.Sort = orderby;
-                double total = 0d;
-                foreach (DataRow row in dv.ToTable().Rows){
-                    DataRow newRow = dtGrid.NewRow();
-                    newRow["社員名"] = row["メンバー"].ToString();
-                    newRow["社員ＩＤ"] = row["社員ID"].ToString();
-                    newRow[COL_KOUTEI] = row[COL_KOUTEI].ToString();
-                    newRow["実績累計"] = row["工数（Ｈ）"].ToString();
-
-				    double kousuu = 0d;
-                    double.TryParse(row["工数（Ｈ）"].ToString(),out kousuu);
-                    total += kousuu;
-                    DateTime startDate;
-                    DateTime endDate;
-
-                    string strUseTantouCol = "";
-                    if (ColNm == COL_KOUTEI){
-                        strUseTantouCol = row[COL_KOUTEI].ToString();
-                    }
-                    else{
-                        strUseTantouCol = row["社員ID"].ToString();
-                    }
-                    clsManageAction.getUtiwakeStartEndDate(dtSimpleTable,projectName,ColNm,strUseTantouCol,out startDate,out endDate);
-                    newRow["開始日"] = startDate.ToString("yyyy/M/d");
-                    newRow["終了日"] = endDate.ToString("yyyy/M/d");
-                    dtGrid.Rows.Add(newRow);
-                }
-
-                // 合計行を挿入
-                if (dtGrid.Rows.Count > 0){
-                    DataRow newRow = dtGrid.NewRow();
-                    newRow["社員名"] = "合計";
-                    newRow[COL_KOUTEI] = "合計";
-                    newRow["実績累計"] = total.ToString();
-                    // The placeholder start date keeps the total row's date cell non-empty; its
-                    // end date is left null.
-                    newRow["開始日"] = "0001/1/1";
-                    // The total row is inserted at index 0. The other methods treat row 0 as the
-                    // total, for colouring, for skipping in the detail dialog and for freezing, so
-                    // this position must stay first.
-                    dtGrid.Rows.InsertAt(newRow,0);
-                }
-				
-                // The data source is detached before the totals and maximums change, so that any
-                // repaint in between does not scale bars against the old data.
-                g.DataSource = null;
-                if (ColNm == COL_KOUTEI){
-                    totalKousuuKoutei = total;
-                }
-                else{
-                    totalKousuuTantou = total;
-                }
-				
-                // 実績最大値一番大きい
-                this.setUtiwakeMaxKousuu(ColNm, dtGrid);
-
-                g.DataSource = dtGrid;
-                if (ColNm == COL_KOUTEI){
-                    dtUtiwakeKoutei = dtGrid;
-                }
-                else{
-                    dtUtiwakeTantou = dtGrid;
-                }
-				
-                // 内訳グリッド初期化
-                this.setUtiwakeGrid(g);
-
-                if (g.Rows.Count > 0){
-                    g.CurrentCell = g["実績累計", 0];
-                    g.Rows[0].Selected = true;
-                } else if ( ColNm == COL_KOUTEI ){
-                    displayUtiwakeGrid(this.gUtiwakeTantou,"社員ＩＤ");
-                }
-                if (ColNm == COL_KOUTEI){
-                    CommonParts.gridWidthControl(this.gUtiwakeKoutei,"実績累計");
-                }
-                else{
-                    CommonParts.gridWidthControl(this.gUtiwakeTantou,"実績累計");
-                }
-			}
-
-			catch(Exception e) 
-			{
-				MessageBox.Show("予期せぬエラーが発生しました。;" + e.Message + ";05-04");
-			}
-            finally{
-                if (g.SelectedRows.Count > 0){
-                    if (ColNm == COL_KOUTEI){
-                     	crossLineKoutei.changeSelectLineBySelect(2);
-                    }
-                    else{
-                     this.crossLineTantou.changeSelectLineBySelect(2);
-                    }
-                }
-            }
-        }
-
-        private void setUtiwakeMaxKousuu(string ColNm, DataTable dtUtiwake)
-        {
-            // The sum includes the total row, so it is twice the sum of the detail rows; it is not
-            // used afterwards.
-            object sumObject = dtUtiwake.Compute("SUM(実績累計)", null);
-            double total = 0d;
-            double.TryParse(sumObject.ToString(), out total);
-            double temp = 0d;
-            DataView dv = new DataView(dtUtiwake);
-            dv.Sort = "実績累計";
-            int rowCnt = dv.ToTable().Rows.Count;
-            if (rowCnt > 1){
-                // The view sorts ascending and the total row holds the sum of all rows, so it
-                // sorts last; the second-to-last row is the largest individual entry. Example:
-                // values 5, 12, 8 plus total 25 sort as 5, 8, 12, 25 and give 12.
-                temp = double.Parse(dv.ToTable().Rows[rowCnt - 2]["実績累計"].ToString());
-            }
-            if (ColNm == COL_KOUTEI){
-                maxKousuuKoutei = temp;
-            }
-            else{
-                maxKousuuTantou = temp;
-            }
-        }
-        /// <summary>
-        /// 作業内容グリッド初期表示
-        /// </summary>
-        private void setSagyouNaiyouGrid() {
-            DataGridView g = this.gSagyouNaiyou;
-			try
-			{
-                g.ColumnHeadersVisible = true;//列ヘッダー表示位置指定
-		
-                g.EnableHeadersVisualStyles = false;//ヘッダーのスタイル
-                g.ColumnHeadersDefaultCellStyle.BackColor = GridHeadColor;
-                g.RowHeadersVisible = false;
-		
-                g.CellBorderStyle = DataGridViewCellBorderStyle.SingleVertical;//グリッドの列の幅
-	
-                g.AllowUserToAddRows = false;
-                g.AllowUserToDeleteRows = false;
-                g.AllowUserToResizeRows = false;
-                g.AllowUserToResizeColumns = false;
-				
-                for (var i = 0; i < g.ColumnCount; i++){
-                    g.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    g.Columns[i].DefaultCellStyle.Font = new Font(FONT_STYLE, 9f);//※フォント指定例
-                    g.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;//列の並び替え指定
-                    g.Columns[i].ReadOnly = true;
-                }
-				
-                g.Columns["作業内容着手日"].Visible = false;
-                g.Columns["作業内容完了日"].Visible = false;
-                g.Columns["作業NO"].Visible = false;
-			
-                g.Columns["作業内容"].Width = 148;
-                g.Columns[COL_KOUSUU].Width = 125;
-                g.Columns[COL_KOUSUU].MinimumWidth = 74;
-
-                // 文字位置
-                g.Columns["作業内容"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                g.Columns[COL_KOUSUU].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-
-                // ヘッダー
-                g.Columns["作業内容"].HeaderText = "作業の詳細";
-                g.Columns[COL_KOUSUU].HeaderText = "実績";
-
-                // サイズ変更
-                g.Columns["作業内容"].Resizable = DataGridViewTriState.True;
-                g.Columns[COL_KOUSUU].Resizable = DataGridViewTriState.True;
-
-                //グリッドの選択形式指定
-                //グリッドで複数行を選択できるか　False:できない　True:できる
-                g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                g.MultiSelect = false;
-
-                // 選択時色変更
-                g.DefaultCellStyle.SelectionBackColor = Color.LightSlateGray;
-
-                //グリッドの高さ
-                int height = getGridRowHeight();
-                for(var i = 0; i < g.Rows.Count; i++){
-                    g.Rows[i].Height = height;
-                }
-		g.ClearSelection();
-
-                // 幅調整
-                CommonParts.gridWidthControl(g, COL_KOUSUU);
-			}
-            catch (Exception e)
-            {
-                MessageBox.Show(e.Message + ";04-02");
-            }
-        }
-
-        /// <summary>
-        /// 作業内容グリッド表示
-        /// </summary>
-        private void displaySagyouNaiyouGrid() {
-            // 実績作業テーブル作成
-            try {
-                DataTable dtGrid = new DataTable();
-                double maxKousuu = 0d;
-                double total = 0d;
-                
-                // 月別指定
-			    string projectName = getCurrentProjectName();
-			    DateTime current_month,end_date;
-			    current_month = new DateTime();
-                end_date = new DateTime();
-                this.getCurrentMonthUtiwake(projectName,out current_month,out end_date);
-
-                // 作業テーブル生成
-                clsManageAction.createSagyouNaiyouGridTable(this.dtSimpleTable,projectName,current_month,end_date,
-                    getCurrentKoutei(),getCurrentMemberID(),ref dtGrid,out maxKousuu,out total);
-
-				// COL_KOUSUU列一番大きい
-				maxKousuuSagyouNaiyou = maxKousuu;
-				totalKousuuSagyouNaiyou = total;
-                this.gSagyouNaiyou.DataSource = dtGrid;
-
-                // グリッド初期化
-                this.setSagyouNaiyouGrid();
-
-                // 幅調整
-                CommonParts.gridWidthControl(this.gSagyouNaiyou,COL_KOUSUU);
-			}
-             catch(Exception e) 
-             {
-                MessageBox.Show("予期せぬエラーが発生しました。;" + e.Message + ";02-02");
-             }
-		}
- 
-        /// <summary>
-        ///  作業グリッド　セルフォーマッティングイベント
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void gSagyouNaiyou_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            DataGridView g = (DataGridView)sender;
             try
             {
-                if (e.RowIndex == 0){
-				    // 合計行背景色
-                    e.CellStyle.BackColor = TotalUtiwakeColor;
-                }
-                switch (g.Columns[e.ColumnIndex].Name){
-                    case COL_KOUSUU:
-                        // The hours value is blanked for the default paint and drawn as a bar in
-                        // CellPainting instead.
-                        e.Value = "";
-                        break;
+                InitializeComponent();
+                clpmPattern = pattern;
+                APP_MODE = appMode;
+                MAX_DATE = maxDate;
+                dsMonthlyTable = monthly;
+                dtAllKinmuJH = dtallkin;
+                dtKinmuJH = dtkin;
+                dtSimpleTable = dtSim;
+                StartDate = start;
+                EndDate = end;
+                resetStartDate = rstart;
+                resetEndDate = rend;
+                iniSetting();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";01-01");
+            }
+        }
+
+        #region 初期処理
+        private void iniSetting()
+        {
+            try
+            {
+                // Turns on case-sensitive comparison for Select and filter calls on these tables,
+                // so values that differ only in case are kept apart.
+                dtKinmuJH.CaseSensitive = true;
+                dtSimpleTable.CaseSensitive = true;
+                cmbJikansuu.Items.Clear();
+                // Builds 95 steps of 0.25, so the choices run from 0.25 to 23.75 (95 × 0.25),
+                // shown with two decimals.
+                for (int i = 1; i <= 95; i++)
+                {
+                    double addItem = 0.25 * i;
+                    cmbJikansuu.Items.Add(addItem.ToString("0.00"));
                 }
             }
             catch (Exception ex)
             {
-                ex.Message .ToString();
-            }
-            finally{
-                e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
-                e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
+                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";0001");
             }
         }
+        #endregion
 
-        /// <summary>
-        /// 作業内容グリッド　ペイント
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-
-        private void gSagyouNaiyou_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        #region Load処理
+        private void Fmain_Load(object sender, EventArgs e)
         {
-            DataGridView g = (DataGridView)sender;
-            // 下罫線
-            if (e.RowIndex == g.Rows.Count-1){
-                e.AdvancedBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.Single;
-            }
-            // ヘッダーフォント
-            if (e.RowIndex == 0){
-                switch (g.Columns[e.ColumnIndex].Name){
-                    case "作業内容":
-                        e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        break;
-                    default:
-                        e.CellStyle.Font = new Font(
-                            e.CellStyle.Font.FontFamily,
-                            e.CellStyle.Font.Size,
-                            FontStyle.Regular);
-                        break;
-                }
-            }
-            if (e.RowIndex < 0 || (e.PaintParts & DataGridViewPaintParts.Background) != DataGridViewPaintParts.Background){
-                return;
-            }
-            try{
-                Color cellColorF;
-                Color cellColorT;
-                // 現在選択されているセルかどうか
-                if ((e.PaintParts & DataGridViewPaintParts.SelectionBackground) == DataGridViewPaintParts.SelectionBackground 
-                 && (e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected){
-                    cellColorF = e.CellStyle.SelectionBackColor;
-                    cellColorT = e.CellStyle.SelectionBackColor;
-                }
-                else{
-                    cellColorF = e.CellStyle.BackColor;
-                    cellColorT = e.CellStyle.BackColor;
-                }
-                // 背景色をセルの色に塗る。
-                using(LinearGradientBrush gb = new LinearGradientBrush(
-                    e.CellBounds, cellColorF, cellColorT, LinearGradientMode.Horizontal)){
-                    e.Graphics.FillRectangle(gb, e.CellBounds);
-                }
-
-                // 第一列のグラフ
-                if (g.Columns[e.ColumnIndex].Name == COL_KOUSUU){
-                    // 文字幅
-                    SizeF sz = e.Graphics.MeasureString( "100.00人月", new Font(FONT_STYLE, getFontSize()));
-
-                    // ゼロベースにキャプション分を白地とする
-                    Rectangle rect = e.CellBounds;
-                    double width = rect.Width - sz.Width;
-                    // This grid scales against 1.2 times its total, not 1.1 as in the breakdown
-                    // grids, so a row equal to the total fills about 83% of the free width. When
-                    // the total is zero, the division yields infinity or NaN before it is cast to
-                    // the bar width.
-                    double maxkousuu = totalKousuuSagyouNaiyou * 1.2;            // グラフ長の基準を１．２倍とする
-                    double pre = width / maxkousuu;                //単位工数あたりの長さ
-
-                    double kousuu = 0;
-                    double.TryParse(e.Value.ToString(), out kousuu);
-                    double graphWidth = kousuu * pre;
-                    rect.Width = (int)graphWidth;
-                    rect.Height = GraphHeight;
-                    rect.Location = new Point(rect.Location.X,rect.Location.Y + (e.CellBounds.Height / 2) - (rect.Height/2));
-                    e.Graphics.FillRectangle( MonthJissekiSubColor,rect);
-
-                    
-                    // 囲み枠
-                    System.Drawing.Pen p = new System.Drawing.Pen(KakomiColor, 1.5f);
-                    e.Graphics.DrawRectangle(p,rect);
-
-                    // 文字を表示する
-                    Font font = new Font(FONT_STYLE, getFontSize(), FontStyle.Regular);
-                    Brush brush = Brushes.Black;
-                    string txt = "";
-                    if (MASK && e.RowIndex >= MASK_ROW_COUNT){
-                        txt = "***";                                                    // マスクして表示
-                        setMaskToolTip(g[e.ColumnIndex,e.RowIndex]);
-                    }
-                    else {
-                        if (UNIT_DISP_MARUME == 0){
-                            txt = exchangeUnitDisp(unitMode,optData.time,kousuu);
-                        }
-                        else{
-                            txt = exchangeUnitDispMarume(unitMode,optData.time,kousuu);
-                        }
-                    }
-                    if (e.RowIndex == 0){
-                        font = new Font(FONT_STYLE, getFontSize(), FontStyle.Regular);
-                    }
-                    rect = e.CellBounds;
-                    e.Graphics.DrawString(txt, font, brush, rect.Location.X + ((int)(Math.Ceiling(graphWidth))) + 3, rect.Location.Y + 5);
-                }
-                // 上下罫線
-                if (e.RowIndex != 0 
-                && e.RowIndex != g.Rows.Count-1)
-                {
-                    Pen linePen = new Pen(System.Drawing.Brushes.Gainsboro);
-                    linePen.DashStyle = DashStyle.Dash;
-                    Rectangle rect = e.CellBounds;
-                    e.Graphics.DrawLine(linePen,rect.Location.X,rect.Location.Y + rect.Height - 1,rect.Location.X + rect.Width,rect.Location.Y + rect.Height - 1);
-                }
-
-                // 標準の処理を行います。
-                DataGridViewPaintParts paintPart =e.PaintParts & ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
-                e.Paint(e.ClipBounds, paintPart);
-                // セルの描画完了
-                e.Handled = true;           
-            }
-            catch (Exception ex){
-                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message);
-            }
-        }
-        /// <summary>
-        /// ボタン使用制御
-        /// </summary>
-        /// <param name="flg"></param>
-        private void setBtnEnable(bool flg){
-            cmbJikansuu.Enabled = flg;
-        }
-        /// <summary>
-        /// 時間数変更
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void cmbJikansuu_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // This ignores SelectedIndexChanged while the form cannot take focus, for example
-            // during setup before it is shown.
-            if (!this.CanFocus){
-                return;
-            }
             try
             {
-                // Changing the hours-per-day value only repaints the grids, because the units are
-                // converted at paint time from optData.time.
-                optData.time = double.Parse(cmbJikansuu.Text.ToString());
-                this.gUtiwakeKoutei.Refresh();
-                this.gUtiwakeTantou.Refresh();
-                this.gSagyouNaiyou.Refresh();
-                this.gCross.Refresh();
+                loadCom();
+                tabManageLoad();
             }
-            catch (Exception ex){
-                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";02-05");
+            catch (Exception ex)
+            {
+                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";01-03");
+            }
+        }
+        #endregion
+
+        #region マネージャ画面フォーム処理
+        /// <summary>
+        /// 共通部のロード処理を行うメソッド
+        /// 複数のメソッド内で共通化していた処理を共通化しているため、
+        /// 共通部に不具合が発生した場合、本メソッドを修正してください。
+        /// </summary>
+        private void loadCom()
+        {
+            // 単位を作成
+            unitMode = optData.unitMode;
+            setUnit();
+            cmbJikansuu.SelectedItem = optData.time.ToString("0.00");  // 1人日の時間数
+
+            //プロジェクトコンボボックス作成
+            setProjCmb();
+
+            //仮条件によるデータを再度作成しなくて良いような処理に変更
+            dtCrossKinmuJH = dtKinmuJH.Clone();
+
+            //タイトル
+            this.Text += " [" + DateTime.Now.ToString("yyyy年 M月") + "現在]";
+
+            // クロスライン処理
+            this.crossLineYear = new setCrossLine(gUtiwakeYear);
+            // Every grid gets the same black outer and gainsboro inner line colours. The colours
+            // are set before setSelectLineColor applies them.
+            this.crossLineYear.SelectLineOutColor = Color.Black;
+            this.crossLineYear.SelectLineInColor = Color.Gainsboro;
+            this.crossLineYear.setSelectLineColor();
+            this.crossLineMonth = new setCrossLine(gUtiwakeMonth);
+            this.crossLineMonth.SelectLineOutColor = Color.Black;
+            this.crossLineMonth.SelectLineInColor = Color.Gainsboro;
+            this.crossLineMonth.setSelectLineColor();
+            this.crossLineKoutei = new setCrossLine(gUtiwakeKoutei);
+            this.crossLineKoutei.SelectLineOutColor = Color.Black;
+            this.crossLineKoutei.SelectLineInColor = Color.Gainsboro;
+            this.crossLineKoutei.setSelectLineColor();
+            this.crossLineTantou = new setCrossLine(gUtiwakeTantou);
+            this.crossLineTantou.SelectLineOutColor = Color.Black;
+            this.crossLineTantou.SelectLineInColor = Color.Gainsboro;
+            this.crossLineTantou.setSelectLineColor();
+            this.crossLineCross = new setCrossLine(gCross);
+            this.crossLineCross.SelectLineOutColor = Color.Black;
+            this.crossLineCross.SelectLineInColor = Color.Gainsboro;
+            this.crossLineCross.setSelectLineColor();
+            this.crossLineGeppou = new setCrossLine(gGekkanPro);
+            this.crossLineGeppou.SelectLineOutColor = Color.Black;
+            this.crossLineGeppou.SelectLineInColor = Color.Gainsboro;
+            this.crossLineGeppou.setSelectLineColor();
+
+
+            lblChartSyain.Text = "";
+            lblChartSagyou1.Text = "";
+            lblChartSagyou2.Text = "";
+        }
+
+        /// <summary>
+        /// FManagerのロード時に実施する調整を「月別集計」タブ内にコードを移動
+        /// </summary>
+        private void loadUtiwake()
+        {
+            //グリッド
+            setGridYear(this.gUtiwakeYear);
+            setGridMonth(this.gUtiwakeMonth);
+
+            createUtiwakeYearGrid();
+            createUtiwakeMonthGrid();
+            displayUtiwakeGrid(this.gUtiwakeKoutei, COL_KOUTEI);
+            displayUtiwakeGrid(this.gUtiwakeTantou, "社員ＩＤ");
+
+            displaySagyouNaiyouGrid();
+            setSagyouNaiyouGrid();
+            setJissekiGridTotalToolTip();
+
+            //スプリッタ制御
+            spUchiwake.Panel1MinSize = 210;
+            spUtiwakeSyain.Panel1MinSize = 210;
+            spUtiwakeSyain.Panel2MinSize = 240;
+        }
+
+        /// <summary>
+        /// FManagerのロード時に実施する調整を「クロス集計」タブ内にコードを移動
+        /// </summary>
+        private void loadCross()
+        {
+            getCrossProjectJoho();
+            setCrossStartEnd();
+            createCross();
+            displayCross();
+            setCrossGrid();
+        }
+
+        private void loadGeppou()
+        {
+            this.setGeppouCurrentDate();
+        }
+
+        /// <summary>
+        /// データを更新する時にも呼ばれるリロード時に実施する調整を「月別集計」タブ内にコードを移動
+        /// </summary>
+        private void reloadUtiwake()
+        {
+            try
+            {
+                displayUtiwakeGrid(this.gUtiwakeKoutei, COL_KOUTEI);
+                displayUtiwakeGrid(this.gUtiwakeTantou, "社員ＩＤ");
+
+                displaySagyouNaiyouGrid();
+                setSagyouNaiyouGrid();
+                setJissekiGridTotalToolTip();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";06-02");
             }
         }
 
         /// <summary>
-        /// 工程内訳セルダブルクリックイベント
+        /// データを更新する時にも呼ばれるリロード時に実施する調整を「クロス集計」タブ内にコードを移動
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void gUtiwakeKoutei_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void reloadCross()
         {
-            if (e.RowIndex < 0){ return; }
-            gUtiwakeKoutei.Focus();  // 右クリックメニューと同じく、行の絞り込みのためにフォーカスを置く
-            displaySimpleData();
+            try
+            {
+                getCrossProjectJoho();
+                setCrossStartEnd();
+                createCross();
+                displayCross();
+                setCrossGrid();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";06-03");
+            }
+        }
+
+        /// <summary>
+        /// データを更新する時に「プロジェクト月報」タブ内で実施する調整
+        /// </summary>
+        private void reloadGeppou()
+        {
+            try
+            {
+                setGeppouCurrentDate();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";06-04");
+            }
+        }
+
+        #endregion
+
+        #region 上段
+        #region 月別集計・残工数チェック,タブ
+        /// <summary>
+        /// 選択タブと状態により、読み込み処理を振り分け
+        /// </summary>
+        /// <returns>True：処理を行わない False：処理を行う</returns>
+        private bool checkMonthTabLoad()
+        {
+            // Returns true once the selected tab has been loaded. Callers return early on false.
+            // An unknown tab text also gives false, so events on that tab are ignored.
+            bool rtnFlg = false;
+
+            // Tabs are told apart by their caption text, so renaming a tab page without changing
+            // the matching TAB_ constant stops its branch from running.
+            switch (this.tabMonth.SelectedTab.Text)
+            {
+                case TAB_UTIWAKE_GRAPH:
+                    rtnFlg = UtiwakeLoad;
+                    break;
+                case TAB_CROSS:
+                    rtnFlg = CrossLoad;
+                    break;
+                case TAB_GEPPOU:
+                    rtnFlg = GeppouLoad;
+                    break;
+            }
+
+            return rtnFlg;
+        }
+        #endregion
+
+        #region プロジェクトコンボ
+        /// <summary>
+        /// プロジェクト年の横棒グラフ作成：プロジェクトコンボ変更
+        /// </summary>
+        private void cmbProj_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Ignores selection changes fired while the form cannot take focus, for example during
+            // data binding in setProjCmb before the form is shown.
+            if(!this.CanFocus)
+            {
+                return;
+            }
+            createUtiwakeYearGrid();
+        }
+
+        /// <summary>
+        /// プロジェクトコンボボックス作成
+        /// </summary>
+        private void setProjCmb()
+        {
+            dtProjCmb.Columns.Clear();
+            dtProjCmb.Columns.Add("ID");
+            dtProjCmb.Columns.Add("NAME");
+            // Unbinds the combo before its backing table is cleared and refilled, and binds it
+            // again at the end. The combo is never bound to the table while it is half built.
+            cmbProj.DataSource = null;
+            dtProjCmb.Rows.Clear();
+
+            int projCount = dtProjNameList.Rows.Count;
+            for (int i = 0; i < projCount; i++)
+            {
+                string projName = dtProjNameList.Rows[i]["プロジェクト名"].ToString();
+                // The project's logged total goes through ToString and back through double.Parse,
+                // so this throws if that text does not parse as a number under the current
+                // culture. The value is not used later in this loop.
+                double jissekiKousuu = double.Parse(getProjectJissekiKousuu(projName).ToString());
+                // Both dates are parsed from text returned for the project name. An empty or
+                // malformed date throws, and setProjCmb has no catch of its own, so the exception
+                // reaches the Fmain_Load handler.
+                DateTime projStart = DateTime.Parse(clsManageAction.getProjStartDate(dtSimpleTable, projName));
+                DateTime projEnd = DateTime.Parse(clsManageAction.getProjEndDate(dtSimpleTable, projName));
+
+                DataRow row = dtProjCmb.NewRow();
+                row["ID"] = projName;
+
+                //全角を考慮して表示幅を揃える
+                int byteCount = Encoding.GetEncoding("Shift_JIS").GetByteCount(projName);
+                // Pads the name so every combo entry reaches the same Shift_JIS byte width of 80,
+                // where a full-width character counts as two bytes. PadRight counts characters, so
+                // the byte shortfall is added to the character length. For example, a 5-character
+                // name that needs 10 bytes gives 80 - 10 + 5 = 75, and padding to 75 characters
+                // gives 70 spaces plus 10 bytes of name, which is 80 bytes. A name over 80 bytes
+                // gets a target below its length, and PadRight then adds nothing.
+                int padLength = 80 - byteCount + projName.Length;
+
+                projectData proj = clpmProj.getProjData_ByProjName(projName);
+                string kanriNo = "";
+                // A project with an empty management number gets no "<...>" suffix. Only the
+                // padded name is shown for it.
+                if (proj.KanriNo != "")
+                {
+                    kanriNo = "<" + proj.KanriNo + ">";
+                }
+                row["NAME"] = projName.PadRight(padLength, ' ') + kanriNo;
+                dtProjCmb.Rows.Add(row);
+            }
+
+            cmbProj.DataSource = dtProjCmb;
+            cmbProj.DisplayMember = "NAME";
+            cmbProj.ValueMember = "ID";
+
+            // The loop does not break, so if several rows share the ID, the last match stays
+            // selected. If no row matches, the selection stays wherever binding the data source
+            // left it.
+            for (int i = 0; i < dtProjCmb.Rows.Count; i++)
+            {
+                if (dtProjCmb.Rows[i]["ID"].ToString() == clpmProjName)
+                {
+                    cmbProj.SelectedIndex = i;
+                }
+            }
+        }
+        #endregion
+
+        #region 共通
+        /// <summary>
+        /// セル移動時の再描画処理：月別集計
+        /// </summary>
+        private void gUtiwakeMonth_CurrentCellChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            // Skips the redraw until the current tab has finished its first load, so grids that do
+            // not exist yet are not rebuilt.
+            if (!this.checkMonthTabLoad())
+            {
+                return;
+            }
+            //棒グラフの更新判断
+            if (dgv.CurrentCell == null)
+            {
+                return;
+            }
+
+            this.changeMonth();
+        }
+
+        /// <summary>
+        /// 選択月変更時の共通処理
+        /// </summary>
+        private void changeMonth()
+        {
+            // Only the selected tab is refreshed for the new month. Tabs that are not visible are
+            // refreshed by changeMonth when tabMonthLoad runs on selection.
+            switch (this.tabMonth.SelectedTab.Text)
+            {
+                case TAB_UTIWAKE_GRAPH:
+                    displayUtiwakeGrid(this.gUtiwakeKoutei, COL_KOUTEI);
+                    break;
+
+                case TAB_CROSS:
+                    setCrossStartEnd();
+                    break;
+
+                case TAB_GEPPOU:
+                    setGeppouCurrentDate();
+                    break;
+                default:
+                    break;
+            }
+        }
+        #endregion
+
+        #region 月別集計・残工数チェック
+        /// <summary>
+        /// 月別集計・残工数チェックの読み込み：Load時
+        /// 月別集計の条件変更で呼ばれる場合と分割
+        /// </summary>
+        private void tabManageLoad()
+        {
+            // The first call builds the tab's grids and sets the flag. Later calls only reapply
+            // the selected month, so setGridMonth, which adds columns, never runs twice on the
+            // same grid.
+            if (!UtiwakeLoad)
+            {
+                this.loadUtiwake();
+                this.UtiwakeLoad = true;
+            }
+            else
+            {
+                this.changeMonth();
+            }
+        }
+            /// <summary>
+        /// 月別集計・残工数チェックの読み込み：選択タブ変更
+        /// </summary>
+        private void tabMonth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!this.CanFocus)
+            {
+                return;
+            }
+            this.tabMonthLoad();
         }
         /// <summary>
-        /// 社員内訳セルダブルクリックイベント
+        /// 月別集計・残工数チェックの読み込み：共通
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void gUtiwakeTantou_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void tabMonthLoad()
         {
-            if (e.RowIndex < 0){ return; }
-            gUtiwakeTantou.Focus();  // 右クリックメニューと同じく、行の絞り込みのためにフォーカスを置く
+
+            switch (this.tabMonth.SelectedTab.Text)
+            {
+                case TAB_UTIWAKE_GRAPH:
+                    // Each tab loads lazily on its first selection. The flag is set after the
+                    // load, so if a load throws, the next selection tries the full load again.
+                    if (!UtiwakeLoad)
+                    {
+                        this.loadUtiwake();
+                        this.UtiwakeLoad = true;
+                    }
+                    else
+                    {
+                        this.changeMonth();
+                    }
+                    break;
+                
+                case TAB_CROSS:
+                    if (!CrossLoad)
+                    {
+                        this.loadCross();
+                        this.CrossLoad = true;
+                    }
+                    else
+                    {
+                        this.changeMonth();
+                    }
+                    break;
+
+                case TAB_GEPPOU:
+                    if (!GeppouLoad)
+                    {
+                        this.loadGeppou();
+                        this.GeppouLoad = true;
+                    }
+                    else
+                    {
+                        this.changeMonth();
+                    }
+                    break;
+
+                default:
+                    break;
+            }
+        }
+        #endregion
+        #endregion
+
+        #region グリッド共通
+        private void setGridYear(DataGridView g)
+        {
+            g.RowHeadersVisible = false;
+            g.RowHeadersWidth = 4;
+            g.ColumnHeadersVisible = false;
+            g.AllowUserToAddRows = false;
+            g.AllowUserToDeleteRows = false;
+            g.AllowUserToResizeRows = false;
+            g.ScrollBars = ScrollBars.Both;
+            g.MultiSelect = false;
+        }
+
+        private void setGridMonth(DataGridView g)
+        {
+            // Builds one total column followed by 12 month columns, 13 in all. The width of 88 ×
+            // 13 + 6 further down depends on this count.
+            g.Columns.Add(COL_MONTH_TOTAL, COL_MONTH_TOTAL);
+            for (int i = 1; i <= 12; i++)
+            {
+                string head = i.ToString() + "月";
+                g.Columns.Add(head, head);
+            }
+
+            // Four fixed rows follow. Row 0 repeats the column headers as values because the real
+            // headers are hidden. Rows 2 and 3 wrap their text and use a smaller font.
+            g.Rows.Add(4);
+            //見出しセルを値に追加
+            int columnCount = g.Columns.Count;
+            for (int j = 0; j < columnCount; j++)
+            {
+                g[j, 0].Value = g.Columns[j].HeaderText;
+            }
+
+            g.RowHeadersVisible = false;
+            g.ColumnHeadersVisible = false;
+            g.AllowUserToAddRows = false;
+            g.AllowUserToDeleteRows = false;
+            g.AllowUserToResizeRows = false;
+            g.AllowUserToResizeColumns = false;
+            g.Font = new System.Drawing.Font("メイリオ", (float)(8F));
+
+            int width = 88;
+            for (int j = 0; j < columnCount; j++)
+            {
+                g.Columns[j].Width = width;
+                g.Columns[j].ReadOnly = true;
+                g.Columns[j].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                g.Columns[j].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+
+            g.Rows[0].Height = 24;
+            g.Rows[1].Height = 22;
+            g.Rows[2].Height = 44;
+            g.Rows[3].Height = 44;
+            g.Rows[2].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            g.Rows[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
+            g.Rows[3].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            g.Rows[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
+
+            g.Rows[0].DefaultCellStyle.Font = new Font("メイリオ", 9F, FontStyle.Regular);
+            g.Rows[1].DefaultCellStyle.Font = new Font("メイリオ", 9F, FontStyle.Regular);
+            g.Rows[2].DefaultCellStyle.Font = new Font("メイリオ", 7F, FontStyle.Regular);
+            g.Rows[3].DefaultCellStyle.Font = new Font("メイリオ", 7F, FontStyle.Regular);
+
+            g.Width = (width * 13) + 6;
+            g.ScrollBars = ScrollBars.None;
+            g.MultiSelect = false;
+            g.SelectionMode = DataGridViewSelectionMode.FullColumnSelect;
+
+            //項目数に対応して、グリッドの高さを調整
+            CommonParts.gridHeightControl2(g, 2, 3);
+        }
+
+        //年度横棒グラフ ↔ 月別表
+
+        private void gUtiwakeYear_CurrentCellChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            if (!this.checkMonthTabLoad())
+            {
+                return;
+            }
+            // Ignores cell changes until the year grid has at least yearGridCount columns, which
+            // happens while it is still being built.
+            if (dgv.ColumnCount < this.yearGridCount)
+            {
+                return;
+            }
+            // Ignores cell changes while the grid is in cell selection mode. The month grid is
+            // rebuilt only when a whole column is selected.
+            if (dgv.SelectionMode == DataGridViewSelectionMode.CellSelect)
+            {
+                return;
+            }
+            //棒グラフの更新判断
+            if (dgv.CurrentCell == null)
+            {
+                return;
+            }
+            //月別表の更新処理
+            createUtiwakeMonthGrid();
+            //行、列選択のクロスライン処理
+            if (dgv.SelectedColumns.Count > 0)
+            {
+                // A column of the year grid was selected, so the cross line is drawn for it. With
+                // no selected column, the cross line is cleared instead.
+                this.crossLineYear.changeSelectLineBySelect(2);
+            }
+            else
+            {
+                this.crossLineYear.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// ○年度集計横棒管理グラフのスクロール処理を行う処理
+        /// </summary>
+        private void gUtiwakeYear_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (this.crossLineYear != null)
+            {
+                // Clears the cross line on scroll, because its position no longer matches the
+                // cells that moved. The null check covers scroll events that fire before loadCom
+                // has created it.
+                this.crossLineYear.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// ○年度集計横棒管理グラフ行移動時の処理
+        /// </summary>
+        private void gUtiwakeYear_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.crossLineYear.dispMode == setCrossLine.DispMode.SELECT)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineYear.changeSelectLineBySelect(2);
+            }
+        }
+
+        /// <summary>
+        /// ○年度集計横棒管理グラフ列幅変更時の処理
+        /// </summary>
+        private void gUtiwakeYear_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (dgv.SelectionMode == DataGridViewSelectionMode.CellSelect)
+            {
+                return;
+            }
+            //リサイズ時にクロスライン処理
+            if (this.crossLineYear.dispMode == setCrossLine.DispMode.RESIZE)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineYear.changeSelectLineBySelect(2);
+            }
+        }
+
+        // 月別表 ↔ 内訳チャート
+
+        private void gUtiwakeMonth_SelectionChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            //行、列選択のクロスライン処理
+            if (dgv.SelectedColumns.Count > 0)
+            {
+                this.crossLineMonth.changeSelectLineBySelect(2);
+            }
+            else
+            {
+                this.crossLineMonth.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// 月別表のスクロール処理を行う処理
+        /// </summary>
+        private void gUtiwakeMonth_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (this.crossLineMonth != null)
+            {
+                this.crossLineMonth.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// 月別表行移動時の処理
+        /// </summary>
+        private void gUtiwakeMonth_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.crossLineMonth.dispMode == setCrossLine.DispMode.SELECT)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineMonth.changeSelectLineBySelect(2);
+            }
+        }
+
+        /// <summary>
+        /// 工程グリッド選択変更時の処理
+        /// </summary>
+        private void gUtiwakeKoutei_SelectionChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            //行、列選択のクロスライン処理
+            if (dgv.SelectedRows.Count > 0)
+            {
+                this.crossLineKoutei.changeSelectLineBySelect(2);
+            }
+            else
+            {
+                this.crossLineKoutei.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// 工程グリッドのスクロール処理を行う処理
+        /// </summary>
+        private void gUtiwakeKoutei_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (this.crossLineKoutei != null)
+            {
+                this.crossLineKoutei.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// 工程グリッド行移動時の処理
+        /// </summary>
+        private void gUtiwakeKoutei_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.crossLineKoutei.dispMode == setCrossLine.DispMode.SELECT)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineKoutei.changeSelectLineBySelect(2);
+            }
+        }
+
+        /// <summary>
+        /// 担当別グリッド選択変更時の処理
+        /// </summary>
+        private void gUtiwakeTantou_SelectionChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            //行、列選択のクロスライン処理
+            if (dgv.SelectedRows.Count > 0)
+            {
+                this.crossLineTantou.changeSelectLineBySelect(2);
+            }
+            else
+            {
+                this.crossLineTantou.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// 担当別グリッドのスクロール処理を行う処理
+        /// </summary>
+        private void gUtiwakeTantou_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (this.crossLineTantou != null)
+            {
+                this.crossLineTantou.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// 担当別グリッド行移動時の処理
+        /// </summary>
+        private void gUtiwakeTantou_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.crossLineTantou.dispMode == setCrossLine.DispMode.SELECT)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineTantou.changeSelectLineBySelect(2);
+            }
+        }
+
+        /// <summary>
+        /// クロス集計グリッド選択変更時の処理
+        /// </summary>
+        private void gCross_SelectionChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            //行、列選択のクロスライン処理
+            if (dgv.SelectedCells.Count > 0)
+            {
+                this.crossLineCross.changeSelectLineBySelect(1);
+            }
+            else
+            {
+                this.crossLineCross.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// クロス集計グリッドのスクロール処理を行う処理
+        /// </summary>
+        private void gCross_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (this.crossLineCross != null)
+            {
+                this.crossLineCross.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// クロス集計グリッド行移動時の処理
+        /// </summary>
+        private void gCross_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.crossLineCross.dispMode == setCrossLine.DispMode.SELECT)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineCross.changeSelectLineBySelect(1);
+            }
+        }
+
+        /// <summary>
+        /// プロジェクト月報グリッド選択変更時の処理
+        /// </summary>
+        private void gGekkanPro_SelectionChanged(object sender, EventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+
+            //行、列選択のクロスライン処理
+            if (dgv.SelectedCells.Count > 0)
+            {
+                this.crossLineGeppou.changeSelectLineBySelect(1);
+            }
+            else
+            {
+                this.crossLineGeppou.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// プロジェクト月報グリッドのスクロール処理を行う処理
+        /// </summary>
+        private void gGekkanPro_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (this.crossLineGeppou != null)
+            {
+                this.crossLineGeppou.clearSelectLine();
+            }
+        }
+
+        /// <summary>
+        /// プロジェクト月報グリッド行移動時の処理
+        /// </summary>
+        private void gGekkanPro_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.crossLineGeppou.dispMode == setCrossLine.DispMode.SELECT)
+            {
+                //行、列選択のクロスライン処理
+                this.crossLineGeppou.changeSelectLineBySelect(1);
+            }
+        }
+
+        private void chkUnitGetu_Click(object sender, EventArgs e)
+        {
+            // Unit codes: 2 is months, 0 is days and 1 is hours, matching the cases in setUnit.
+            // Other values leave every unit button unchecked.
+            unitMode = 2;
+            // Only the year grid, the month grid and the selected tab's grids are repainted. The
+            // monthly report grid has no case in refreshUnit, so it is not repainted here.
+            refreshUnit();
+            setUnit();
+        }
+
+        private void chkUnitNichi_Click(object sender, EventArgs e)
+        {
+            unitMode = 0;
+            refreshUnit();
+            setUnit();
+        }
+
+        private void chkUnitJikan_Click(object sender, EventArgs e)
+        {
+            unitMode = 1;
+            refreshUnit();
+            setUnit();
+        }
+
+        //単位変更
+
+        //共通処理
+        private void refreshUnit()
+        {
+            gUtiwakeYear.Refresh();
+            gUtiwakeMonth.Refresh();
+
+            switch (this.tabMonth.SelectedTab.Text)
+            {
+                case TAB_UTIWAKE_GRAPH:
+                    this.gUtiwakeKoutei.Refresh();
+                    this.gUtiwakeTantou.Refresh();
+                    this.gSagyouNaiyou.Refresh();
+                    break;
+
+                case TAB_CROSS:
+                    this.gCross.Refresh();
+                    break;
+
+                default:
+                    break;
+            }
+        }
+        //共通処理
+        private void setUnit()
+        {
+            // All three buttons are cleared before one is checked, so at most one unit shows as
+            // active.
+            chkUnitGetu.Checked = false;
+            chkUnitNichi.Checked = false;
+            chkUnitJikan.Checked = false;
+            switch (unitMode)
+            {
+                case 2:
+                    chkUnitGetu.Checked = true;
+                    break;
+                case 0:
+                    chkUnitNichi.Checked = true;
+                    break;
+                case 1:
+                    chkUnitJikan.Checked = true;
+                    break;
+                default:
+                    break;
+            }
+        }
+        private void cMnuData_Click(object sender, EventArgs e)
+        {
             displaySimpleData();
         }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void btnCsvOutUtiwakeKoutei_Click(object sender, EventArgs e)
-        {
-            csvOutUtiwake(gUtiwakeKoutei,"工程別内訳");
-        }
-
-        private void btnCsvOutUtiwakeTantou_Click(object sender, EventArgs e)
-        {
-            csvOutUtiwake(gUtiwakeTantou, "社員別内訳");
-        }
-
-        private void csvOutUtiwake(DataGridView g, string title) {
-            try{
-                // データチェック
-                if (g.RowCount == 0){
-                    return;
-                }
-                // 保存ファイル取得
-                SaveFileDialog sfd = new SaveFileDialog();
-                // The default file name includes today's date as yyyyMMdd; getUsedFileName may
-                // change it.
-                string defaultName = title + "_" + System.DateTime.Now.ToString("yyyyMMdd") + ".csv";
-                sfd.FileName = CommonParts.getUsedFileName(defaultName);
-                sfd.OverwritePrompt = true;                     // 上書き確認をする
-                sfd.Title = "出力先ファイルパス設定";
-                sfd.Filter = "*.csv|*.csv";
-                sfd.FilterIndex = 1;
-                sfd.RestoreDirectory = true;
-                if (sfd.ShowDialog() == DialogResult.OK){
-                    // CSV出力
-                    CommonParts.csvOutUtiwake(g,sfd.FileName,MASK,MASK_ROW_COUNT,UNIT_DISP_MARUME,unitMode,optData.time);
-                    MessageBox.Show("出力が完了しました。","Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-            }
-            catch (Exception ex){
-                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";06-02","出力エラー",MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        private void btnPrintUtiwakeKoutei_Click(object sender, EventArgs e)
-        {
-            DataGridView g = this.gUtiwakeKoutei;
-			try{
-                // 空チェック
-                if (g.DataSource == null || g.RowCount == 0){
-                    return;
-                }
-				
-                // 印刷処理
-                this.pageNo = 1;
-                // Computes the page count by ceiling division; for example, 45 rows with 20 rows
-                // per page gives 3 pages.
-                this.lastPageNo = ((g.RowCount - 1) / MaxRowTate) + 1;
-                var pp = new Print.FPrPrev(880,1300){
-                    pdoc = new PrintDocument(),
-                    DispTitle = "プロジェクト実施工数 内訳",
-                    MaxPage = this.lastPageNo,
-                    Landscape = false,
-                    printOpt = this.clpmSettei.PrintOpt
-                };
-                pp.pdoc.PrintPage += new PrintPageEventHandler(pdoc_PrintPageUtiwakeKoutei);
-                pp.ShowDialog();
-			}
-             catch(Exception ex) 
-             {
-                MessageBox.Show("予期せぬエラーが発生しました。;" + ex.Message + ";06-05");
-            }
-        }
+        #endregion
     }
 }

@@ -206,7 +206,7 @@ namespace Main
 
         //***DLL対応***// 条件コンパイルは使わないこととする
         //製品版は製品版フォルダに、体験版・フリー版は親フォルダに格納して使用するが、製品版フォルダの使用不可条件を、Proの起動可否にしているので注意
-        // Proの起動可否判定に迷うので、issues 3066はTryal.dllのみで行なう
+        // Proの起動可否判定に迷うので、Tryal.dllのみで行なう
         private const string TRYAL_DLL = "Tryal.dll";   //Ver3.65追加
         /// <summary>
         /// The edition is decided by which DLL sits beside the executable, not by conditional

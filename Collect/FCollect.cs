@@ -615,7 +615,7 @@ namespace Collect
 		{
 			try
 			{
-				this.MaxRow = 31;
+				this.MaxRow = MaxRowYoko;
 				if (this.dtKinmuJH == null || this.dtKinmuJH.Rows.Count == 0)
 				{
 					return;
@@ -650,7 +650,7 @@ namespace Collect
 				}
 				// Portrait width only fits 11 data columns beside ID and name. 78 + 125 + 47 × 11
 				// = 720 units.
-				if (this.getDisplayColumns() > 11)
+				if (this.getDisplayColumns() > MaxCol)
 				{
 					MessageBox.Show(12.ToString() + "列以上の印刷出力はできません。\r\n「表示列の選択」で表示列数を減らして下さい。", "印刷", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -658,7 +658,7 @@ namespace Collect
 				{
 					// Portrait prints 45 rows per page. pdoc_PrintPage also recognises portrait by
 					// MaxRow == 45, so these two values must stay in step.
-					this.MaxRow = 45;
+					this.MaxRow = MaxRowTate;
 					this.pageNo = 1;
 					this.lastPageNo = (this.dtKinmuJH.Rows.Count - 1) / this.MaxRow + 1;
 					FPrPrev fPrPrev = new FPrPrev(880, 1300);
@@ -1192,7 +1192,7 @@ namespace Collect
 				num14 = num10 + num11 + num12 * displayColumns;
 				num15 = num9 * num13;
 				// Portrait moves the page number and footer to fit the taller, narrower page.
-				if (this.MaxRow == 45)
+				if (this.MaxRow == MaxRowTate)
 				{
 					num4 = 630;
 					num5 = 980;

@@ -816,15 +816,15 @@ namespace Collect
 		{
 			string userId = kinmu.Data.UserId;
 			string userName = kinmu.Data.UserName;
-			DateTime dateTime = default(DateTime);
-			DateTime dateTime2 = default(DateTime);
+			DateTime startDate = default(DateTime);
+			DateTime endDate = default(DateTime);
 			int year = DateTime.Parse(this.cmbYear.Text).Year;
 			int month = DateTime.Parse(this.cmbYear.Text).Month;
 			// The period runs from the settings' closing day (Sime), so a "month" may span two
 			// calendar months.
-			CommonParts.getStartEndDate(year, month, settei.Data.Sime, out dateTime, out dateTime2);
+			CommonParts.getStartEndDate(year, month, settei.Data.Sime, out startDate, out endDate);
 			DataTable dataTable = new DataTable();
-			dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, kinmu, settei, this.kintai, this.pattern, dateTime, dateTime2, ref dataTable);
+			dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, kinmu, settei, this.kintai, this.pattern, startDate, endDate, ref dataTable);
 			DataRow dataRow = this.dtKinmuJH.NewRow();
 			dataRow["社員ID"] = userId;
 			dataRow["社員名"] = userName;
@@ -905,11 +905,11 @@ namespace Collect
 
 		private void setYuukyuuZanKinmuJH()
 		{
-			DateTime dateTime = default(DateTime);
-			DateTime dateTime2 = default(DateTime);
+			DateTime startDate = default(DateTime);
+			DateTime endDate = default(DateTime);
 			int year = DateTime.Parse(this.cmbYear.Text).Year;
 			int month = DateTime.Parse(this.cmbYear.Text).Month;
-			CommonParts.getStartEndDate(year, month, this.settei.Data.Sime, out dateTime, out dateTime2);
+			CommonParts.getStartEndDate(year, month, this.settei.Data.Sime, out startDate, out endDate);
 			int count = this.dtKinmuJH.Rows.Count;
 			for (int i = 0; i < count; i++)
 			{
@@ -923,11 +923,11 @@ namespace Collect
 				{
 					// Leave is only computed once the grant date falls on or before the end of the
 					// chosen period. Before that the cell stays blank.
-					if (dateTime2 >= value)
+					if (endDate >= value)
 					{
 						double kurikosiDay = this.Yuukyu.getKurikosiDay(userId, userName);
 						double yuukyuDay = this.Yuukyu.getYuukyuDay(userId, userName);
-						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, value, dateTime2);
+						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, value, endDate);
 						// Remaining leave = carried over + granted − used between the grant date
 						// and the period end. For example, 5 + 10 − 2.5 = 12.5.
 						double num = kurikosiDay + yuukyuDay - syoukaDay;

@@ -844,25 +844,25 @@ namespace Collect
 			// loop below merges each run into one row, because the screen totals per "社員ID＋社員名"
 			// pair and not per file.
 			this.dtKinmuJH = dataView.ToTable().Copy();
-			string text = "";
-			string text2 = "";
+			string prevUserId = "";
+			string prevUserName = "";
 			dataStatistics dataStatistics = new dataStatistics();
 			DataTable dataTable = this.dtKinmuJH.Clone();
 			int count = this.dtKinmuJH.Rows.Count;
 			DataRow dataRow = dataTable.NewRow();
 			for (int j = 0; j < count; j++)
 			{
-				string text3 = this.dtKinmuJH.Rows[j]["社員ID"].ToString();
-				string text4 = this.dtKinmuJH.Rows[j]["社員名"].ToString();
+				string userId = this.dtKinmuJH.Rows[j]["社員ID"].ToString();
+				string userName = this.dtKinmuJH.Rows[j]["社員名"].ToString();
 				// A new ID or name closes the previous run. The first row only starts a run, so
 				// nothing is written when j is 0.
-				if (text3 != text || text4 != text2)
+				if (userId != prevUserId || userName != prevUserName)
 				{
 					if (j != 0)
 					{
 						dataRow = dataTable.NewRow();
-						dataRow["社員ID"] = text;
-						dataRow["社員名"] = text2;
+						dataRow["社員ID"] = prevUserId;
+						dataRow["社員名"] = prevUserName;
 						dataRow["年月"] = DateTime.Parse(this.cmbYear.Text).Year.ToString() + DateTime.Parse(this.cmbYear.Text).Month.ToString();
 						this.setRowStatistData(dataStatistics, ref dataRow);
 						dataTable.Rows.Add(dataRow);
@@ -888,13 +888,13 @@ namespace Collect
 				dataStatistics.sinyaTotal += this.doubleTryParse(this.dtKinmuJH.Rows[j]["深夜"].ToString());
 				dataStatistics.soutyouzanTotal += this.doubleTryParse(this.dtKinmuJH.Rows[j]["早朝"].ToString());
 				dataStatistics.restTotal += this.doubleTryParse(this.dtKinmuJH.Rows[j]["休日労働"].ToString());
-				text = text3;
-				text2 = text4;
+				prevUserId = userId;
+				prevUserName = userName;
 			}
 			// The last run has no following row to close it, so it is written out after the loop.
 			dataRow = dataTable.NewRow();
-			dataRow["社員ID"] = text;
-			dataRow["社員名"] = text2;
+			dataRow["社員ID"] = prevUserId;
+			dataRow["社員名"] = prevUserName;
 			dataRow["年月"] = DateTime.Parse(this.cmbYear.Text).Year.ToString() + DateTime.Parse(this.cmbYear.Text).Month.ToString();
 			this.setRowStatistData(dataStatistics, ref dataRow);
 			dataTable.Rows.Add(dataRow);

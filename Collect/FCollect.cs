@@ -916,10 +916,10 @@ namespace Collect
 				string userId = this.dtKinmuJH.Rows[i]["社員ID"].ToString();
 				string userName = this.dtKinmuJH.Rows[i]["社員名"].ToString();
 				DateTime value = default(DateTime);
-				bool fuyoDate = this.Yuukyu.getFuyoDate(userId, userName, out value);
+				bool fuyoFlg = this.Yuukyu.getFuyoDate(userId, userName, out value);
 				// A returned date whose year is 1 is the DateTime default, so it is treated as no
 				// grant date, and the cell is left blank.
-				if (value.Year != 1 && fuyoDate)
+				if (value.Year != 1 && fuyoFlg)
 				{
 					// Leave is only computed once the grant date falls on or before the end of the
 					// chosen period. Before that the cell stays blank.

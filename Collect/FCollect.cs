@@ -915,19 +915,19 @@ namespace Collect
 			{
 				string userId = this.dtKinmuJH.Rows[i]["社員ID"].ToString();
 				string userName = this.dtKinmuJH.Rows[i]["社員名"].ToString();
-				DateTime value = default(DateTime);
-				bool fuyoFlg = this.Yuukyu.getFuyoDate(userId, userName, out value);
+				DateTime fuyoDate = default(DateTime);
+				bool fuyoFlg = this.Yuukyu.getFuyoDate(userId, userName, out fuyoDate);
 				// A returned date whose year is 1 is the DateTime default, so it is treated as no
 				// grant date, and the cell is left blank.
-				if (value.Year != 1 && fuyoFlg)
+				if (fuyoDate.Year != 1 && fuyoFlg)
 				{
 					// Leave is only computed once the grant date falls on or before the end of the
 					// chosen period. Before that the cell stays blank.
-					if (endDate >= value)
+					if (endDate >= fuyoDate)
 					{
 						double kurikosiDay = this.Yuukyu.getKurikosiDay(userId, userName);
 						double yuukyuDay = this.Yuukyu.getYuukyuDay(userId, userName);
-						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, value, endDate);
+						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, fuyoDate, endDate);
 						// Remaining leave = carried over + granted − used between the grant date
 						// and the period end. For example, 5 + 10 − 2.5 = 12.5.
 						double num = kurikosiDay + yuukyuDay - syoukaDay;

@@ -930,16 +930,16 @@ namespace Collect
 						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, fuyoDate, endDate);
 						// Remaining leave = carried over + granted − used between the grant date
 						// and the period end. For example, 5 + 10 − 2.5 = 12.5.
-						double num = kurikosiDay + yuukyuDay - syoukaDay;
+						double zanDay = kurikosiDay + yuukyuDay - syoukaDay;
 						// A fractional tenth keeps one decimal ("12.5"), and a whole number drops
 						// it ("10"). Only the first decimal place is checked.
-						if (num * 10.0 % 10.0 != 0.0)
+						if (zanDay * 10.0 % 10.0 != 0.0)
 						{
-							this.dtKinmuJH.Rows[i]["有休残"] = num.ToString("##0.0");
+							this.dtKinmuJH.Rows[i]["有休残"] = zanDay.ToString("##0.0");
 						}
 						else
 						{
-							this.dtKinmuJH.Rows[i]["有休残"] = num.ToString("##0");
+							this.dtKinmuJH.Rows[i]["有休残"] = zanDay.ToString("##0");
 						}
 					}
 					else

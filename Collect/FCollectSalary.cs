@@ -386,7 +386,7 @@ namespace Collect
 			{
 				if (dtKinmuJH != null && dtKinmuJH.Rows.Count != 0)
 				{
-					MaxRow = 45;
+					MaxRow = MaxRowTate;
 					pageNo = 1;
 					// Page count rounded up: 90 rows at 45 per page gives 2 pages, and 91 rows
 					// gives 3.

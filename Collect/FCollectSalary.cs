@@ -527,14 +527,14 @@ namespace Collect
 		{
 			string userId = kinmu.Data.UserId;
 			string userName = kinmu.Data.UserName;
-			DateTime value = default(DateTime);
-			DateTime value2 = default(DateTime);
+			DateTime startDate = default(DateTime);
+			DateTime endDate = default(DateTime);
 			int year = DateTime.Parse(cmbYear.Text).Year;
 			int month = DateTime.Parse(cmbYear.Text).Month;
 			// The closing-day setting decides the start and end dates of the pay period for the
 			// chosen month, so one "month" here need not run from the 1st to the last day.
-			CommonParts.getStartEndDate(year, month, settei.Data.Sime, out value, out value2);
-			dataSalaryTime salaryTime = clsPatListAction.createSalaryTime(kinmu, settei, kintai, pattern, value, value2);
+			CommonParts.getStartEndDate(year, month, settei.Data.Sime, out startDate, out endDate);
+			dataSalaryTime salaryTime = clsPatListAction.createSalaryTime(kinmu, settei, kintai, pattern, startDate, endDate);
 			DataRow dataRow = dtKinmuJH.NewRow();
 			dataRow["社員ID"] = userId;
 			dataRow["社員名"] = userName;

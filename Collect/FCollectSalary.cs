@@ -556,24 +556,24 @@ namespace Collect
 			DataView dataView = new DataView(dtKinmuJH);
 			dataView.Sort = "社員ID,社員名";
 			dtKinmuJH = dataView.ToTable().Copy();
-			string text = "";
-			string text2 = "";
+			string prevUserId = "";
+			string prevUserName = "";
 			dataSalaryTime dataSalaryTime = new dataSalaryTime();
 			DataTable dataTable = dtKinmuJH.Clone();
 			int count = dtKinmuJH.Rows.Count;
 			DataRow dataRow = dataTable.NewRow();
 			for (int i = 0; i < count; i++)
 			{
-				string text3 = dtKinmuJH.Rows[i]["社員ID"].ToString();
-				string text4 = dtKinmuJH.Rows[i]["社員名"].ToString();
+				string userId = dtKinmuJH.Rows[i]["社員ID"].ToString();
+				string userName = dtKinmuJH.Rows[i]["社員名"].ToString();
 				// When the key changes, the totals built so far belong to the previous employee,
 				// so they are written out before the current row is added. The first row is
 				// skipped because there is nothing to write yet.
-				if ((text3 != text || text4 != text2) && i != 0)
+				if ((userId != prevUserId || userName != prevUserName) && i != 0)
 				{
 					dataRow = dataTable.NewRow();
-					dataRow["社員ID"] = text;
-					dataRow["社員名"] = text2;
+					dataRow["社員ID"] = prevUserId;
+					dataRow["社員名"] = prevUserName;
 					dataRow["年月"] = DateTime.Parse(cmbYear.Text).Year.ToString() + DateTime.Parse(cmbYear.Text).Month;
 					setRowSalaryTimeData(dataSalaryTime, ref dataRow);
 					dataTable.Rows.Add(dataRow);
@@ -585,14 +585,14 @@ namespace Collect
 				dataSalaryTime.dayoffTime += doubleTryParse(dtKinmuJH.Rows[i]["休日労働\r\n（所定内）"].ToString());
 				dataSalaryTime.dayoffOverTime += doubleTryParse(dtKinmuJH.Rows[i]["休日労働\r\n（残業）"].ToString());
 				dataSalaryTime.dayoffNightOverTime += doubleTryParse(dtKinmuJH.Rows[i]["休日労働\r\n（深夜残業）"].ToString());
-				text = text3;
-				text2 = text4;
+				prevUserId = userId;
+				prevUserName = userName;
 			}
 			// The loop only writes an employee out when the next key differs, so the last
 			// employee's totals are written here.
 			dataRow = dataTable.NewRow();
-			dataRow["社員ID"] = text;
-			dataRow["社員名"] = text2;
+			dataRow["社員ID"] = prevUserId;
+			dataRow["社員名"] = prevUserName;
 			dataRow["年月"] = DateTime.Parse(cmbYear.Text).Year.ToString() + DateTime.Parse(cmbYear.Text).Month;
 			setRowSalaryTimeData(dataSalaryTime, ref dataRow);
 			dataTable.Rows.Add(dataRow);

@@ -129,12 +129,12 @@ namespace Collect
 
                     for (int cnt = 0; cnt < WFile.FileList.Count; cnt++)
                     {
-                        string tmpFilePaht = WFile.FileList[cnt].FilePath;
+                        string tmpFilePath = WFile.FileList[cnt].FilePath;
 
                         // An empty path creates no new dataKinmu, so the entry is skipped.
-                        if (tmpFilePaht != "")
+                        if (tmpFilePath != "")
                         {
-                            kinmu = new dataKinmu(tmpFilePaht);
+                            kinmu = new dataKinmu(tmpFilePath);
 
                         }
                         else

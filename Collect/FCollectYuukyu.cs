@@ -147,10 +147,10 @@ namespace Collect
                             createYuukyuMaster(kinmu);
 
                             // プログレスバーを10%づつ進める
-                            int frk = WFile.FileList.Count / 10 * 10;
-                            if (frk != 0)
+                            int roundedCount = WFile.FileList.Count / 10 * 10;
+                            if (roundedCount != 0)
                             {
-                                if (cnt * 10 % frk == 0 && cnt != 0)
+                                if (cnt * 10 % roundedCount == 0 && cnt != 0)
                                 {
                                     WM.progress(10);
                                     WM.Refresh();

@@ -418,7 +418,7 @@ namespace Collect
             dr[COL_FUYO_DATE] = fuDate;
 
             //消化日数は１年間分を取得
-            double syoukaFlg = 0;
+            double syoukaKei = 0;
             // Used days count only the grant year that starts on the grant date. When there is no
             // grant date, used days and remaining days are left as DBNull.
             if (fuDate.Year != 1 && fuyoflg)
@@ -428,7 +428,7 @@ namespace Collect
                 DateTime toDt = fuDate.AddYears(1).AddDays(-1);
                 dr[COL_SYOUKA_DAY] = kinmu.getYuukyuDay(fuDate, toDt);
 
-                double zanDay = kurikosiDay + yuuDay - syoukaFlg;
+                double zanDay = kurikosiDay + yuuDay - syoukaKei;
 
                 dr[COL_ZAN_DAY] = zanDay;
             }

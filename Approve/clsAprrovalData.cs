@@ -586,8 +586,8 @@ namespace Approve
         /// </summary>
         private void saveDataGaiInjiOptFile()
         {
-            string folderPath = appPath + optionFolder + InjiOptFileName;
-            CommonParts.SaveToBinaryFile(this.GaiInjiOpt, folderPath);
+            string filePath = appPath + optionFolder + InjiOptFileName;
+            CommonParts.SaveToBinaryFile(this.GaiInjiOpt, filePath);
         }
     }
 

@@ -654,11 +654,11 @@ namespace UnStandard {
             }
 
             //0～
-            SizeF hankoHalfHeight;
-            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel3, fTitle11);
+            SizeF titleSize;
+            titleSize = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel3, fTitle11);
             // Centres the title in a stamp box widened by 5 units. Example: a 50 px wide title
             // gives ((40+5)*2 − 50)/2 = 20.
-            titleCenter = ((hanko_w + 5) * iMagnif - (int)hankoHalfHeight.Width) / 2;
+            titleCenter = ((hanko_w + 5) * iMagnif - (int)titleSize.Width) / 2;
 
             g.DrawString(PrintTool.getTyouhyoMeasureString(g, hanko_w * iMagnif,
                 Settei.TodokeInjiOpt.ReviewerLabel3, fTitle11), fTitle11, Brushes.Black,
@@ -666,16 +666,16 @@ namespace UnStandard {
                 top + hanko_y * iMagnif + 2 * iMagnif + hanko_diffy);
 
             //6～
-            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel2, fTitle11);
-            titleCenter = ((hanko_w + 5) * iMagnif - (int)hankoHalfHeight.Width) / 2;
+            titleSize = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel2, fTitle11);
+            titleCenter = ((hanko_w + 5) * iMagnif - (int)titleSize.Width) / 2;
             g.DrawString(PrintTool.getTyouhyoMeasureString(g, hanko_w * iMagnif,
                 Settei.TodokeInjiOpt.ReviewerLabel2, fTitle11), fTitle11, Brushes.Black,
                 left + hanko_x2 * iMagnif + titleCenter - iMagnif - hankoIndent,
                 top + hanko_y2 * iMagnif + 2 * iMagnif + hanko_diffy);
 
             //総務
-            hankoHalfHeight = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel1, fTitle11);
-            titleCenter = ((hanko_w + 5) * iMagnif - (int)hankoHalfHeight.Width) / 2;
+            titleSize = g.MeasureString(Settei.TodokeInjiOpt.ReviewerLabel1, fTitle11);
+            titleCenter = ((hanko_w + 5) * iMagnif - (int)titleSize.Width) / 2;
             g.DrawString(PrintTool.getTyouhyoMeasureString(g, hanko_w * iMagnif,
                 Settei.TodokeInjiOpt.ReviewerLabel1, fTitle11), fTitle11, Brushes.Black,
                 left + hanko_x3 * iMagnif + titleCenter - iMagnif - hankoIndent,

@@ -967,18 +967,18 @@ namespace UnStandard {
             //行数
             int rows = tb.Rows.Count;
             //先頭チェック済み行
-            int firstCheckedIndex = -1;
+            int prevCheckedIndex = -1;
             for (int i = 0; i < rows; i++) {
                 //チェック
                 if (tb[COL_REST_CHECK, i].Value != null) {
                     if ((bool)tb[COL_REST_CHECK, i].Value) {
-                        if (firstCheckedIndex >= 0) {
+                        if (prevCheckedIndex >= 0) {
                             //直前のチェック済み行の届出分類
-                            if (tb[COL_REST_KBN_L, firstCheckedIndex].Value.ToString() != tb[COL_REST_KBN_L, i].Value.ToString()) {
+                            if (tb[COL_REST_KBN_L, prevCheckedIndex].Value.ToString() != tb[COL_REST_KBN_L, i].Value.ToString()) {
                                 return false;
                             }
                         }
-                        firstCheckedIndex = i;
+                        prevCheckedIndex = i;
                     }
                 }
             }

@@ -1052,10 +1052,10 @@ namespace UnStandard {
         }
 
         private void btnOption_Click(object sender, EventArgs e) {
-            FPrOp from = new FPrOp();
+            FPrOp form = new FPrOp();
 
-            from.settei = this.Settei;
-            from.ShowDialog();
+            form.settei = this.Settei;
+            form.ShowDialog();
         }
 
         /// <summary>

@@ -615,7 +615,7 @@ namespace Collect
 		{
 			try
 			{
-				this.MaxRow = 31;
+				this.MaxRow = MaxRowYoko;
 				if (this.dtKinmuJH == null || this.dtKinmuJH.Rows.Count == 0)
 				{
 					return;
@@ -650,7 +650,7 @@ namespace Collect
 				}
 				// Portrait width only fits 11 data columns beside ID and name. 78 + 125 + 47 × 11
 				// = 720 units.
-				if (this.getDisplayColumns() > 11)
+				if (this.getDisplayColumns() > MaxCol)
 				{
 					MessageBox.Show(12.ToString() + "列以上の印刷出力はできません。\r\n「表示列の選択」で表示列数を減らして下さい。", "印刷", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -658,7 +658,7 @@ namespace Collect
 				{
 					// Portrait prints 45 rows per page. pdoc_PrintPage also recognises portrait by
 					// MaxRow == 45, so these two values must stay in step.
-					this.MaxRow = 45;
+					this.MaxRow = MaxRowTate;
 					this.pageNo = 1;
 					this.lastPageNo = (this.dtKinmuJH.Rows.Count - 1) / this.MaxRow + 1;
 					FPrPrev fPrPrev = new FPrPrev(880, 1300);
@@ -816,15 +816,15 @@ namespace Collect
 		{
 			string userId = kinmu.Data.UserId;
 			string userName = kinmu.Data.UserName;
-			DateTime dateTime = default(DateTime);
-			DateTime dateTime2 = default(DateTime);
+			DateTime startDate = default(DateTime);
+			DateTime endDate = default(DateTime);
 			int year = DateTime.Parse(this.cmbYear.Text).Year;
 			int month = DateTime.Parse(this.cmbYear.Text).Month;
 			// The period runs from the settings' closing day (Sime), so a "month" may span two
 			// calendar months.
-			CommonParts.getStartEndDate(year, month, settei.Data.Sime, out dateTime, out dateTime2);
+			CommonParts.getStartEndDate(year, month, settei.Data.Sime, out startDate, out endDate);
 			DataTable dataTable = new DataTable();
-			dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, kinmu, settei, this.kintai, this.pattern, dateTime, dateTime2, ref dataTable);
+			dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, kinmu, settei, this.kintai, this.pattern, startDate, endDate, ref dataTable);
 			DataRow dataRow = this.dtKinmuJH.NewRow();
 			dataRow["社員ID"] = userId;
 			dataRow["社員名"] = userName;
@@ -844,25 +844,25 @@ namespace Collect
 			// loop below merges each run into one row, because the screen totals per "社員ID＋社員名"
 			// pair and not per file.
 			this.dtKinmuJH = dataView.ToTable().Copy();
-			string text = "";
-			string text2 = "";
+			string prevUserId = "";
+			string prevUserName = "";
 			dataStatistics dataStatistics = new dataStatistics();
 			DataTable dataTable = this.dtKinmuJH.Clone();
 			int count = this.dtKinmuJH.Rows.Count;
 			DataRow dataRow = dataTable.NewRow();
 			for (int j = 0; j < count; j++)
 			{
-				string text3 = this.dtKinmuJH.Rows[j]["社員ID"].ToString();
-				string text4 = this.dtKinmuJH.Rows[j]["社員名"].ToString();
+				string userId = this.dtKinmuJH.Rows[j]["社員ID"].ToString();
+				string userName = this.dtKinmuJH.Rows[j]["社員名"].ToString();
 				// A new ID or name closes the previous run. The first row only starts a run, so
 				// nothing is written when j is 0.
-				if (text3 != text || text4 != text2)
+				if (userId != prevUserId || userName != prevUserName)
 				{
 					if (j != 0)
 					{
 						dataRow = dataTable.NewRow();
-						dataRow["社員ID"] = text;
-						dataRow["社員名"] = text2;
+						dataRow["社員ID"] = prevUserId;
+						dataRow["社員名"] = prevUserName;
 						dataRow["年月"] = DateTime.Parse(this.cmbYear.Text).Year.ToString() + DateTime.Parse(this.cmbYear.Text).Month.ToString();
 						this.setRowStatistData(dataStatistics, ref dataRow);
 						dataTable.Rows.Add(dataRow);
@@ -888,13 +888,13 @@ namespace Collect
 				dataStatistics.sinyaTotal += this.doubleTryParse(this.dtKinmuJH.Rows[j]["深夜"].ToString());
 				dataStatistics.soutyouzanTotal += this.doubleTryParse(this.dtKinmuJH.Rows[j]["早朝"].ToString());
 				dataStatistics.restTotal += this.doubleTryParse(this.dtKinmuJH.Rows[j]["休日労働"].ToString());
-				text = text3;
-				text2 = text4;
+				prevUserId = userId;
+				prevUserName = userName;
 			}
 			// The last run has no following row to close it, so it is written out after the loop.
 			dataRow = dataTable.NewRow();
-			dataRow["社員ID"] = text;
-			dataRow["社員名"] = text2;
+			dataRow["社員ID"] = prevUserId;
+			dataRow["社員名"] = prevUserName;
 			dataRow["年月"] = DateTime.Parse(this.cmbYear.Text).Year.ToString() + DateTime.Parse(this.cmbYear.Text).Month.ToString();
 			this.setRowStatistData(dataStatistics, ref dataRow);
 			dataTable.Rows.Add(dataRow);
@@ -905,41 +905,41 @@ namespace Collect
 
 		private void setYuukyuuZanKinmuJH()
 		{
-			DateTime dateTime = default(DateTime);
-			DateTime dateTime2 = default(DateTime);
+			DateTime startDate = default(DateTime);
+			DateTime endDate = default(DateTime);
 			int year = DateTime.Parse(this.cmbYear.Text).Year;
 			int month = DateTime.Parse(this.cmbYear.Text).Month;
-			CommonParts.getStartEndDate(year, month, this.settei.Data.Sime, out dateTime, out dateTime2);
+			CommonParts.getStartEndDate(year, month, this.settei.Data.Sime, out startDate, out endDate);
 			int count = this.dtKinmuJH.Rows.Count;
 			for (int i = 0; i < count; i++)
 			{
 				string userId = this.dtKinmuJH.Rows[i]["社員ID"].ToString();
 				string userName = this.dtKinmuJH.Rows[i]["社員名"].ToString();
-				DateTime value = default(DateTime);
-				bool fuyoDate = this.Yuukyu.getFuyoDate(userId, userName, out value);
+				DateTime fuyoDate = default(DateTime);
+				bool fuyoFlg = this.Yuukyu.getFuyoDate(userId, userName, out fuyoDate);
 				// A returned date whose year is 1 is the DateTime default, so it is treated as no
 				// grant date, and the cell is left blank.
-				if (value.Year != 1 && fuyoDate)
+				if (fuyoDate.Year != 1 && fuyoFlg)
 				{
 					// Leave is only computed once the grant date falls on or before the end of the
 					// chosen period. Before that the cell stays blank.
-					if (dateTime2 >= value)
+					if (endDate >= fuyoDate)
 					{
 						double kurikosiDay = this.Yuukyu.getKurikosiDay(userId, userName);
 						double yuukyuDay = this.Yuukyu.getYuukyuDay(userId, userName);
-						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, value, dateTime2);
+						double syoukaDay = clsCollectAction.getSyoukaDay(this.WFile, userId, userName, fuyoDate, endDate);
 						// Remaining leave = carried over + granted − used between the grant date
 						// and the period end. For example, 5 + 10 − 2.5 = 12.5.
-						double num = kurikosiDay + yuukyuDay - syoukaDay;
+						double zanDay = kurikosiDay + yuukyuDay - syoukaDay;
 						// A fractional tenth keeps one decimal ("12.5"), and a whole number drops
 						// it ("10"). Only the first decimal place is checked.
-						if (num * 10.0 % 10.0 != 0.0)
+						if (zanDay * 10.0 % 10.0 != 0.0)
 						{
-							this.dtKinmuJH.Rows[i]["有休残"] = num.ToString("##0.0");
+							this.dtKinmuJH.Rows[i]["有休残"] = zanDay.ToString("##0.0");
 						}
 						else
 						{
-							this.dtKinmuJH.Rows[i]["有休残"] = num.ToString("##0");
+							this.dtKinmuJH.Rows[i]["有休残"] = zanDay.ToString("##0");
 						}
 					}
 					else
@@ -1192,7 +1192,7 @@ namespace Collect
 				num14 = num10 + num11 + num12 * displayColumns;
 				num15 = num9 * num13;
 				// Portrait moves the page number and footer to fit the taller, narrower page.
-				if (this.MaxRow == 45)
+				if (this.MaxRow == MaxRowTate)
 				{
 					num4 = 630;
 					num5 = 980;

@@ -129,12 +129,12 @@ namespace Collect
 
                     for (int cnt = 0; cnt < WFile.FileList.Count; cnt++)
                     {
-                        string tmpFilePaht = WFile.FileList[cnt].FilePath;
+                        string tmpFilePath = WFile.FileList[cnt].FilePath;
 
                         // An empty path creates no new dataKinmu, so the entry is skipped.
-                        if (tmpFilePaht != "")
+                        if (tmpFilePath != "")
                         {
-                            kinmu = new dataKinmu(tmpFilePaht);
+                            kinmu = new dataKinmu(tmpFilePath);
 
                         }
                         else
@@ -147,10 +147,10 @@ namespace Collect
                             createYuukyuMaster(kinmu);
 
                             // プログレスバーを10%づつ進める
-                            int frk = WFile.FileList.Count / 10 * 10;
-                            if (frk != 0)
+                            int roundedCount = WFile.FileList.Count / 10 * 10;
+                            if (roundedCount != 0)
                             {
-                                if (cnt * 10 % frk == 0 && cnt != 0)
+                                if (cnt * 10 % roundedCount == 0 && cnt != 0)
                                 {
                                     WM.progress(10);
                                     WM.Refresh();
@@ -418,7 +418,7 @@ namespace Collect
             dr[COL_FUYO_DATE] = fuDate;
 
             //消化日数は１年間分を取得
-            double syoukaFlg = 0;
+            double syoukaKei = 0;
             // Used days count only the grant year that starts on the grant date. When there is no
             // grant date, used days and remaining days are left as DBNull.
             if (fuDate.Year != 1 && fuyoflg)
@@ -428,7 +428,7 @@ namespace Collect
                 DateTime toDt = fuDate.AddYears(1).AddDays(-1);
                 dr[COL_SYOUKA_DAY] = kinmu.getYuukyuDay(fuDate, toDt);
 
-                double zanDay = kurikosiDay + yuuDay - syoukaFlg;
+                double zanDay = kurikosiDay + yuuDay - syoukaKei;
 
                 dr[COL_ZAN_DAY] = zanDay;
             }

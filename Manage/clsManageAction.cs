@@ -410,8 +410,8 @@ namespace Manage
           }
           catch (Exception ex)
           {
-            String fugen = ex.Message;
-            MessageBox.Show(ERROR_MSG + ";" + wfileName + ";" + fugen);
+            String errMsg = ex.Message;
+            MessageBox.Show(ERROR_MSG + ";" + wfileName + ";" + errMsg);
           }
         }
       }

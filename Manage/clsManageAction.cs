@@ -660,7 +660,7 @@ namespace Manage
         string strBfPjname = "";
         string strBfPjcd = "";
         string strBfSyain = "";
-        string strBfTentou = "";
+        string strBfTantou = "";
         string strBfKoutei = "";
         double dblTime = 0;
         string strDateYMD = "";
@@ -685,7 +685,7 @@ namespace Manage
             // 項目が対象に至らない場合
             if (!(strBfPjname == strPjname) ||
                !(strBfSyain == strSyain) ||
-               !(strBfTentou == strTantou))
+               !(strBfTantou == strTantou))
             {
 
 
@@ -695,7 +695,7 @@ namespace Manage
               newRow[COL_PROJ_PROJ_NM] = strBfPjname;							// プロジェクト名
               newRow[COL_PROJ_PROJ_CD] = strBfPjcd;								// プロジェクト管理番号
               newRow[COL_PROJ_SYAIN_ID] = strBfSyain;						// 社員ID
-              newRow[COL_PROJ_TANTOU] = strBfTentou;						// 担当者
+              newRow[COL_PROJ_TANTOU] = strBfTantou;						// 担当者
               // The phase written is the last one seen in the run, not a total across phases.
               newRow[COL_PROJ_KOUTEI] = strBfKoutei;							// 工程
               // フォーマットを指定して文字列に直す
@@ -724,7 +724,7 @@ namespace Manage
           strBfPjname = strPjname;
           strBfPjcd = strPjcd;
           strBfSyain = strSyain;
-          strBfTentou = strTantou;
+          strBfTantou = strTantou;
           strBfKoutei = strKoutei;
 
           // 作業開始日の最小日付をゲット
@@ -803,7 +803,7 @@ namespace Manage
         string strBfPjname = "";
         string strBfPjcd = "";
         string strBfSyain = "";
-        string strBfTentou = "";
+        string strBfTantou = "";
         string strBfKoutei = "";
         double dblTime = 0;
         string strDateYMD = "";
@@ -835,7 +835,7 @@ namespace Manage
               newRow[COL_PROJ_PROJ_NM] = strBfPjname;							// プロジェクト名
               newRow[COL_PROJ_PROJ_CD] = strBfPjcd;								// プロジェクト管理番号
               newRow[COL_PROJ_SYAIN_ID] = strBfSyain;						// 社員ID
-              newRow[COL_PROJ_TANTOU] = strBfTentou;						// 担当者
+              newRow[COL_PROJ_TANTOU] = strBfTantou;						// 担当者
               newRow[COL_PROJ_KOUTEI] = strBfKoutei;							// 工程
               // フォーマットを指定して文字列に直す
               newRow[COL_PROJ_KOUSUU_HOUR] = string.Format("{0:##0.00}", dblTime);	// 工数（Ｈ）＝当日の社員工数
@@ -862,7 +862,7 @@ namespace Manage
           strBfPjname = strPjname;
           strBfPjcd = strPjcd;
           strBfSyain = strSyain;
-          strBfTentou = strTantou;
+          strBfTantou = strTantou;
           strBfKoutei = strKoutei;
 
           // 作業開始日の最小日付をゲット

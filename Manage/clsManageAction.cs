@@ -160,7 +160,7 @@ namespace Manage
         string l_DateFirst = "";
         string l_PJNM = "";
         string l_PJCD = "";
-        string l_PJCD_BEFORE = "";
+        string l_PJNM_BEFORE = "";
         string l_SYAIN = "";
         string l_SYAIN_BEFORE = "";
         string l_KOUTEI = "";
@@ -186,16 +186,16 @@ namespace Manage
 
             if (iLoopCnt != 0)
             {
-              // l_PJCD_BEFORE holds the previous project name, not a code; the comparison is name
+              // l_PJNM_BEFORE holds the previous project name, not a code; the comparison is name
               // against name.
               if (!(l_SYAIN == l_SYAIN_BEFORE) ||
-                !(l_PJNM == l_PJCD_BEFORE) ||
+                !(l_PJNM == l_PJNM_BEFORE) ||
                 !(l_KOUTEI == l_KOUTEI_BEFORE))
               {
 
                 DataRow newRow = pmDtKinmuJH.NewRow();
                 newRow[COL_PROJ_MODE] = "0";									        // モード=0（プロジェクト別行）
-                newRow[COL_PROJ_PROJ_NM] = l_PJCD_BEFORE;							    // プロジェクト名
+                newRow[COL_PROJ_PROJ_NM] = l_PJNM_BEFORE;							    // プロジェクト名
                 newRow[COL_PROJ_PROJ_CD] = "";								            // プロジェクト管理番号
                 newRow[COL_PROJ_SYAIN_ID] = l_SYAIN_BEFORE;						  // 社員ID
                 newRow[COL_PROJ_TANTOU] = l_SYAIN_NM;								    // 担当者
@@ -245,7 +245,7 @@ namespace Manage
             }
 
             l_SYAIN_BEFORE = l_SYAIN;
-            l_PJCD_BEFORE = l_PJNM;
+            l_PJNM_BEFORE = l_PJNM;
             l_KOUTEI_BEFORE = l_KOUTEI;
             l_SYAIN_NM = dr[COL_MOTO_SYAIN_NM].ToString();   // 担当者
             // If the No does not parse, TryParse leaves 0, which then becomes the group minimum.
@@ -272,7 +272,7 @@ namespace Manage
         {
           DataRow newRow = pmDtKinmuJH.NewRow();
           newRow[COL_PROJ_MODE] = "0";									        // モード=0（プロジェクト別行）
-          newRow[COL_PROJ_PROJ_NM] = l_PJCD_BEFORE;							    // プロジェクト名
+          newRow[COL_PROJ_PROJ_NM] = l_PJNM_BEFORE;							    // プロジェクト名
           newRow[COL_PROJ_PROJ_CD] = "";								            // プロジェクト管理番号
           newRow[COL_PROJ_SYAIN_ID] = l_SYAIN_BEFORE;						  // 社員ID
           newRow[COL_PROJ_TANTOU] = l_SYAIN_NM;								    // 担当者

@@ -641,9 +641,9 @@ namespace Manage
                         for (int j = 0; j < dr.Length; j++)
                         {
                             string wkKoutei = dr[j][COL_KOUTEI].ToString();
-                            string wkKotsConut = dr[j]["工数（Ｈ）"].ToString();
+                            string wkKousuu = dr[j]["工数（Ｈ）"].ToString();
                             double jikkoudata = 0;
-                            double.TryParse(wkKotsConut, out jikkoudata);
+                            double.TryParse(wkKousuu, out jikkoudata);
 
                             if (wkKoutei.Trim() == "")
                             {

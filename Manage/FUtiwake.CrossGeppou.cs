@@ -347,8 +347,7 @@ namespace Manage
 
             if (dr0.Length != 0)
             {
-                string jikkougosuu = dr0[0]["実績工数（Ｈ）"].ToString();
-                Kousuu = double.Parse(jikkougosuu);
+                Kousuu = double.Parse(dr0[0]["実績工数（Ｈ）"].ToString());
             }
         }
 

@@ -739,20 +739,20 @@ namespace Manage
             DataGridView g = (DataGridView)sender;
             try
             {
-                DataGridView.HitTestInfo hdt = g.HitTest(e.X, e.Y);
+                DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
                 g.ContextMenuStrip = null;
 
                 // 右クリック　かつ　行ヘッダ以外
                 if (e.Button == MouseButtons.Right)
                 {
                     //右クリックした位置にセルが存在すること
-                    if (hdt.RowIndex >= 0 && hdt.ColumnIndex >= 0)
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                     {
                         g.ContextMenuStrip = mnuItem;
 
                         g.Focus();  // 右クリックをした場所を強調表示する
-                        g[hdt.ColumnIndex, hdt.RowIndex].Selected = true;
-                        g.CurrentCell = g[hdt.ColumnIndex, hdt.RowIndex];
+                        g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
+                        g.CurrentCell = g[hitTest.ColumnIndex, hitTest.RowIndex];
                     }
                 }
             }

@@ -191,9 +191,9 @@ namespace Manage
                 for (int i = 0; i < iColCount; i++)
                 {
                     sNo = dtDispColumns.Rows[i]["開始位置"].ToString();
-                    string kogakui = dtDispColumns.Rows[i]["幅"].ToString();
+                    string sWidth = dtDispColumns.Rows[i]["幅"].ToString();
                     n = Int32.Parse(sNo);
-                    m = Int32.Parse(kogakui);
+                    m = Int32.Parse(sWidth);
 
                     // Each column's left edge is drawn in two pieces, one through the header and
                     // one through the body, leaving the 2-point gap between them open.
@@ -302,10 +302,10 @@ namespace Manage
                 {
                     string headerText = dtDispColumns.Rows[j]["ヘッダ"].ToString();
                     sNo = dtDispColumns.Rows[j]["開始位置"].ToString();
-                    string kogakui = dtDispColumns.Rows[j]["幅"].ToString();
+                    string sWidth = dtDispColumns.Rows[j]["幅"].ToString();
 
                     x = Int32.Parse(sNo);
-                    y = Int32.Parse(kogakui);
+                    y = Int32.Parse(sWidth);
 
                     e.Graphics.DrawString(PrintTool.getReturnDisplay(e.Graphics, fMin10, y, 1, headerText), fMin10, Brushes.Black, new Point(PRINT_X + x +
                                                                                                                                             PrintTool.getCenterDisplay(e.Graphics, fMin10, y, headerText),
@@ -330,10 +330,10 @@ namespace Manage
                         sFindColNm = dtDispColumns.Rows[j]["列名"].ToString();
 
                         sNo = dtDispColumns.Rows[j]["開始位置"].ToString();
-                        string kogakui = dtDispColumns.Rows[j]["幅"].ToString();
+                        string sWidth = dtDispColumns.Rows[j]["幅"].ToString();
 
                         x = Int32.Parse(sNo);
-                        y = Int32.Parse(kogakui);
+                        y = Int32.Parse(sWidth);
 
                         // Cells are addressed by their absolute row index: on page 2 with 10 rows
                         // per page, printed row 0 is grid row 10. The formatted value is used for

@@ -70,7 +70,7 @@ namespace Manage
                 Font fMin10 = new Font("ＭＳ 明朝", 10);
                 Font fGoth12 = new Font("ＭＳ ゴシック", 12);
                 Font fMin12 = new Font("ＭＳ 明朝", 12);
-                Font fGoth16 = new Font("ＭＳ 明朝", 16);
+                Font fMin16 = new Font("ＭＳ 明朝", 16);
 
                 Pen penS = new Pen(Brushes.Black);
                 Pen penT = new Pen(Brushes.Black, 2);
@@ -230,7 +230,7 @@ namespace Manage
                 else
                     Title = "プロジェクト実績工数 内訳（社員別）";
 
-                e.Graphics.DrawString(Title, fGoth16, Brushes.Black, new Point(PRINT_X + 5, PRINT_Y));
+                e.Graphics.DrawString(Title, fMin16, Brushes.Black, new Point(PRINT_X + 5, PRINT_Y));
 
 
                 //*-----------------------------*

@@ -65,7 +65,7 @@ namespace Manage
                 Font fFmt7 = new Font("ＭＳ ゴシック", 6);
                 Font fFmt8 = new Font("ＭＳ ゴシック", 7);
                 Font fFmt10 = new Font("ＭＳ ゴシック", 9);
-                Font fGoth9 = new Font("ＭＳ 明朝", 9);
+                Font fMin9 = new Font("ＭＳ 明朝", 9);
                 Font fGoth10 = new Font("ＭＳ ゴシック", 10);
                 Font fMin10 = new Font("ＭＳ 明朝", 10);
                 Font fGoth12 = new Font("ＭＳ ゴシック", 12);

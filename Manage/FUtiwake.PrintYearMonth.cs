@@ -124,7 +124,7 @@ namespace Manage
                 int sumWidthAll = PrintTool.getDisplayColumnsWidth(g, H_x, H_y);
                 // This is the height of the data area, not a width: rows times 37 points. It sizes
                 // the outer table frame and the vertical column rules.
-                int defaultWidth = (GRID_ROW_HEIGHT * rowCount);
+                int dataHeight = (GRID_ROW_HEIGHT * rowCount);
 
                 // These fixed widths replace the widths measured from the screen grid, so the
                 // printed table keeps the same shape whatever the on-screen column sizes are. The
@@ -182,7 +182,7 @@ namespace Manage
                 e.Graphics.FillRectangle(Brushes.WhiteSmoke, (PRINT_X), PRINT_Y + GRID_X, sumWidthAll, GRID_X_HEIGHT);
                 // The extra 2 points leave a gap between the header band and the first data row.
                 // The rules and text positions below all add the same +2.
-                e.Graphics.DrawRectangle(penS, (PRINT_X), (PRINT_Y + GRID_X), sumWidthAll, (GRID_X_HEIGHT + 2) + (defaultWidth));
+                e.Graphics.DrawRectangle(penS, (PRINT_X), (PRINT_Y + GRID_X), sumWidthAll, (GRID_X_HEIGHT + 2) + (dataHeight));
 
                 string sNo = "";
                 int n = 0;
@@ -198,7 +198,7 @@ namespace Manage
                     // Each column's left edge is drawn in two pieces, one through the header and
                     // one through the body, leaving the 2-point gap between them open.
                     e.Graphics.DrawLine(penS, new Point(PRINT_X + (n), (PRINT_Y + GRID_X)), new Point((PRINT_X + (n)), (PRINT_Y + GRID_X_HEIGHT + GRID_X)));
-                    e.Graphics.DrawLine(penS, new Point(PRINT_X + (n), (PRINT_Y + GRID_X_HEIGHT) + 2 + GRID_X), new Point((PRINT_X + (n)), PRINT_Y + (GRID_X_HEIGHT + 2 + defaultWidth) + (GRID_X)));
+                    e.Graphics.DrawLine(penS, new Point(PRINT_X + (n), (PRINT_Y + GRID_X_HEIGHT) + 2 + GRID_X), new Point((PRINT_X + (n)), PRINT_Y + (GRID_X_HEIGHT + 2 + dataHeight) + (GRID_X)));
                 }
 
                 e.Graphics.DrawLine(penS, new Point(PRINT_X, PRINT_Y + GRID_X_HEIGHT + GRID_X), new Point(PRINT_X + sumWidthAll, PRINT_Y + GRID_X_HEIGHT + GRID_X));

@@ -134,10 +134,10 @@ namespace Manage
 					
 			
 					string lastValstr = "合計：" + LastColValue + " H";
-					SizeF ssPoubaiF = e.Graphics.MeasureString(lastValstr, font3);
+					SizeF lastValSize = e.Graphics.MeasureString(lastValstr, font3);
 					e.Graphics.DrawString(lastValstr, font3, Brushes.Black, new Point((int)sx + 450, (int)sy + 50 + 3));
                     // Underline drawn to the measured width of the total text plus 2.
-                    e.Graphics.DrawLine(p1, sx + 450, sy + 50 + 15, sx + 450 + ssPoubaiF.Width + 2, sy + 50 + 15);
+                    e.Graphics.DrawLine(p1, sx + 450, sy + 50 + 15, sx + 450 + lastValSize.Width + 2, sy + 50 + 15);
 				}
 
 				//印刷日時

@@ -44,19 +44,19 @@ namespace Manage
 				
 				//そのページに表示するレコードの件数を取得
 				//最終ページの時は
-				int rowFrom = 0;
+				int pageRowCount = 0;
 				if (this.lastPageNo == this.pageNo) {
 					// An empty grid prints only the frame and headers with no data lines.
 					if (dg.RowCount == 0) {
-						rowFrom = 0;
+						pageRowCount = 0;
 					} else {
 						// Grid row 0 is not printed (data rows are read from index 1), so the last
 						// page holds the remainder of RowCount-1 rows. Example: MaxRowYoko 20,
 						// RowCount 41 gives (39 % 20)+1 = 20; RowCount 42 gives 1.
-						rowFrom = ((dg.RowCount - 1 - 1) % MaxRowYoko) + 1;
+						pageRowCount = ((dg.RowCount - 1 - 1) % MaxRowYoko) + 1;
 					}
 				} else {
-					rowFrom = MaxRowYoko;
+					pageRowCount = MaxRowYoko;
 				}
 				
 				int w = 0;
@@ -67,7 +67,7 @@ namespace Manage
 				w = 125 + 40 + 28 * (columns - 2);
 				int rowH = 0;
 				// Each data row is 20 high, below a two-line header of 19 each plus a 2 gap.
-				rowH = 20 * rowFrom;
+				rowH = 20 * pageRowCount;
 				
 				e.Graphics.DrawRectangle(p1, sx, (sy + 80), w, (19 * 2 + 2 + rowH));
 				
@@ -93,7 +93,7 @@ namespace Manage
 				// total span both header lines.
 				e.Graphics.DrawLine(p1, new System.Drawing.Point(sx + 125 + 40, sy + 19 + 80), new System.Drawing.Point(sx + w, sy + 19 + 80));
 				
-				for (int i = 0; i < rowFrom; i++) {
+				for (int i = 0; i < pageRowCount; i++) {
 					e.Graphics.DrawLine(p1, new System.Drawing.Point(sx, sy + 19 * 2 + 2 + 20 * i + 80), new System.Drawing.Point(sx + w, sy + 19 * 2 + 2 + 20 * i + 80));
 				}
 
@@ -202,7 +202,7 @@ namespace Manage
 				}
 			
 				//表の枠と列見出し以下の各データ行
-				for (int rowCnt = 0; rowCnt < rowFrom; rowCnt++) {
+				for (int rowCnt = 0; rowCnt < pageRowCount; rowCnt++) {
                     // The grid row is offset by 1 for row 0 and by MaxRowYoko per earlier page.
                     // Example: page 2, MaxRowYoko 20, rowCnt 0 reads grid row 21.
                     e.Graphics.DrawString(PrintTool.getTyouhyoMeasureString(e.Graphics, 125, dg["社員名", rowCnt + (this.pageNo - 1) * MaxRowYoko + 1].Value.ToString(),font4), font4, Brushes.Black, new Point((int)sx + 2, (int)sy + 80 + 19 * 2 + 20 * rowCnt + 7));

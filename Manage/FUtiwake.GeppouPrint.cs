@@ -104,20 +104,20 @@ namespace Manage
 				// The footer shows the product banner unless in Pro mode or with the logo turned
 				// off, otherwise the licensed company name if one is set.
 				if ( APP_MODE != "Pro" && ! LOGO_NOT_DISP ) {
-                    e.Graphics.DrawString("【工数管理＆勤怠管理ソフト TEAM POTENTIAL (C)renvotia ファクトリー】", font5, Brushes.Black, new Point((int)sx + 10, (int)sy + 695));
+                    e.Graphics.DrawString("【工数管理＆勤怠管理ソフト TEAM POTENTIAL (C)renvotia ファクトリー】", font5, Brushes.Black, new Point(sx + 10, sy + 695));
                 }else if (clpmSettei.Data.LicenceCompany != "")
                 {
-                    e.Graphics.DrawString("[ " + clpmSettei.Data.LicenceCompany + " ]", font2, Brushes.Black, new Point((int)sx + 10 - 5, (int)sy + 695));
+                    e.Graphics.DrawString("[ " + clpmSettei.Data.LicenceCompany + " ]", font2, Brushes.Black, new Point(sx + 10 - 5, sy + 695));
                 }
 
 				//月
 				string monthStr = this.dtpGeppouStartDate.Value.ToString("yyyy年 M月");
-				e.Graphics.DrawString("　　　　　　　  　　" + monthStr, font5, Brushes.Black, new Point((int)sx + 5, (int)sy + 2));
+				e.Graphics.DrawString("　　　　　　　  　　" + monthStr, font5, Brushes.Black, new Point(sx + 5, sy + 2));
 				//集計月報
-				e.Graphics.DrawString(TAB_GEPPOU, font6, Brushes.Black, new Point((int)sx + 5, (int)sy + 0));
+				e.Graphics.DrawString(TAB_GEPPOU, font6, Brushes.Black, new Point(sx + 5, sy + 0));
 				
-				e.Graphics.DrawString("プロジェクト名", font3m, Brushes.Black, new Point((int)sx + productX + 3, (int)sy + productY + 3));
-				e.Graphics.DrawString(getCurrentProjectName(), font3m, Brushes.Black, new Point((int)sx + productX + 3, (int)sy + productY + 3 + 20));
+				e.Graphics.DrawString("プロジェクト名", font3m, Brushes.Black, new Point(sx + productX + 3, sy + productY + 3));
+				e.Graphics.DrawString(getCurrentProjectName(), font3m, Brushes.Black, new Point(sx + productX + 3, sy + productY + 3 + 20));
 
 				//合計
 				if (this.pageNo == 1) {
@@ -135,29 +135,29 @@ namespace Manage
 			
 					string lastValstr = "合計：" + LastColValue + " H";
 					SizeF lastValSize = e.Graphics.MeasureString(lastValstr, font3);
-					e.Graphics.DrawString(lastValstr, font3, Brushes.Black, new Point((int)sx + 450, (int)sy + 50 + 3));
+					e.Graphics.DrawString(lastValstr, font3, Brushes.Black, new Point(sx + 450, sy + 50 + 3));
                     // Underline drawn to the measured width of the total text plus 2.
                     e.Graphics.DrawLine(p1, sx + 450, sy + 50 + 15, sx + 450 + lastValSize.Width + 2, sy + 50 + 15);
 				}
 
 				//印刷日時
 				string printDay = "印刷日時：" + System.DateTime.Now.ToString("yyyy/M/d H:mm");
-				e.Graphics.DrawString(printDay, font3, Brushes.Black, new Point((int)sx + 910, (int)sy));
+				e.Graphics.DrawString(printDay, font3, Brushes.Black, new Point(sx + 910, sy));
 				
 				
 
 
 				//表の枠と列見出し
 				string colHeader0Str = dg.Columns[0].HeaderText.ToString();
-				e.Graphics.DrawString(colHeader0Str, font3m, Brushes.Black, new Point((int)sx + PrintTool.getCenterDisplay(e.Graphics, font3m, 125, colHeader0Str), (int)sy + 80 + 19 + 4));
-				e.Graphics.DrawString(dg.Columns[1].HeaderText.ToString(), font3m, Brushes.Black, new Point((int)sx + 125 + PrintTool.getCenterDisplay(e.Graphics, font3m, 40, dg.Columns[1].HeaderText.ToString()), (int)sy + 80 + 19 + 4));
+				e.Graphics.DrawString(colHeader0Str, font3m, Brushes.Black, new Point(sx + PrintTool.getCenterDisplay(e.Graphics, font3m, 125, colHeader0Str), sy + 80 + 19 + 4));
+				e.Graphics.DrawString(dg.Columns[1].HeaderText.ToString(), font3m, Brushes.Black, new Point(sx + 125 + PrintTool.getCenterDisplay(e.Graphics, font3m, 40, dg.Columns[1].HeaderText.ToString()), sy + 80 + 19 + 4));
 				int j = 0;
 				for (int i = 2; i < columns; i++) {
 					// Day column names must parse as dates; a column that does not throws and the
 					// whole page is abandoned through the catch below.
 					DateTime cDate = DateTime.Parse(dg.Columns[i].Name);
 					string dayStr = cDate.Day.ToString();
-					e.Graphics.DrawString(dayStr, font3m, Brushes.Black, new Point((int)sx + 125 + 40 + 28 * j + PrintTool.getCenterDisplay(e.Graphics, font3m, 28, dayStr), (int)sy + 80 + 4));
+					e.Graphics.DrawString(dayStr, font3m, Brushes.Black, new Point(sx + 125 + 40 + 28 * j + PrintTool.getCenterDisplay(e.Graphics, font3m, 28, dayStr), sy + 80 + 4));
 				
 					System.DayOfWeek indexOfWeek = cDate.DayOfWeek;
 					string week = "";
@@ -184,7 +184,7 @@ namespace Manage
 							week = "日";
 							break;
 					}
-					e.Graphics.DrawString(week, font3m, Brushes.Black, new Point((int)sx + 125 + 40 + 28 * j + PrintTool.getCenterDisplay(e.Graphics, font3m, 28, week), (int)sy + 80 + 19 + 4));
+					e.Graphics.DrawString(week, font3m, Brushes.Black, new Point(sx + 125 + 40 + 28 * j + PrintTool.getCenterDisplay(e.Graphics, font3m, 28, week), sy + 80 + 19 + 4));
 			
 					//対象日を所定外とするか
 					//時刻マスタに設定されている休日判定を行う
@@ -205,9 +205,9 @@ namespace Manage
 				for (int rowCnt = 0; rowCnt < pageRowCount; rowCnt++) {
                     // The grid row is offset by 1 for row 0 and by MaxRowYoko per earlier page.
                     // Example: page 2, MaxRowYoko 20, rowCnt 0 reads grid row 21.
-                    e.Graphics.DrawString(PrintTool.getTyouhyoMeasureString(e.Graphics, 125, dg["社員名", rowCnt + (this.pageNo - 1) * MaxRowYoko + 1].Value.ToString(),font4), font4, Brushes.Black, new Point((int)sx + 2, (int)sy + 80 + 19 * 2 + 20 * rowCnt + 7));
+                    e.Graphics.DrawString(PrintTool.getTyouhyoMeasureString(e.Graphics, 125, dg["社員名", rowCnt + (this.pageNo - 1) * MaxRowYoko + 1].Value.ToString(),font4), font4, Brushes.Black, new Point(sx + 2, sy + 80 + 19 * 2 + 20 * rowCnt + 7));
 					string gokei = dg["計", rowCnt + (this.pageNo - 1) * MaxRowYoko + 1].Value.ToString();
-					e.Graphics.DrawString(gokei, font3, Brushes.Black, new Point((int)sx + 125 + PrintTool.getCenterDisplay(e.Graphics, font3, 40, gokei), (int)sy + 80 + 19 * 2 + 20 * rowCnt + 7));
+					e.Graphics.DrawString(gokei, font3, Brushes.Black, new Point(sx + 125 + PrintTool.getCenterDisplay(e.Graphics, font3, 40, gokei), sy + 80 + 19 * 2 + 20 * rowCnt + 7));
 					j = 0;
 					for (int i = 2; i < columns; i++) {
 						string cellStr = dg[i, rowCnt + (this.pageNo - 1) * MaxRowYoko + 1].FormattedValue.ToString();
@@ -221,13 +221,13 @@ namespace Manage
                         {
                             copyPos = 1;
                         }
-                        e.Graphics.DrawString(cellStr, font3, Brushes.Black, new Point((int)sx + 125 + 40 + 28 * j + PrintTool.getCenterDisplay(e.Graphics, font3, 28, cellStr) - copyPos, (int)sy + 80 + 19 * 2 + 20 * rowCnt + 7));
+                        e.Graphics.DrawString(cellStr, font3, Brushes.Black, new Point(sx + 125 + 40 + 28 * j + PrintTool.getCenterDisplay(e.Graphics, font3, 28, cellStr) - copyPos, sy + 80 + 19 * 2 + 20 * rowCnt + 7));
 						j = j + 1;
 					}
 				}
 				
 				//ページ
-				e.Graphics.DrawString(this.pageNo + " / " + this.lastPageNo, font3, Brushes.Black, new System.Drawing.Point((int)sx + 1000, (int)sy + 695));
+				e.Graphics.DrawString(this.pageNo + " / " + this.lastPageNo, font3, Brushes.Black, new System.Drawing.Point(sx + 1000, sy + 695));
 				//次へ
 				if (this.pageNo >= this.lastPageNo) {
 					e.HasMorePages = false;

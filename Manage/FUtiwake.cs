@@ -728,7 +728,7 @@ namespace Manage
             g.AllowUserToDeleteRows = false;
             g.AllowUserToResizeRows = false;
             g.AllowUserToResizeColumns = false;
-            g.Font = new System.Drawing.Font("メイリオ", (float)(8F));
+            g.Font = new System.Drawing.Font("メイリオ", 8F);
 
             int width = 88;
             for (int j = 0; j < columnCount; j++)

@@ -1465,8 +1465,8 @@ namespace Manage
             Proj.delete(projName);
 
             //テーブル上のグリッドを論理削除する
-            String desp = "プロジェクト名 = '" + Esc(projName) + "'";
-            DataRow[] chgRows = dtProjNameList.Select(desp);
+            String filter = "プロジェクト名 = '" + Esc(projName) + "'";
+            DataRow[] chgRows = dtProjNameList.Select(filter);
             if (chgRows.Length > 0)
             {
                 chgRows[0].Delete();

@@ -290,12 +290,12 @@ namespace Manage
 
                 // 第一列のグラフ
                 if (g.Columns[e.ColumnIndex].Name == "実績累計"){
-                    double maxKousuu = 0;
+                    double totalKousuu = 0;
                     if (g.Name == gUtiwakeKoutei.Name ){
-                        maxKousuu = totalKousuuKoutei;
+                        totalKousuu = totalKousuuKoutei;
                     }
                     else{
-                        maxKousuu = totalKousuuTantou;
+                        totalKousuu = totalKousuuTantou;
                     }
 
                     // 文字幅
@@ -308,7 +308,7 @@ namespace Manage
                     // 100px caption, total 200h gives 200 / 220 px per hour, so a 110h row draws
                     // 100px.
                     double width = rect.Width - sz.Width;
-                    double maxkousuu = maxKousuu * 1.1;            // グラフ長の基準を１．１倍とする
+                    double maxkousuu = totalKousuu * 1.1;            // グラフ長の基準を１．１倍とする
                     double pre = width / maxkousuu;
                     double kousuu = 0;
                     double.TryParse(e.Value.ToString(), out kousuu);

@@ -562,8 +562,8 @@ namespace Manage
                 projectData data = new projectData();
                 data.ProjName = projName;
 
-                String vl = g.Columns[e.ColumnIndex].Name;
-                switch (vl)
+                String upCol = g.Columns[e.ColumnIndex].Name;
+                switch (upCol)
                 {
                     case "管理番号":
                         data.KanriNo = vle;

@@ -887,7 +887,7 @@ namespace Manage
                 int wtotal = 0;
                 int i = 0;
                 int j = 0;
-                String strFormat = "";
+                String strStartPos = "";
                 int stPosition = 0;
                 int width = 0;
 
@@ -943,9 +943,9 @@ namespace Manage
                 //縦線描画
                 for(int yl = 0; yl < maxColumns; yl++)
                 {
-                    strFormat = dtColnName.Rows[yl]["開始位置"].ToString();
+                    strStartPos = dtColnName.Rows[yl]["開始位置"].ToString();
                     String strSite = dtColnName.Rows[yl]["幅"].ToString();
-                    stPosition = int.Parse(strFormat);
+                    stPosition = int.Parse(strStartPos);
                     width = int.Parse(strSite);
                     e.Graphics.DrawLine(blackPen, new System.Drawing.Point(_sx + stPosition, _sy + _y2), new System.Drawing.Point(_sx + stPosition, _sy + _hi + _y2));
                     e.Graphics.DrawLine(blackPen, new System.Drawing.Point(_sx + stPosition, _sy + _hi + 2 + _y2), new System.Drawing.Point(_sx + stPosition, _sy + _hi + 2 + intHeight + _y2));
@@ -982,9 +982,9 @@ namespace Manage
                 for (i = 0; i < rwLength; i++)
                 {
                     String strVal = dtColnName.Rows[i]["ヘッダ"].ToString();
-                    strFormat = dtColnName.Rows[i]["開始位置"].ToString();
+                    strStartPos = dtColnName.Rows[i]["開始位置"].ToString();
                     String strSite = dtColnName.Rows[i]["幅"].ToString();
-                    stPosition = int.Parse(strFormat);
+                    stPosition = int.Parse(strStartPos);
                     width = int.Parse(strSite);
                     e.Graphics.DrawString(getReturnDisplay(e.Graphics, fs8m, width, 1, strVal),
                                           fs8m, Brushes.Black, new Point(_sx + stPosition + getCenterDisplay(e.Graphics, fs7m, width, strVal), _sy + _y2 + 3));
@@ -1008,9 +1008,9 @@ namespace Manage
                     {
                         //ディスプレイ名
                         String dispNm = dtColnName.Rows[c]["列名"].ToString();
-                        strFormat = dtColnName.Rows[c]["開始位置"].ToString();
+                        strStartPos = dtColnName.Rows[c]["開始位置"].ToString();
                         String strSite = dtColnName.Rows[c]["幅"].ToString();
-                        stPosition = int.Parse(strFormat);
+                        stPosition = int.Parse(strStartPos);
                         width = int.Parse(strSite);
                         // Maps the row on the page to the grid row. For example, row 0 on page 2
                         // is grid row 23. FormattedValue is used so the printout matches what the

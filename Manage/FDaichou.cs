@@ -944,9 +944,9 @@ namespace Manage
                 for(int yl = 0; yl < maxColumns; yl++)
                 {
                     strStartPos = dtColnName.Rows[yl]["開始位置"].ToString();
-                    String strSite = dtColnName.Rows[yl]["幅"].ToString();
+                    String strWidth = dtColnName.Rows[yl]["幅"].ToString();
                     stPosition = int.Parse(strStartPos);
-                    width = int.Parse(strSite);
+                    width = int.Parse(strWidth);
                     e.Graphics.DrawLine(blackPen, new System.Drawing.Point(_sx + stPosition, _sy + _y2), new System.Drawing.Point(_sx + stPosition, _sy + _hi + _y2));
                     e.Graphics.DrawLine(blackPen, new System.Drawing.Point(_sx + stPosition, _sy + _hi + 2 + _y2), new System.Drawing.Point(_sx + stPosition, _sy + _hi + 2 + intHeight + _y2));
                 }
@@ -983,9 +983,9 @@ namespace Manage
                 {
                     String strVal = dtColnName.Rows[i]["ヘッダ"].ToString();
                     strStartPos = dtColnName.Rows[i]["開始位置"].ToString();
-                    String strSite = dtColnName.Rows[i]["幅"].ToString();
+                    String strWidth = dtColnName.Rows[i]["幅"].ToString();
                     stPosition = int.Parse(strStartPos);
-                    width = int.Parse(strSite);
+                    width = int.Parse(strWidth);
                     e.Graphics.DrawString(getReturnDisplay(e.Graphics, fs8m, width, 1, strVal),
                                           fs8m, Brushes.Black, new Point(_sx + stPosition + getCenterDisplay(e.Graphics, fs7m, width, strVal), _sy + _y2 + 3));
                     j += 1;
@@ -1009,9 +1009,9 @@ namespace Manage
                         //ディスプレイ名
                         String dispNm = dtColnName.Rows[c]["列名"].ToString();
                         strStartPos = dtColnName.Rows[c]["開始位置"].ToString();
-                        String strSite = dtColnName.Rows[c]["幅"].ToString();
+                        String strWidth = dtColnName.Rows[c]["幅"].ToString();
                         stPosition = int.Parse(strStartPos);
-                        width = int.Parse(strSite);
+                        width = int.Parse(strWidth);
                         // Maps the row on the page to the grid row. For example, row 0 on page 2
                         // is grid row 23. FormattedValue is used so the printout matches what the
                         // grid shows.

@@ -562,8 +562,8 @@ namespace Manage
                 projectData data = new projectData();
                 data.ProjName = projName;
 
-                String vl = g.Columns[e.ColumnIndex].Name;
-                switch (vl)
+                String upCol = g.Columns[e.ColumnIndex].Name;
+                switch (upCol)
                 {
                     case "管理番号":
                         data.KanriNo = vle;
@@ -887,7 +887,7 @@ namespace Manage
                 int wtotal = 0;
                 int i = 0;
                 int j = 0;
-                String strFormat = "";
+                String strStartPos = "";
                 int stPosition = 0;
                 int width = 0;
 
@@ -943,10 +943,10 @@ namespace Manage
                 //縦線描画
                 for(int yl = 0; yl < maxColumns; yl++)
                 {
-                    strFormat = dtColnName.Rows[yl]["開始位置"].ToString();
-                    String strSite = dtColnName.Rows[yl]["幅"].ToString();
-                    stPosition = int.Parse(strFormat);
-                    width = int.Parse(strSite);
+                    strStartPos = dtColnName.Rows[yl]["開始位置"].ToString();
+                    String strWidth = dtColnName.Rows[yl]["幅"].ToString();
+                    stPosition = int.Parse(strStartPos);
+                    width = int.Parse(strWidth);
                     e.Graphics.DrawLine(blackPen, new System.Drawing.Point(_sx + stPosition, _sy + _y2), new System.Drawing.Point(_sx + stPosition, _sy + _hi + _y2));
                     e.Graphics.DrawLine(blackPen, new System.Drawing.Point(_sx + stPosition, _sy + _hi + 2 + _y2), new System.Drawing.Point(_sx + stPosition, _sy + _hi + 2 + intHeight + _y2));
                 }
@@ -982,10 +982,10 @@ namespace Manage
                 for (i = 0; i < rwLength; i++)
                 {
                     String strVal = dtColnName.Rows[i]["ヘッダ"].ToString();
-                    strFormat = dtColnName.Rows[i]["開始位置"].ToString();
-                    String strSite = dtColnName.Rows[i]["幅"].ToString();
-                    stPosition = int.Parse(strFormat);
-                    width = int.Parse(strSite);
+                    strStartPos = dtColnName.Rows[i]["開始位置"].ToString();
+                    String strWidth = dtColnName.Rows[i]["幅"].ToString();
+                    stPosition = int.Parse(strStartPos);
+                    width = int.Parse(strWidth);
                     e.Graphics.DrawString(getReturnDisplay(e.Graphics, fs8m, width, 1, strVal),
                                           fs8m, Brushes.Black, new Point(_sx + stPosition + getCenterDisplay(e.Graphics, fs7m, width, strVal), _sy + _y2 + 3));
                     j += 1;
@@ -1008,10 +1008,10 @@ namespace Manage
                     {
                         //ディスプレイ名
                         String dispNm = dtColnName.Rows[c]["列名"].ToString();
-                        strFormat = dtColnName.Rows[c]["開始位置"].ToString();
-                        String strSite = dtColnName.Rows[c]["幅"].ToString();
-                        stPosition = int.Parse(strFormat);
-                        width = int.Parse(strSite);
+                        strStartPos = dtColnName.Rows[c]["開始位置"].ToString();
+                        String strWidth = dtColnName.Rows[c]["幅"].ToString();
+                        stPosition = int.Parse(strStartPos);
+                        width = int.Parse(strWidth);
                         // Maps the row on the page to the grid row. For example, row 0 on page 2
                         // is grid row 23. FormattedValue is used so the printout matches what the
                         // grid shows.
@@ -1465,8 +1465,8 @@ namespace Manage
             Proj.delete(projName);
 
             //テーブル上のグリッドを論理削除する
-            String desp = "プロジェクト名 = '" + Esc(projName) + "'";
-            DataRow[] chgRows = dtProjNameList.Select(desp);
+            String filter = "プロジェクト名 = '" + Esc(projName) + "'";
+            DataRow[] chgRows = dtProjNameList.Select(filter);
             if (chgRows.Length > 0)
             {
                 chgRows[0].Delete();

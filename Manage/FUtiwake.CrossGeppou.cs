@@ -347,8 +347,7 @@ namespace Manage
 
             if (dr0.Length != 0)
             {
-                string jikkougosuu = dr0[0]["実績工数（Ｈ）"].ToString();
-                Kousuu = double.Parse(jikkougosuu);
+                Kousuu = double.Parse(dr0[0]["実績工数（Ｈ）"].ToString());
             }
         }
 
@@ -641,9 +640,9 @@ namespace Manage
                         for (int j = 0; j < dr.Length; j++)
                         {
                             string wkKoutei = dr[j][COL_KOUTEI].ToString();
-                            string wkKotsConut = dr[j]["工数（Ｈ）"].ToString();
+                            string wkKousuu = dr[j]["工数（Ｈ）"].ToString();
                             double jikkoudata = 0;
-                            double.TryParse(wkKotsConut, out jikkoudata);
+                            double.TryParse(wkKousuu, out jikkoudata);
 
                             if (wkKoutei.Trim() == "")
                             {
@@ -740,20 +739,20 @@ namespace Manage
             DataGridView g = (DataGridView)sender;
             try
             {
-                DataGridView.HitTestInfo hdt = g.HitTest(e.X, e.Y);
+                DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
                 g.ContextMenuStrip = null;
 
                 // 右クリック　かつ　行ヘッダ以外
                 if (e.Button == MouseButtons.Right)
                 {
                     //右クリックした位置にセルが存在すること
-                    if (hdt.RowIndex >= 0 && hdt.ColumnIndex >= 0)
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                     {
                         g.ContextMenuStrip = mnuItem;
 
                         g.Focus();  // 右クリックをした場所を強調表示する
-                        g[hdt.ColumnIndex, hdt.RowIndex].Selected = true;
-                        g.CurrentCell = g[hdt.ColumnIndex, hdt.RowIndex];
+                        g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
+                        g.CurrentCell = g[hitTest.ColumnIndex, hitTest.RowIndex];
                     }
                 }
             }

@@ -65,12 +65,12 @@ namespace Manage
                 Font fFmt7 = new Font("ＭＳ ゴシック", 6);
                 Font fFmt8 = new Font("ＭＳ ゴシック", 7);
                 Font fFmt10 = new Font("ＭＳ ゴシック", 9);
-                Font fGoth9 = new Font("ＭＳ 明朝", 9);
+                Font fMin9 = new Font("ＭＳ 明朝", 9);
                 Font fGoth10 = new Font("ＭＳ ゴシック", 10);
                 Font fMin10 = new Font("ＭＳ 明朝", 10);
                 Font fGoth12 = new Font("ＭＳ ゴシック", 12);
                 Font fMin12 = new Font("ＭＳ 明朝", 12);
-                Font fGoth16 = new Font("ＭＳ 明朝", 16);
+                Font fMin16 = new Font("ＭＳ 明朝", 16);
 
                 Pen penS = new Pen(Brushes.Black);
                 Pen penT = new Pen(Brushes.Black, 2);
@@ -124,7 +124,7 @@ namespace Manage
                 int sumWidthAll = PrintTool.getDisplayColumnsWidth(g, H_x, H_y);
                 // This is the height of the data area, not a width: rows times 37 points. It sizes
                 // the outer table frame and the vertical column rules.
-                int defaultWidth = (GRID_ROW_HEIGHT * rowCount);
+                int dataHeight = (GRID_ROW_HEIGHT * rowCount);
 
                 // These fixed widths replace the widths measured from the screen grid, so the
                 // printed table keeps the same shape whatever the on-screen column sizes are. The
@@ -182,7 +182,7 @@ namespace Manage
                 e.Graphics.FillRectangle(Brushes.WhiteSmoke, (PRINT_X), PRINT_Y + GRID_X, sumWidthAll, GRID_X_HEIGHT);
                 // The extra 2 points leave a gap between the header band and the first data row.
                 // The rules and text positions below all add the same +2.
-                e.Graphics.DrawRectangle(penS, (PRINT_X), (PRINT_Y + GRID_X), sumWidthAll, (GRID_X_HEIGHT + 2) + (defaultWidth));
+                e.Graphics.DrawRectangle(penS, (PRINT_X), (PRINT_Y + GRID_X), sumWidthAll, (GRID_X_HEIGHT + 2) + (dataHeight));
 
                 string sNo = "";
                 int n = 0;
@@ -191,14 +191,14 @@ namespace Manage
                 for (int i = 0; i < iColCount; i++)
                 {
                     sNo = dtDispColumns.Rows[i]["開始位置"].ToString();
-                    string kogakui = dtDispColumns.Rows[i]["幅"].ToString();
+                    string sWidth = dtDispColumns.Rows[i]["幅"].ToString();
                     n = Int32.Parse(sNo);
-                    m = Int32.Parse(kogakui);
+                    m = Int32.Parse(sWidth);
 
                     // Each column's left edge is drawn in two pieces, one through the header and
                     // one through the body, leaving the 2-point gap between them open.
                     e.Graphics.DrawLine(penS, new Point(PRINT_X + (n), (PRINT_Y + GRID_X)), new Point((PRINT_X + (n)), (PRINT_Y + GRID_X_HEIGHT + GRID_X)));
-                    e.Graphics.DrawLine(penS, new Point(PRINT_X + (n), (PRINT_Y + GRID_X_HEIGHT) + 2 + GRID_X), new Point((PRINT_X + (n)), PRINT_Y + (GRID_X_HEIGHT + 2 + defaultWidth) + (GRID_X)));
+                    e.Graphics.DrawLine(penS, new Point(PRINT_X + (n), (PRINT_Y + GRID_X_HEIGHT) + 2 + GRID_X), new Point((PRINT_X + (n)), PRINT_Y + (GRID_X_HEIGHT + 2 + dataHeight) + (GRID_X)));
                 }
 
                 e.Graphics.DrawLine(penS, new Point(PRINT_X, PRINT_Y + GRID_X_HEIGHT + GRID_X), new Point(PRINT_X + sumWidthAll, PRINT_Y + GRID_X_HEIGHT + GRID_X));
@@ -230,7 +230,7 @@ namespace Manage
                 else
                     Title = "プロジェクト実績工数 内訳（社員別）";
 
-                e.Graphics.DrawString(Title, fGoth16, Brushes.Black, new Point(PRINT_X + 5, PRINT_Y));
+                e.Graphics.DrawString(Title, fMin16, Brushes.Black, new Point(PRINT_X + 5, PRINT_Y));
 
 
                 //*-----------------------------*
@@ -302,10 +302,10 @@ namespace Manage
                 {
                     string headerText = dtDispColumns.Rows[j]["ヘッダ"].ToString();
                     sNo = dtDispColumns.Rows[j]["開始位置"].ToString();
-                    string kogakui = dtDispColumns.Rows[j]["幅"].ToString();
+                    string sWidth = dtDispColumns.Rows[j]["幅"].ToString();
 
                     x = Int32.Parse(sNo);
-                    y = Int32.Parse(kogakui);
+                    y = Int32.Parse(sWidth);
 
                     e.Graphics.DrawString(PrintTool.getReturnDisplay(e.Graphics, fMin10, y, 1, headerText), fMin10, Brushes.Black, new Point(PRINT_X + x +
                                                                                                                                             PrintTool.getCenterDisplay(e.Graphics, fMin10, y, headerText),
@@ -330,10 +330,10 @@ namespace Manage
                         sFindColNm = dtDispColumns.Rows[j]["列名"].ToString();
 
                         sNo = dtDispColumns.Rows[j]["開始位置"].ToString();
-                        string kogakui = dtDispColumns.Rows[j]["幅"].ToString();
+                        string sWidth = dtDispColumns.Rows[j]["幅"].ToString();
 
                         x = Int32.Parse(sNo);
-                        y = Int32.Parse(kogakui);
+                        y = Int32.Parse(sWidth);
 
                         // Cells are addressed by their absolute row index: on page 2 with 10 rows
                         // per page, printed row 0 is grid row 10. The formatted value is used for

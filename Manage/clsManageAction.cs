@@ -160,7 +160,7 @@ namespace Manage
         string l_DateFirst = "";
         string l_PJNM = "";
         string l_PJCD = "";
-        string l_PJCD_BEFORE = "";
+        string l_PJNM_BEFORE = "";
         string l_SYAIN = "";
         string l_SYAIN_BEFORE = "";
         string l_KOUTEI = "";
@@ -186,16 +186,16 @@ namespace Manage
 
             if (iLoopCnt != 0)
             {
-              // l_PJCD_BEFORE holds the previous project name, not a code; the comparison is name
+              // l_PJNM_BEFORE holds the previous project name, not a code; the comparison is name
               // against name.
               if (!(l_SYAIN == l_SYAIN_BEFORE) ||
-                !(l_PJNM == l_PJCD_BEFORE) ||
+                !(l_PJNM == l_PJNM_BEFORE) ||
                 !(l_KOUTEI == l_KOUTEI_BEFORE))
               {
 
                 DataRow newRow = pmDtKinmuJH.NewRow();
                 newRow[COL_PROJ_MODE] = "0";									        // モード=0（プロジェクト別行）
-                newRow[COL_PROJ_PROJ_NM] = l_PJCD_BEFORE;							    // プロジェクト名
+                newRow[COL_PROJ_PROJ_NM] = l_PJNM_BEFORE;							    // プロジェクト名
                 newRow[COL_PROJ_PROJ_CD] = "";								            // プロジェクト管理番号
                 newRow[COL_PROJ_SYAIN_ID] = l_SYAIN_BEFORE;						  // 社員ID
                 newRow[COL_PROJ_TANTOU] = l_SYAIN_NM;								    // 担当者
@@ -245,7 +245,7 @@ namespace Manage
             }
 
             l_SYAIN_BEFORE = l_SYAIN;
-            l_PJCD_BEFORE = l_PJNM;
+            l_PJNM_BEFORE = l_PJNM;
             l_KOUTEI_BEFORE = l_KOUTEI;
             l_SYAIN_NM = dr[COL_MOTO_SYAIN_NM].ToString();   // 担当者
             // If the No does not parse, TryParse leaves 0, which then becomes the group minimum.
@@ -272,7 +272,7 @@ namespace Manage
         {
           DataRow newRow = pmDtKinmuJH.NewRow();
           newRow[COL_PROJ_MODE] = "0";									        // モード=0（プロジェクト別行）
-          newRow[COL_PROJ_PROJ_NM] = l_PJCD_BEFORE;							    // プロジェクト名
+          newRow[COL_PROJ_PROJ_NM] = l_PJNM_BEFORE;							    // プロジェクト名
           newRow[COL_PROJ_PROJ_CD] = "";								            // プロジェクト管理番号
           newRow[COL_PROJ_SYAIN_ID] = l_SYAIN_BEFORE;						  // 社員ID
           newRow[COL_PROJ_TANTOU] = l_SYAIN_NM;								    // 担当者
@@ -410,8 +410,8 @@ namespace Manage
           }
           catch (Exception ex)
           {
-            String fugen = ex.Message;
-            MessageBox.Show(ERROR_MSG + ";" + wfileName + ";" + fugen);
+            String errMsg = ex.Message;
+            MessageBox.Show(ERROR_MSG + ";" + wfileName + ";" + errMsg);
           }
         }
       }
@@ -660,7 +660,7 @@ namespace Manage
         string strBfPjname = "";
         string strBfPjcd = "";
         string strBfSyain = "";
-        string strBfTentou = "";
+        string strBfTantou = "";
         string strBfKoutei = "";
         double dblTime = 0;
         string strDateYMD = "";
@@ -685,7 +685,7 @@ namespace Manage
             // 項目が対象に至らない場合
             if (!(strBfPjname == strPjname) ||
                !(strBfSyain == strSyain) ||
-               !(strBfTentou == strTantou))
+               !(strBfTantou == strTantou))
             {
 
 
@@ -695,7 +695,7 @@ namespace Manage
               newRow[COL_PROJ_PROJ_NM] = strBfPjname;							// プロジェクト名
               newRow[COL_PROJ_PROJ_CD] = strBfPjcd;								// プロジェクト管理番号
               newRow[COL_PROJ_SYAIN_ID] = strBfSyain;						// 社員ID
-              newRow[COL_PROJ_TANTOU] = strBfTentou;						// 担当者
+              newRow[COL_PROJ_TANTOU] = strBfTantou;						// 担当者
               // The phase written is the last one seen in the run, not a total across phases.
               newRow[COL_PROJ_KOUTEI] = strBfKoutei;							// 工程
               // フォーマットを指定して文字列に直す
@@ -724,7 +724,7 @@ namespace Manage
           strBfPjname = strPjname;
           strBfPjcd = strPjcd;
           strBfSyain = strSyain;
-          strBfTentou = strTantou;
+          strBfTantou = strTantou;
           strBfKoutei = strKoutei;
 
           // 作業開始日の最小日付をゲット
@@ -803,7 +803,7 @@ namespace Manage
         string strBfPjname = "";
         string strBfPjcd = "";
         string strBfSyain = "";
-        string strBfTentou = "";
+        string strBfTantou = "";
         string strBfKoutei = "";
         double dblTime = 0;
         string strDateYMD = "";
@@ -835,7 +835,7 @@ namespace Manage
               newRow[COL_PROJ_PROJ_NM] = strBfPjname;							// プロジェクト名
               newRow[COL_PROJ_PROJ_CD] = strBfPjcd;								// プロジェクト管理番号
               newRow[COL_PROJ_SYAIN_ID] = strBfSyain;						// 社員ID
-              newRow[COL_PROJ_TANTOU] = strBfTentou;						// 担当者
+              newRow[COL_PROJ_TANTOU] = strBfTantou;						// 担当者
               newRow[COL_PROJ_KOUTEI] = strBfKoutei;							// 工程
               // フォーマットを指定して文字列に直す
               newRow[COL_PROJ_KOUSUU_HOUR] = string.Format("{0:##0.00}", dblTime);	// 工数（Ｈ）＝当日の社員工数
@@ -862,7 +862,7 @@ namespace Manage
           strBfPjname = strPjname;
           strBfPjcd = strPjcd;
           strBfSyain = strSyain;
-          strBfTentou = strTantou;
+          strBfTantou = strTantou;
           strBfKoutei = strKoutei;
 
           // 作業開始日の最小日付をゲット

@@ -570,7 +570,7 @@ namespace GridMonthCalendar
             {
                 for (int k = colNo; k < 7; k++)
                 {
-                    g[k, rowNo].Value = (object)i.ToString();
+                    g[k, rowNo].Value = i.ToString();
                     // The outer for loop already increments i after each row, so the inner loop
                     // must not increment it on the last column (k == 6). Otherwise the first day
                     // of every following row would be skipped.
@@ -1475,7 +1475,7 @@ namespace GridMonthCalendar
                 g.Rows[r].Resizable = DataGridViewTriState.False;
                 // The "年" suffix is kept so the cell text can be parsed back with the label's
                 // month, as in gYear_CellClick.
-                g[0, r].Value = (object)(i.ToString() + "年");
+                g[0, r].Value = i.ToString() + "年";
                 r++;
             }
 
@@ -1868,18 +1868,18 @@ namespace GridMonthCalendar
                 g.Rows[i].Resizable = DataGridViewTriState.False;
             }
 
-            g[0, 0].Value = (object)"1月";
-            g[0, 1].Value = (object)"2月";
-            g[0, 2].Value = (object)"3月";
-            g[0, 3].Value = (object)"4月";
-            g[0, 4].Value = (object)"5月";
-            g[0, 5].Value = (object)"6月";
-            g[0, 6].Value = (object)"7月";
-            g[0, 7].Value = (object)"8月";
-            g[0, 8].Value = (object)"9月";
-            g[0, 9].Value = (object)"10月";
-            g[0, 10].Value = (object)"11月";
-            g[0, 11].Value = (object)"12月";
+            g[0, 0].Value = "1月";
+            g[0, 1].Value = "2月";
+            g[0, 2].Value = "3月";
+            g[0, 3].Value = "4月";
+            g[0, 4].Value = "5月";
+            g[0, 5].Value = "6月";
+            g[0, 6].Value = "7月";
+            g[0, 7].Value = "8月";
+            g[0, 8].Value = "9月";
+            g[0, 9].Value = "10月";
+            g[0, 10].Value = "11月";
+            g[0, 11].Value = "12月";
 
         }
 

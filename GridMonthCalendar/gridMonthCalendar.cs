@@ -855,7 +855,7 @@ namespace GridMonthCalendar
                 DataGridView g;
                 if (getDateToGridName(selectDate, out g))
                 {
-                    serchDate(g, selectDate);
+                    searchDate(g, selectDate);
                     return;
                 }
 
@@ -863,7 +863,7 @@ namespace GridMonthCalendar
                 // selection follows the scroll and moves one month later into the leftmost grid.
                 if (outDayChange && selectDate.Year != 1)
                 {
-                    serchDate(g1, selectDate.AddMonths(1));
+                    searchDate(g1, selectDate.AddMonths(1));
                 }
             }
         }
@@ -905,7 +905,7 @@ namespace GridMonthCalendar
                 DataGridView g;
                 if (getDateToGridName(selectDate, out g))
                 {
-                    serchDate(g, selectDate);
+                    searchDate(g, selectDate);
                     return;
                 }
 
@@ -913,7 +913,7 @@ namespace GridMonthCalendar
                 // returned by getLeftGrid.
                 if (outDayChange && selectDate.Year != 1)
                 {
-                    serchDate(getLeftGrid(), selectDate.AddMonths(-1));
+                    searchDate(getLeftGrid(), selectDate.AddMonths(-1));
                 }
             }
         }
@@ -971,7 +971,7 @@ namespace GridMonthCalendar
             // Otherwise the window is rebuilt around today, positioned by nowPosLeft.
             if (getDateToGridName(Today, out g))
             {
-                serchDate(g, Today);
+                searchDate(g, Today);
             }
             else
             {
@@ -996,14 +996,14 @@ namespace GridMonthCalendar
             DataGridView g;
             if (getDateToGridName(Today, out g))
             {
-                serchDate(g, Today);
+                searchDate(g, Today);
             }
         }
 
         /// <summary>
         /// 日付の該当セルを探す
         /// </summary>
-        private bool serchDate(DataGridView g, DateTime targetDate)
+        private bool searchDate(DataGridView g, DateTime targetDate)
         {
 
             // Matches the cell by its day number only; the month is implied by which grid is
@@ -1068,7 +1068,7 @@ namespace GridMonthCalendar
                 g = g1;
             }
 
-            serchDate(g, targetDate);
+            searchDate(g, targetDate);
         }
 
         /// <summary>

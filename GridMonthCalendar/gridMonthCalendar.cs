@@ -1037,7 +1037,7 @@ namespace GridMonthCalendar
         /// 該当セルを探して、容姿かあれば、選択する
         /// </summary>
         /// <param name="targetDate"></param>
-        private void serchAndSelect(DateTime targetDate)
+        private void searchAndSelect(DateTime targetDate)
         {
             g1.ClearSelection();
             g2.ClearSelection();

@@ -472,11 +472,11 @@ namespace GridMonthCalendar
         private void calenGridEdit()
         {
             // Row初期設定は常に行われるため、ソースの表示を削除する
-            setCalenDesin(g1);
+            setCalenDesign(g1);
             // All three grids are rebuilt even when fewer are shown. The labels they fill are
             // parsed later by getNengetuToGrid and getDateToGridName.
-            setCalenDesin(g2);
-            setCalenDesin(g3);
+            setCalenDesign(g2);
+            setCalenDesign(g3);
             setCalenDaysSet(g1, baseDate);
             setCalenDaysSet(g2, baseDate.AddMonths(1));
             setCalenDaysSet(g3, baseDate.AddMonths(2));
@@ -502,7 +502,7 @@ namespace GridMonthCalendar
         /// 各カレンダーグリッドのデザイン設定
         /// </summary>
         /// <param name="g"></param>
-        private void setCalenDesin(DataGridView g)
+        private void setCalenDesign(DataGridView g)
         {
             // 行の消去
             g.Rows.Clear();

@@ -36,9 +36,9 @@ namespace GridMonthCalendar
 
         public dsData Data { get { return data; } set { data = value; } }
 
-        int dispManthCount = 1;
+        int dispMonthCount = 1;
 
-        public int DispManthCount { get { return dispManthCount; } set { dispManthCount = value; } }
+        public int DispMonthCount { get { return dispMonthCount; } set { dispMonthCount = value; } }
 
         bool outDayChange = true;
 
@@ -255,7 +255,7 @@ namespace GridMonthCalendar
                     baseDate = date;
                     break;
                 case 1:
-                    if (dispManthCount == 1)
+                    if (dispMonthCount == 1)
                     {
                         baseDate = date;
                     }
@@ -263,13 +263,13 @@ namespace GridMonthCalendar
                     {
                         // Example: with three panels, date 2011/7 gives baseDate 2011/6, so July
                         // is the middle panel. With two panels the offset is 0, so July is left.
-                        baseDate = date.AddMonths(2 - dispManthCount);
+                        baseDate = date.AddMonths(2 - dispMonthCount);
                     }
                     break;
                 case 2:
                     // Example: with three panels, date 2011/7 gives baseDate 2011/5, so July is
                     // the rightmost panel.
-                    baseDate = date.AddMonths(1 - dispManthCount);
+                    baseDate = date.AddMonths(1 - dispMonthCount);
                     break;
             }
 
@@ -280,9 +280,9 @@ namespace GridMonthCalendar
             {
                 baseDate = CalMinYM;
             }
-            else if (baseDate.AddMonths(dispManthCount - 1) > CalMaxYM)
+            else if (baseDate.AddMonths(dispMonthCount - 1) > CalMaxYM)
             {
-                baseDate = CalMaxYM.AddMonths(1 - dispManthCount); ;
+                baseDate = CalMaxYM.AddMonths(1 - dispMonthCount); ;
             }
 
         }
@@ -298,7 +298,7 @@ namespace GridMonthCalendar
             int w = cellWidth * 7 + 9;
             int h = lblM1.Height + cellHeight * 6 + 10 + 18;
 
-            switch (dispManthCount)
+            switch (dispMonthCount)
             {
                 case 1:
                     spMain.Width = w - 2;
@@ -350,7 +350,7 @@ namespace GridMonthCalendar
             lblM3.Location = new Point(margin + lblY3.Width + 15, 2);
             lblMY3.Location = new Point(margin + lblY3.Width + lblM3.Width + 15, lblM3.Location.Y);
 
-            switch (dispManthCount)
+            switch (dispMonthCount)
             {
                 // lblNext is moved into whichever panel is rightmost for the current month count,
                 // so it always sits at the right edge. lblPrev stays in the first panel.
@@ -874,10 +874,10 @@ namespace GridMonthCalendar
         private void nextMonth()
         {
             // Moves the window one month forward. Once the next step would pass the last allowed
-            // window start, baseDate is pinned to CalMaxYM - (dispManthCount - 1) months instead.
-            if (baseDate.AddMonths(dispManthCount) > CalMaxYM.AddMonths(1 - dispManthCount))
+            // window start, baseDate is pinned to CalMaxYM - (dispMonthCount - 1) months instead.
+            if (baseDate.AddMonths(dispMonthCount) > CalMaxYM.AddMonths(1 - dispMonthCount))
             {
-                baseDate = CalMaxYM.AddMonths(1 - dispManthCount);
+                baseDate = CalMaxYM.AddMonths(1 - dispMonthCount);
             }
             else
             {
@@ -1419,9 +1419,9 @@ namespace GridMonthCalendar
             {
                 baseDate = calMinYM;
             }
-            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispManthCount))
+            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispMonthCount))
             {
-                baseDate = calMaxYM.AddMonths(1 - dispManthCount);
+                baseDate = calMaxYM.AddMonths(1 - dispMonthCount);
             }
             else
             {
@@ -1805,9 +1805,9 @@ namespace GridMonthCalendar
             {
                 baseDate = calMinYM;
             }
-            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispManthCount))
+            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispMonthCount))
             {
-                baseDate = calMaxYM.AddMonths(1 - dispManthCount);
+                baseDate = calMaxYM.AddMonths(1 - dispMonthCount);
             }
             else
             {
@@ -2260,11 +2260,11 @@ namespace GridMonthCalendar
             {
                 g = g1;
             }
-            else if (lblY2.Text == date.ToString(YFormat) && lblM2.Text == date.ToString(MFormat) && dispManthCount >= 2)
+            else if (lblY2.Text == date.ToString(YFormat) && lblM2.Text == date.ToString(MFormat) && dispMonthCount >= 2)
             {
                 g = g2;
             }
-            else if (lblY3.Text == date.ToString(YFormat) && lblM3.Text == date.ToString(MFormat) && dispManthCount == 3)
+            else if (lblY3.Text == date.ToString(YFormat) && lblM3.Text == date.ToString(MFormat) && dispMonthCount == 3)
             {
                 g = g3;
             }
@@ -2307,7 +2307,7 @@ namespace GridMonthCalendar
         private DataGridView getLeftGrid()
         {
             DataGridView g;
-            switch (dispManthCount)
+            switch (dispMonthCount)
             {
                 case 1:
                     g = g1;

@@ -97,11 +97,11 @@ namespace Datas
 
             // Both values are escaped before going into the Select filter, so a quote in a name
             // does not break the expression.
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     // The first matching row wins; a value that does not parse leaves day at 0,
@@ -118,11 +118,11 @@ namespace Datas
         {
             double day = 0;
 
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     double.TryParse(drL[0][COL_YUUKYU_KURIKOSI_DAY].ToString(), out day);
@@ -138,11 +138,11 @@ namespace Datas
             bool ret = false;
             retDate = new DateTime();
 
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     DateTime.TryParse(drL[0][COL_YUUKYU_NYUUSYA_DATE].ToString(), out retDate);
@@ -163,11 +163,11 @@ namespace Datas
             bool ret = false;
             retDate = new DateTime();
 
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     DateTime.TryParse(drL[0][COL_YUUKYU_FUYO_DATE].ToString(), out retDate);
@@ -182,11 +182,11 @@ namespace Datas
         /// </summary>
         public void updateYuukyuDay(string syainId, string syainNm, double day)
         {
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     // Updating touches only this column; other fields of an existing row are kept.
@@ -212,11 +212,11 @@ namespace Datas
         /// </summary>
         public void updateKurikosiDay(string syainId, string syainNm, double day)
         {
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     drL[0][COL_YUUKYU_KURIKOSI_DAY] = day;
@@ -238,11 +238,11 @@ namespace Datas
         /// </summary>
         public void updateNyuusyaDate(string syainId, string syainNm, string date, bool bl)
         {
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     // The date is stored as the caller's string, so getNyuusyaDate only recovers
@@ -268,11 +268,11 @@ namespace Datas
         /// </summary>
         public void updateFuyoDate(string syainId, string syainNm, string date, bool bl)
         {
-            string kseki = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
+            string filterString = "社員ID = '" + CommonParts.Esc(syainId) + "' AND 社員名 = '" + CommonParts.Esc(syainNm) + "'";
 
             if (this.Data.Yuukyu != null)
             {
-                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(kseki);
+                DataRow[] drL = this.Data.Yuukyu.tblYuukyu.Select(filterString);
                 if (drL.Length != 0)
                 {
                     drL[0][COL_YUUKYU_FUYO_DATE] = date;

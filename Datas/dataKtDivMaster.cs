@@ -129,7 +129,7 @@ namespace Datas
         {
             //マスタ作成
             setKintaiTable();
-            setKintaiTableCustum();
+            setKintaiTableCustom();
         }
 
         private void setKintaiTable()
@@ -195,7 +195,7 @@ namespace Datas
         /// 通常勤務 instead of blank. Those codes can still be shown through dtKintai but cannot be
         /// picked here.
         /// </summary>
-        private void setKintaiTableCustum()
+        private void setKintaiTableCustom()
         {
             //---------------------------------------
             //入力制御用　勤怠DataTable作成

@@ -246,56 +246,56 @@ namespace Datas
             }
             else if (value <= KINTAI_TIKOKU)
             {
-                ret = 1;            // 出勤
+                ret = KINTAI_DEFAULT;            // 出勤
             }
             else if (value <= 20)
             {
                 if (value == KINTAI_SOUTAI || value == KINTAI_YUUKYUU_SYUTU)
                 {
-                    ret = 2;            // 週休・公休
+                    ret = KINTAI_SYUKYUU;            // 週休・公休
                 }
                 else if (value == KINTAI_GAISYUTU)
                 {
-                    ret = 3;            // 有給休暇
+                    ret = KINTAI_YUUKYUU;            // 有給休暇
                 }
                 else if (value == KINTAI_FURIKAE_SYUTU)
                 {
-                    ret = 15;           // 出勤扱い(有給)
+                    ret = KINTAI_YUUKYUU_SYUTU;           // 出勤扱い(有給)
                 }
                 else
                 {
                     // Reached by 13, 14, 16, 17, 19 and 20.
-                    ret = 4;            // 有給休暇(半日)
+                    ret = KINTAI_YUUKYUU_HALF;            // 有給休暇(半日)
                 }
             }
             else if (value <= 30)
             {
                 if (value == 21)
                 {
-                    ret = 5;            // 代替休暇
+                    ret = KINTAI_DAIKYUU;            // 代替休暇
                 }
                 else if (value == 22 || value == 23)
                 {
-                    ret = 6;            // 代替休暇(半日)
+                    ret = KINTAI_DAIKYUU_HALF;            // 代替休暇(半日)
                 }
                 else if (value == 24)
                 {
-                    ret = 7;            // 振替休暇
+                    ret = KINTAI_FURIKAE;            // 振替休暇
                 }
                 else if (value == 27)
                 {
-                    ret = 17;           // 代替出勤
+                    ret = KINTAI_DAITAI_SYUTU;           // 代替出勤
                 }
                 else if (value == 28)
                 {
                     // 28 (出勤(振替)) counts as plain 出勤 here; getKintaiGroup2 returns 18 for it
                     // instead.
-                    ret = 1;            // 出勤
+                    ret = KINTAI_DEFAULT;            // 出勤
                 }
                 else
                 {
                     // Reached by 25, 26, 29 and 30.
-                    ret = 8;            // 振替休暇(半日)
+                    ret = KINTAI_FURIKAE_HALF;            // 振替休暇(半日)
                 }
             }
             else if (value == 31)
@@ -333,58 +333,58 @@ namespace Datas
             // instead of 1.
             int ret;
 
-            if (value == 0)
+            if (value == KINTAI_MISETTEI)
             {
                 ret = KINTAI_MISETTEI;          //　0　未設定
             }
             else if (value <= KINTAI_TIKOKU)
             {
-                ret = 1;            // 出勤
+                ret = KINTAI_DEFAULT;            // 出勤
             }
             else if (value <= 20)
             {
                 if (value == KINTAI_SOUTAI || value == KINTAI_YUUKYUU_SYUTU)
                 {
-                    ret = 2;            // 週休・公休
+                    ret = KINTAI_SYUKYUU;            // 週休・公休
                 }
                 else if (value == KINTAI_GAISYUTU)
                 {
-                    ret = 3;            // 有給休暇
+                    ret = KINTAI_YUUKYUU;            // 有給休暇
                 }
                 else if (value == KINTAI_FURIKAE_SYUTU)
                 {
-                    ret = 15;           // 出勤扱い(有給)
+                    ret = KINTAI_YUUKYUU_SYUTU;           // 出勤扱い(有給)
                 }
                 else
                 {
-                    ret = 4;            // 有給休暇(半日)
+                    ret = KINTAI_YUUKYUU_HALF;            // 有給休暇(半日)
                 }
             }
             else if (value <= 30)
             {
                 if (value == 21)
                 {
-                    ret = 5;            // 代替休暇
+                    ret = KINTAI_DAIKYUU;            // 代替休暇
                 }
                 else if (value == 22 || value == 23)
                 {
-                    ret = 6;            // 代替休暇(半日)
+                    ret = KINTAI_DAIKYUU_HALF;            // 代替休暇(半日)
                 }
                 else if (value == 24)
                 {
-                    ret = 7;            // 振替休暇
+                    ret = KINTAI_FURIKAE;            // 振替休暇
                 }
                 else if (value == 27)
                 {
-                    ret = 17;           // 代替出勤
+                    ret = KINTAI_DAITAI_SYUTU;           // 代替出勤
                 }
                 else if (value == 28)
                 {
-                    ret = 18;           // 振替出勤
+                    ret = KINTAI_FURIKAE_SYUTU;           // 振替出勤
                 }
                 else
                 {
-                    ret = 8;            // 振替休暇(半日)
+                    ret = KINTAI_FURIKAE_HALF;            // 振替休暇(半日)
                 }
             }
             else if (value == 31)

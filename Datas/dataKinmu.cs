@@ -475,11 +475,11 @@ namespace Datas
                     int group = dkdm.getKintaiGroup(int.Parse(rows[i][dataKinmu.COL_WORK_KINTAI].ToString()));
                     switch (group)
                     {
-                        case 3:
-                        case 15:
+                        case dataKtDivMaster.KINTAI_YUUKYUU:
+                        case dataKtDivMaster.KINTAI_YUUKYUU_SYUTU:
                             jikan += 1;
                             break;
-                        case 4:
+                        case dataKtDivMaster.KINTAI_YUUKYUU_HALF:
                             jikan += 0.5;
                             break;
                         default:

@@ -389,17 +389,17 @@ namespace Datas
                 // WFileListDisp, 6-11 panel flags, 12 WFileListSelectIndex, 13 MainDispMode, 14
                 // NaiyouDisp, 15 JiyuuDisp. Flags are compared with "True", the text bool.ToString
                 // writes; anything else reads as false.
-                string[] model = returnCsv.Split(',');
+                string[] fields = returnCsv.Split(',');
 
                 // 月初期値設定
-                opt.Year = model[0];
-                opt.Month = model[1];
+                opt.Year = fields[0];
+                opt.Month = fields[1];
 
                 // 選択日初期値設定
-                opt.ResentDate = model[2];
+                opt.ResentDate = fields[2];
 
                 // リスト表示初期値
-                if (model[3] == "True")
+                if (fields[3] == "True")
                 {
                     opt.NaiyoChecked = true;
                 }
@@ -409,17 +409,17 @@ namespace Datas
                 }
 
                 // パターンネーム初期値
-                opt.PatternName = model[4];
+                opt.PatternName = fields[4];
 
                 // ファイルリストパネル表示
-                opt.WFileListDisp = Int32.Parse(model[5]);
+                opt.WFileListDisp = Int32.Parse(fields[5]);
 
                 // A line with exactly 6 fields gets panel defaults. A line with 7 to 13 fields
                 // throws on a missing index and falls back to full defaults in the catch.
-                if(model.Length > 6)
+                if(fields.Length > 6)
                 {
                     // TimeTableパネル表示
-                    if (model[6] == "True")
+                    if (fields[6] == "True")
                     {
                         opt.TmTableDisp = true;
                     }
@@ -429,7 +429,7 @@ namespace Datas
                     }
 
                     // 外出時間パネル表示
-                    if (model[7] == "True")
+                    if (fields[7] == "True")
                     {
                         opt.GaiDisp = true;
                     }
@@ -439,7 +439,7 @@ namespace Datas
                     }
 
                     // 外出総計パネル表示
-                    if (model[8] == "True")
+                    if (fields[8] == "True")
                     {
                         opt.GaiTotalDisp = true;
                     }
@@ -449,7 +449,7 @@ namespace Datas
                     }
 
                     // 作業場所パネル表示
-                    if (model[9] == "True")
+                    if (fields[9] == "True")
                     {
                         opt.PlaceDisp = true;
                     }
@@ -459,7 +459,7 @@ namespace Datas
                     }
 
                     // 社員リストパネル表示
-                    if (model[10] == "True")
+                    if (fields[10] == "True")
                     {
                         opt.SyainListDisp = true;
                     }
@@ -469,7 +469,7 @@ namespace Datas
                     }
 
                     // 統計パネル表示
-                    if (model[11] == "True")
+                    if (fields[11] == "True")
                     {
                         opt.StatistDisp = true;
                     }
@@ -479,17 +479,17 @@ namespace Datas
                     }
 
                     // WFileListItemSelectedIndex
-                    opt.WFileListSelectIndex = Int32.Parse(model[12]);
+                    opt.WFileListSelectIndex = Int32.Parse(fields[12]);
 
                     // 表示メインモード
-                    opt.MainDispMode = Int32.Parse(model[13]);
+                    opt.MainDispMode = Int32.Parse(fields[13]);
 
                     // With exactly 14 fields, NaiyouDisp and JiyuuDisp are left unchanged. With
-                    // 15, model[15] throws and the catch resets everything.
-                    if(model.Length > 14)
+                    // 15, fields[15] throws and the catch resets everything.
+                    if(fields.Length > 14)
                     {
                         // 摘要パネル表示
-                        if (model[14] == "True")
+                        if (fields[14] == "True")
                         {
                             opt.NaiyouDisp = true;
                         }
@@ -499,7 +499,7 @@ namespace Datas
                         }
 
                         // 事由パネル表示
-                        if (model[15] == "True")
+                        if (fields[15] == "True")
                         {
                             opt.JiyuuDisp = true;
                         }

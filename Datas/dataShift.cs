@@ -164,11 +164,11 @@ namespace Datas
             {
                 for (int index = 0; index < rows.Length; index++)
                 {
-                    dataShiftDateJoho yoreSDJ = new dataShiftDateJoho();
-                    yoreSDJ.memberId = rows[index][COL_SHIFT_SERIALNO].ToString();
-                    yoreSDJ.timeTableName = rows[index][COL_SHIFT_TIMETABLE].ToString();
+                    dataShiftDateJoho shiftDateJoho = new dataShiftDateJoho();
+                    shiftDateJoho.memberId = rows[index][COL_SHIFT_SERIALNO].ToString();
+                    shiftDateJoho.timeTableName = rows[index][COL_SHIFT_TIMETABLE].ToString();
 
-                    rtnList.Add(yoreSDJ);
+                    rtnList.Add(shiftDateJoho);
                 }
             }
             return rtnList;

@@ -1172,11 +1172,11 @@ namespace Datas
                 {
                     if(i != j)
                     {
-                        if (restTimeList[i].start.ToString("H:mm").ToString() =="0:00" && restTimeList[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList[i].start.ToString("H:mm") =="0:00" && restTimeList[i].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
-                        if (restTimeList2[j].start.ToString("H:mm").ToString() == "0:00" && restTimeList2[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList2[j].start.ToString("H:mm") == "0:00" && restTimeList2[j].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
@@ -1209,11 +1209,11 @@ namespace Datas
                     if (i != j)
                     {
 
-                        if (restTimeList2[i].start.ToString("H:mm").ToString() == "0:00" && restTimeList2[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList2[i].start.ToString("H:mm") == "0:00" && restTimeList2[i].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
-                        if (restTimeList[j].start.ToString("H:mm").ToString() == "0:00" && restTimeList[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList[j].start.ToString("H:mm") == "0:00" && restTimeList[j].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }

@@ -1193,8 +1193,8 @@ namespace Datas
                         }
                         else
                         {
-                            DateTime aa = restTimeList[i].start.AddDays(1);
-                            if (aa <= restTimeList2[j].end)
+                            DateTime nextDayStart = restTimeList[i].start.AddDays(1);
+                            if (nextDayStart <= restTimeList2[j].end)
                             {
                                 return true;
                             }
@@ -1227,8 +1227,8 @@ namespace Datas
                         }
                         else
                         {
-                            DateTime aa = restTimeList2[i].start.AddDays(1);
-                            if (aa <= restTimeList[j].end)
+                            DateTime nextDayStart = restTimeList2[i].start.AddDays(1);
+                            if (nextDayStart <= restTimeList[j].end)
                             {
                                 return true;
                             }

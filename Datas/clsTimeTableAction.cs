@@ -13,8 +13,8 @@ namespace Datas
         public static string getByString(List<timeTable> pmTMastars, string prDlm)
         {
             StringBuilder sb = new StringBuilder();
-            int ilenght = pmTMastars.Count;
-            for (int i = 0; i < ilenght ; i++)
+            int ilength = pmTMastars.Count;
+            for (int i = 0; i < ilength ; i++)
             {
                 sb.Append(getByString(pmTMastars[i], prDlm));
                 sb.Append('\n');

@@ -97,11 +97,11 @@ namespace Datas
                     // column count at twelve, this branch would run again.
                     if (Data.Member.Tables[0].Columns.Count == 12)  // 部門列を挿入する処理
                     {
-                        dsMember newAllTimeTable = new dsMember();
+                        dsMember newMember = new dsMember();
 
                         foreach (DataRow oldrow in Data.Member.Tables[0].Rows)
                         {
-                            DataRow row = newAllTimeTable.Tables[0].NewRow();
+                            DataRow row = newMember.Tables[0].NewRow();
                             row["シリアル番号"] = oldrow["シリアル番号"];
                             row[COL_MEMBER_NAME] = oldrow[COL_MEMBER_NAME];
                             row[COL_MEMBER_NICKNAME] = oldrow[COL_MEMBER_NICKNAME];
@@ -117,12 +117,12 @@ namespace Datas
                             // An empty string, not DBNull, so that the ToString comparisons
                             // against "" elsewhere treat these members as having no department.
                             row[COL_MEMBER_BUMON] = "";
-                            newAllTimeTable.Tables[0].Rows.Add(row);
+                            newMember.Tables[0].Rows.Add(row);
 
                         }
                         // This replaces Member wholesale. Any DataRow reference taken from the old
                         // table before this point no longer belongs to Data.
-                        Data.Member = (dsMember)newAllTimeTable.Copy();
+                        Data.Member = (dsMember)newMember.Copy();
                     }
                     //-- 20190902
                     foreach (DataRow row in Data.Member.Tables[0].Rows)

@@ -1172,11 +1172,11 @@ namespace Datas
                 {
                     if(i != j)
                     {
-                        if (restTimeList[i].start.ToString("H:mm").ToString() =="0:00" && restTimeList[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList[i].start.ToString("H:mm") =="0:00" && restTimeList[i].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
-                        if (restTimeList2[j].start.ToString("H:mm").ToString() == "0:00" && restTimeList2[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList2[j].start.ToString("H:mm") == "0:00" && restTimeList2[j].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
@@ -1193,8 +1193,8 @@ namespace Datas
                         }
                         else
                         {
-                            DateTime aa = restTimeList[i].start.AddDays(1);
-                            if (aa <= restTimeList2[j].end)
+                            DateTime nextDayStart = restTimeList[i].start.AddDays(1);
+                            if (nextDayStart <= restTimeList2[j].end)
                             {
                                 return true;
                             }
@@ -1209,11 +1209,11 @@ namespace Datas
                     if (i != j)
                     {
 
-                        if (restTimeList2[i].start.ToString("H:mm").ToString() == "0:00" && restTimeList2[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList2[i].start.ToString("H:mm") == "0:00" && restTimeList2[i].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
-                        if (restTimeList[j].start.ToString("H:mm").ToString() == "0:00" && restTimeList[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (restTimeList[j].start.ToString("H:mm") == "0:00" && restTimeList[j].end.ToString("H:mm") == "0:00")
                         {
                             continue;
                         }
@@ -1227,8 +1227,8 @@ namespace Datas
                         }
                         else
                         {
-                            DateTime aa = restTimeList2[i].start.AddDays(1);
-                            if (aa <= restTimeList[j].end)
+                            DateTime nextDayStart = restTimeList2[i].start.AddDays(1);
+                            if (nextDayStart <= restTimeList[j].end)
                             {
                                 return true;
                             }

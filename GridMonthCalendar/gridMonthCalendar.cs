@@ -36,9 +36,9 @@ namespace GridMonthCalendar
 
         public dsData Data { get { return data; } set { data = value; } }
 
-        int dispManthCount = 1;
+        int dispMonthCount = 1;
 
-        public int DispManthCount { get { return dispManthCount; } set { dispManthCount = value; } }
+        public int DispMonthCount { get { return dispMonthCount; } set { dispMonthCount = value; } }
 
         bool outDayChange = true;
 
@@ -255,7 +255,7 @@ namespace GridMonthCalendar
                     baseDate = date;
                     break;
                 case 1:
-                    if (dispManthCount == 1)
+                    if (dispMonthCount == 1)
                     {
                         baseDate = date;
                     }
@@ -263,13 +263,13 @@ namespace GridMonthCalendar
                     {
                         // Example: with three panels, date 2011/7 gives baseDate 2011/6, so July
                         // is the middle panel. With two panels the offset is 0, so July is left.
-                        baseDate = date.AddMonths(2 - dispManthCount);
+                        baseDate = date.AddMonths(2 - dispMonthCount);
                     }
                     break;
                 case 2:
                     // Example: with three panels, date 2011/7 gives baseDate 2011/5, so July is
                     // the rightmost panel.
-                    baseDate = date.AddMonths(1 - dispManthCount);
+                    baseDate = date.AddMonths(1 - dispMonthCount);
                     break;
             }
 
@@ -280,9 +280,9 @@ namespace GridMonthCalendar
             {
                 baseDate = CalMinYM;
             }
-            else if (baseDate.AddMonths(dispManthCount - 1) > CalMaxYM)
+            else if (baseDate.AddMonths(dispMonthCount - 1) > CalMaxYM)
             {
-                baseDate = CalMaxYM.AddMonths(1 - dispManthCount); ;
+                baseDate = CalMaxYM.AddMonths(1 - dispMonthCount); ;
             }
 
         }
@@ -298,7 +298,7 @@ namespace GridMonthCalendar
             int w = cellWidth * 7 + 9;
             int h = lblM1.Height + cellHeight * 6 + 10 + 18;
 
-            switch (dispManthCount)
+            switch (dispMonthCount)
             {
                 case 1:
                     spMain.Width = w - 2;
@@ -350,7 +350,7 @@ namespace GridMonthCalendar
             lblM3.Location = new Point(margin + lblY3.Width + 15, 2);
             lblMY3.Location = new Point(margin + lblY3.Width + lblM3.Width + 15, lblM3.Location.Y);
 
-            switch (dispManthCount)
+            switch (dispMonthCount)
             {
                 // lblNext is moved into whichever panel is rightmost for the current month count,
                 // so it always sits at the right edge. lblPrev stays in the first panel.
@@ -472,11 +472,11 @@ namespace GridMonthCalendar
         private void calenGridEdit()
         {
             // Row初期設定は常に行われるため、ソースの表示を削除する
-            setCalenDesin(g1);
+            setCalenDesign(g1);
             // All three grids are rebuilt even when fewer are shown. The labels they fill are
             // parsed later by getNengetuToGrid and getDateToGridName.
-            setCalenDesin(g2);
-            setCalenDesin(g3);
+            setCalenDesign(g2);
+            setCalenDesign(g3);
             setCalenDaysSet(g1, baseDate);
             setCalenDaysSet(g2, baseDate.AddMonths(1));
             setCalenDaysSet(g3, baseDate.AddMonths(2));
@@ -502,7 +502,7 @@ namespace GridMonthCalendar
         /// 各カレンダーグリッドのデザイン設定
         /// </summary>
         /// <param name="g"></param>
-        private void setCalenDesin(DataGridView g)
+        private void setCalenDesign(DataGridView g)
         {
             // 行の消去
             g.Rows.Clear();
@@ -570,7 +570,7 @@ namespace GridMonthCalendar
             {
                 for (int k = colNo; k < 7; k++)
                 {
-                    g[k, rowNo].Value = (object)i.ToString();
+                    g[k, rowNo].Value = i.ToString();
                     // The outer for loop already increments i after each row, so the inner loop
                     // must not increment it on the last column (k == 6). Otherwise the first day
                     // of every following row would be skipped.
@@ -855,7 +855,7 @@ namespace GridMonthCalendar
                 DataGridView g;
                 if (getDateToGridName(selectDate, out g))
                 {
-                    serchDate(g, selectDate);
+                    searchDate(g, selectDate);
                     return;
                 }
 
@@ -863,7 +863,7 @@ namespace GridMonthCalendar
                 // selection follows the scroll and moves one month later into the leftmost grid.
                 if (outDayChange && selectDate.Year != 1)
                 {
-                    serchDate(g1, selectDate.AddMonths(1));
+                    searchDate(g1, selectDate.AddMonths(1));
                 }
             }
         }
@@ -874,10 +874,10 @@ namespace GridMonthCalendar
         private void nextMonth()
         {
             // Moves the window one month forward. Once the next step would pass the last allowed
-            // window start, baseDate is pinned to CalMaxYM - (dispManthCount - 1) months instead.
-            if (baseDate.AddMonths(dispManthCount) > CalMaxYM.AddMonths(1 - dispManthCount))
+            // window start, baseDate is pinned to CalMaxYM - (dispMonthCount - 1) months instead.
+            if (baseDate.AddMonths(dispMonthCount) > CalMaxYM.AddMonths(1 - dispMonthCount))
             {
-                baseDate = CalMaxYM.AddMonths(1 - dispManthCount);
+                baseDate = CalMaxYM.AddMonths(1 - dispMonthCount);
             }
             else
             {
@@ -905,7 +905,7 @@ namespace GridMonthCalendar
                 DataGridView g;
                 if (getDateToGridName(selectDate, out g))
                 {
-                    serchDate(g, selectDate);
+                    searchDate(g, selectDate);
                     return;
                 }
 
@@ -913,7 +913,7 @@ namespace GridMonthCalendar
                 // returned by getLeftGrid.
                 if (outDayChange && selectDate.Year != 1)
                 {
-                    serchDate(getLeftGrid(), selectDate.AddMonths(-1));
+                    searchDate(getLeftGrid(), selectDate.AddMonths(-1));
                 }
             }
         }
@@ -971,7 +971,7 @@ namespace GridMonthCalendar
             // Otherwise the window is rebuilt around today, positioned by nowPosLeft.
             if (getDateToGridName(Today, out g))
             {
-                serchDate(g, Today);
+                searchDate(g, Today);
             }
             else
             {
@@ -996,14 +996,14 @@ namespace GridMonthCalendar
             DataGridView g;
             if (getDateToGridName(Today, out g))
             {
-                serchDate(g, Today);
+                searchDate(g, Today);
             }
         }
 
         /// <summary>
         /// 日付の該当セルを探す
         /// </summary>
-        private bool serchDate(DataGridView g, DateTime targetDate)
+        private bool searchDate(DataGridView g, DateTime targetDate)
         {
 
             // Matches the cell by its day number only; the month is implied by which grid is
@@ -1037,7 +1037,7 @@ namespace GridMonthCalendar
         /// 該当セルを探して、容姿かあれば、選択する
         /// </summary>
         /// <param name="targetDate"></param>
-        private void serchAndSelect(DateTime targetDate)
+        private void searchAndSelect(DateTime targetDate)
         {
             g1.ClearSelection();
             g2.ClearSelection();
@@ -1068,7 +1068,7 @@ namespace GridMonthCalendar
                 g = g1;
             }
 
-            serchDate(g, targetDate);
+            searchDate(g, targetDate);
         }
 
         /// <summary>
@@ -1419,9 +1419,9 @@ namespace GridMonthCalendar
             {
                 baseDate = calMinYM;
             }
-            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispManthCount))
+            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispMonthCount))
             {
-                baseDate = calMaxYM.AddMonths(1 - dispManthCount);
+                baseDate = calMaxYM.AddMonths(1 - dispMonthCount);
             }
             else
             {
@@ -1475,7 +1475,7 @@ namespace GridMonthCalendar
                 g.Rows[r].Resizable = DataGridViewTriState.False;
                 // The "年" suffix is kept so the cell text can be parsed back with the label's
                 // month, as in gYear_CellClick.
-                g[0, r].Value = (object)(i.ToString() + "年");
+                g[0, r].Value = i.ToString() + "年";
                 r++;
             }
 
@@ -1805,9 +1805,9 @@ namespace GridMonthCalendar
             {
                 baseDate = calMinYM;
             }
-            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispManthCount))
+            else if (targetDate > calMaxYM.AddMonths(hoverYPos - dispMonthCount))
             {
-                baseDate = calMaxYM.AddMonths(1 - dispManthCount);
+                baseDate = calMaxYM.AddMonths(1 - dispMonthCount);
             }
             else
             {
@@ -1868,18 +1868,18 @@ namespace GridMonthCalendar
                 g.Rows[i].Resizable = DataGridViewTriState.False;
             }
 
-            g[0, 0].Value = (object)"1月";
-            g[0, 1].Value = (object)"2月";
-            g[0, 2].Value = (object)"3月";
-            g[0, 3].Value = (object)"4月";
-            g[0, 4].Value = (object)"5月";
-            g[0, 5].Value = (object)"6月";
-            g[0, 6].Value = (object)"7月";
-            g[0, 7].Value = (object)"8月";
-            g[0, 8].Value = (object)"9月";
-            g[0, 9].Value = (object)"10月";
-            g[0, 10].Value = (object)"11月";
-            g[0, 11].Value = (object)"12月";
+            g[0, 0].Value = "1月";
+            g[0, 1].Value = "2月";
+            g[0, 2].Value = "3月";
+            g[0, 3].Value = "4月";
+            g[0, 4].Value = "5月";
+            g[0, 5].Value = "6月";
+            g[0, 6].Value = "7月";
+            g[0, 7].Value = "8月";
+            g[0, 8].Value = "9月";
+            g[0, 9].Value = "10月";
+            g[0, 10].Value = "11月";
+            g[0, 11].Value = "12月";
 
         }
 
@@ -2260,11 +2260,11 @@ namespace GridMonthCalendar
             {
                 g = g1;
             }
-            else if (lblY2.Text == date.ToString(YFormat) && lblM2.Text == date.ToString(MFormat) && dispManthCount >= 2)
+            else if (lblY2.Text == date.ToString(YFormat) && lblM2.Text == date.ToString(MFormat) && dispMonthCount >= 2)
             {
                 g = g2;
             }
-            else if (lblY3.Text == date.ToString(YFormat) && lblM3.Text == date.ToString(MFormat) && dispManthCount == 3)
+            else if (lblY3.Text == date.ToString(YFormat) && lblM3.Text == date.ToString(MFormat) && dispMonthCount == 3)
             {
                 g = g3;
             }
@@ -2307,7 +2307,7 @@ namespace GridMonthCalendar
         private DataGridView getLeftGrid()
         {
             DataGridView g;
-            switch (dispManthCount)
+            switch (dispMonthCount)
             {
                 case 1:
                     g = g1;

@@ -94,13 +94,13 @@ namespace Pattern
         /// Each timetable line ends in '\n'; the line itself carries none, because the
         /// single-timetable overload does not append one.
         /// </summary>
-        public static String getByString(List<timeTable> pmTMastars, String prDlm)
+        public static String getByString(List<timeTable> pmTMasters, String prDlm)
         {
             StringBuilder sb = new StringBuilder();
-            int icnt = pmTMastars.Count;
+            int icnt = pmTMasters.Count;
             for(int i = 0; i < icnt; ++i)
             {
-                sb.Append(getByString(pmTMastars[i], prDlm));
+                sb.Append(getByString(pmTMasters[i], prDlm));
                 sb.Append('\n');
             }
 
@@ -113,57 +113,57 @@ namespace Pattern
         /// and back colours, holiday flag, scheduled hours. Anything that reads these lines back
         /// depends on this order.
         /// </summary>
-        public static String getByString(timeTable pmTMastar, String prDlm)
+        public static String getByString(timeTable pmTMaster, String prDlm)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(pmTMastar.TimeTableName);
+            sb.Append(pmTMaster.TimeTableName);
             sb.Append(prDlm);
-            sb.Append(pmTMastar.calMode);
+            sb.Append(pmTMaster.calMode);
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtStart.ToShortTimeString());
+            sb.Append(pmTMaster.dtStart.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtEnd.ToShortTimeString());
+            sb.Append(pmTMaster.dtEnd.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestStart1.ToShortTimeString());
+            sb.Append(pmTMaster.dtRestStart1.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestStart2.ToShortTimeString());
+            sb.Append(pmTMaster.dtRestStart2.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestStart3.ToShortTimeString());
+            sb.Append(pmTMaster.dtRestStart3.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestStart4.ToShortTimeString());
+            sb.Append(pmTMaster.dtRestStart4.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestStart5.ToShortTimeString());
+            sb.Append(pmTMaster.dtRestStart5.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestTime1.ToString());
+            sb.Append(pmTMaster.dtRestTime1.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestTime2.ToString());
+            sb.Append(pmTMaster.dtRestTime2.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestTime3.ToString());
+            sb.Append(pmTMaster.dtRestTime3.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestTime4.ToString());
+            sb.Append(pmTMaster.dtRestTime4.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtRestTime5.ToString());
+            sb.Append(pmTMaster.dtRestTime5.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.kinmuHour.ToString());
+            sb.Append(pmTMaster.kinmuHour.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.restHour.ToString());
+            sb.Append(pmTMaster.restHour.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtOverStartNight.ToShortTimeString());
+            sb.Append(pmTMaster.dtOverStartNight.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtOverEndNight.ToShortTimeString());
+            sb.Append(pmTMaster.dtOverEndNight.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtOverStartMorn.ToShortTimeString());
+            sb.Append(pmTMaster.dtOverStartMorn.ToShortTimeString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.dtOverEndMorn.ToShortTimeString());
+            sb.Append(pmTMaster.dtOverEndMorn.ToShortTimeString());
             sb.Append(prDlm);
             // Color.ToString() gives a descriptive text rather than a compact value.
-            sb.Append(pmTMastar.ForeColor.ToString());
+            sb.Append(pmTMaster.ForeColor.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.BackColor.ToString());
+            sb.Append(pmTMaster.BackColor.ToString());
             sb.Append(prDlm);
-            sb.Append(pmTMastar.chkHoliday);
+            sb.Append(pmTMaster.chkHoliday);
             sb.Append(prDlm);
-            sb.Append(pmTMastar.syoteiHour);
+            sb.Append(pmTMaster.syoteiHour);
             return sb.ToString();
         }
 

@@ -110,10 +110,10 @@ namespace Pattern
                 }
 
                 // Windwos付属のエディタとかで読めるように文字コードはシフトJISにしておきます
-                System.Text.Encoding csvEncodgin = System.Text.Encoding.GetEncoding("Shift_JIS");
+                System.Text.Encoding csvEncoding = System.Text.Encoding.GetEncoding("Shift_JIS");
                 // false means the file is overwritten, not appended to.
                 System.IO.StreamWriter streamor = new System.IO.StreamWriter(
-                pmCsvFilePath, false, csvEncodgin);
+                pmCsvFilePath, false, csvEncoding);
 
                 int Cols = pmTable.Columns.Count;
                 int LastCols = Cols - 1;

@@ -51,7 +51,7 @@ namespace Pattern
                 // the replaced DtHoliday, and edits made through it would not reach clpmPattern.
                 dv = new DataView(clpmPattern.DtHoliday);
                 gHoliday.DataSource = dv; //格納したDVをグリッドに渡す
-                setHolydayGrid();         //定義されているGRID情報
+                setHolidayGrid();         //定義されているGRID情報
 
                 // The current year is tried first. On a DropDownList combo, setting Text to a
                 // value that is not in the list leaves it empty, which is why the next check falls
@@ -158,7 +158,7 @@ namespace Pattern
         /// 担当： <create>2012/06/14</create><update></update>
         /// </summary>
         /// <returns>無し</returns>
-        private void setHolydayGrid()
+        private void setHolidayGrid()
         {
             try
             {
@@ -216,7 +216,7 @@ namespace Pattern
             DataTable dt = dv.ToTable();
             int max = dt.Rows.Count;
 
-            setHolydayGrid();
+            setHolidayGrid();
             // The first listed year has no earlier year in range to copy from, so the copy button
             // is disabled there.
             if (cmbHolYear.SelectedIndex <= 0)

@@ -121,7 +121,7 @@ namespace Pattern
 
                 // The change check must run before deleteNullRow. An added row left blank still
                 // counts as a change, even though it is then removed.
-                if (checkHolydayChange()) { bl = false; }
+                if (checkHolidayChange()) { bl = false; }
                 dataPattern.deleteNullRow(clpmPattern.DtHoliday);
 
                 if (bl) { return; }
@@ -492,7 +492,7 @@ namespace Pattern
         /// 担当： <create>2012/06/14</create><update></update>
         /// </summary>
         /// <returns>変更ありの場合 true</returns>
-        private bool checkHolydayChange()
+        private bool checkHolidayChange()
         {
             gHoliday.EndEdit();
             gHoliday.CurrentCell = null;

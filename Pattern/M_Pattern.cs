@@ -577,11 +577,11 @@ namespace Pattern
         private void gPatternMasterList_MouseDown(object sender, MouseEventArgs e)
         {
             DataGridView g = (DataGridView)sender;
-            DataGridView.HitTestInfo hitest = g.HitTest(e.X, e.Y);
+            DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
             if (e.Button == MouseButtons.Left) return;
 
             // A click outside any cell leaves no context menu attached.
-            if (hitest.RowIndex < 0 || hitest.ColumnIndex < 0)
+            if (hitTest.RowIndex < 0 || hitTest.ColumnIndex < 0)
             {
                 g.ContextMenuStrip = null;
                 return;
@@ -1482,17 +1482,17 @@ namespace Pattern
             try
             {
                 g.ContextMenuStrip = null;
-                DataGridView.HitTestInfo hitest = g.HitTest(e.X, e.Y);
+                DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
 
                 // A press on the totals row attaches the bulk-select menu. A selected month there
                 // limits the menu's selection to that month.
-                if (hitest.RowIndex == 0)
+                if (hitTest.RowIndex == 0)
                 {
                     this.closeInputControl();
                     g.ContextMenuStrip = this.cMnuSelect;
                 }
 
-                if (hitest.RowIndex < 0 || hitest.ColumnIndex < 0) return;
+                if (hitTest.RowIndex < 0 || hitTest.ColumnIndex < 0) return;
 
                 DateTime curDate = new DateTime();
                 if (e.Button == MouseButtons.Right) 
@@ -1503,18 +1503,18 @@ namespace Pattern
                     if (g.SelectedCells.Count == 1)
                     {
                         g.ClearSelection();
-                        g[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
+                        g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
                     else if (g.SelectedCells.Count == 0)
                     {
-                        g[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
+                        g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
                     else
                     {
                         bool flg = false;
                         for (int i = 0; i < g.SelectedCells.Count; i++)
                         {
-                            if (hitest.RowIndex == g.SelectedCells[i].RowIndex && hitest.ColumnIndex == g.SelectedCells[i].ColumnIndex)
+                            if (hitTest.RowIndex == g.SelectedCells[i].RowIndex && hitTest.ColumnIndex == g.SelectedCells[i].ColumnIndex)
                             {
                                 flg = true;
                             }
@@ -1522,16 +1522,16 @@ namespace Pattern
                         if (flg == false)
                         {
                             g.ClearSelection();
-                            g[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
-                            g.CurrentCell = g[hitest.ColumnIndex, hitest.RowIndex];
+                            g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
+                            g.CurrentCell = g[hitTest.ColumnIndex, hitTest.RowIndex];
                         }
                     }                    
-                    if (this.getCurDate(hitest.RowIndex, hitest.ColumnIndex, out curDate))
+                    if (this.getCurDate(hitTest.RowIndex, hitTest.ColumnIndex, out curDate))
                     {
                         // The outline moves to the target cell before the popup opens, and it
                         // stays frozen while the popup is visible.
-                        this.dispHoverLine(g, hitest.RowIndex, hitest.ColumnIndex);
-                        displayTimeTableControl(hitest.RowIndex, hitest.ColumnIndex);
+                        this.dispHoverLine(g, hitTest.RowIndex, hitTest.ColumnIndex);
+                        displayTimeTableControl(hitTest.RowIndex, hitTest.ColumnIndex);
                     }                    
                 }               
             }
@@ -1573,8 +1573,8 @@ namespace Pattern
             DataGridView g = (DataGridView)sender;
             try
             {
-                DataGridView.HitTestInfo hitest = g.HitTest(e.X, e.Y);
-                if (hitest.RowIndex >= 0) g[COL_TIMETABLE_NAME, hitest.RowIndex].Selected = true;
+                DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
+                if (hitTest.RowIndex >= 0) g[COL_TIMETABLE_NAME, hitTest.RowIndex].Selected = true;
             }
             catch (Exception ex)
             {

@@ -333,8 +333,8 @@ namespace Pattern
 
                 if (tInp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string newPattenName = tInp.MasterName;
-                    string mes = clsPatListAction.NewAdd(this.clpmPattern.Data.patternMasterList, newPattenName);
+                    string newName = tInp.MasterName;
+                    string mes = clsPatListAction.NewAdd(this.clpmPattern.Data.patternMasterList, newName);
 
                     if (mes != "")
                     {
@@ -342,8 +342,8 @@ namespace Pattern
                         return;
                     }
 
-                    this.newPatternName = newPattenName;
-                    this.setPatternMasterList(newPattenName);
+                    this.newPatternName = newName;
+                    this.setPatternMasterList(newName);
                 }
             }
             catch (Exception ex)

@@ -770,12 +770,12 @@ namespace Pattern
             int ct = 0;
 
             string pName = "";
-            int dayOfWeek = this.clpmPattern.getDayStatus(cDate, out pName);
+            int dayStatus = this.clpmPattern.getDayStatus(cDate, out pName);
 
             CommonParts.getYoubi(cDate, out dayofweek, out ct);
 
             tipsStr = cDate.ToString("M月d日") + "(" + dayofweek + ")";
-            if (dayOfWeek == DAY_STATUS_SHUKUJITU)
+            if (dayStatus == DAY_STATUS_SHUKUJITU)
             {
                 tipsStr = tipsStr + "\n◆" + pName;
             }
@@ -843,12 +843,12 @@ namespace Pattern
                     string dayofweek = "";
                     int ct = 0;
 
-                    int dayOfWeek = this.clpmPattern.getDayStatus(curDate, out pName);
+                    int dayStatus = this.clpmPattern.getDayStatus(curDate, out pName);
                     CommonParts.getYoubi(curDate, out dayofweek, out ct);
 
                     // Holidays are checked before the weekday, so a holiday on a Saturday shows
                     // red, not blue.
-                    if (dayOfWeek == DAY_STATUS_SHUKUJITU) // 祝日
+                    if (dayStatus == DAY_STATUS_SHUKUJITU) // 祝日
                     {
                         dateColor = Color.Red;
                     }
@@ -1179,7 +1179,7 @@ namespace Pattern
                             string dayofweek = "";
                             int ct = 0;
 
-                            int dayOfWeek = this.clpmPattern.getDayStatus(curDate, out pName);
+                            int dayStatus = this.clpmPattern.getDayStatus(curDate, out pName);
                             CommonParts.getYoubi(curDate, out dayofweek, out ct);
 
                             switch (selDay)
@@ -1187,7 +1187,7 @@ namespace Pattern
                                 case (int)DAY_SELECT.IS_HEIJITSU:
                                     // A weekday has normal status and is neither Sunday (0) nor
                                     // Saturday (6), so holidays are left out.
-                                    if (dayOfWeek != DAY_STATUS_NORMAL || ct == 0 || ct == 6) break;
+                                    if (dayStatus != DAY_STATUS_NORMAL || ct == 0 || ct == 6) break;
                                     gDate[c, r].Selected = true;
                                     break;
                                 case (int)DAY_SELECT.IS_NICHIYO:
@@ -1195,7 +1195,7 @@ namespace Pattern
                                     gDate[c, r].Selected = true;
                                     break;
                                 case (int)DAY_SELECT.IS_SHUKUJITU:
-                                    if (dayOfWeek != DAY_STATUS_SHUKUJITU) break;
+                                    if (dayStatus != DAY_STATUS_SHUKUJITU) break;
                                     gDate[c, r].Selected = true;
                                     break;
                                 case (int)DAY_SELECT.IS_DOYO:

@@ -892,13 +892,13 @@ namespace Pattern
                     // The hover outline is drawn only on a real date cell.
                     if (e.RowIndex == this.hoverRowIndex && e.ColumnIndex == this.hoverColIndex && curDate.Year != 1)
                     {
-                        Pen blackPen = new Pen(Brushes.LightGray, 2);
+                        Pen hoverPen = new Pen(Brushes.LightGray, 2);
                         Rectangle rect = e.CellBounds;
                         rect.Location = new Point(rect.Location.X + 1, rect.Location.Y + 1);
                         rect.Width = rect.Width - 3;
                         rect.Height = rect.Height - 2;
 
-                        e.Graphics.DrawRectangle(blackPen, rect);
+                        e.Graphics.DrawRectangle(hoverPen, rect);
                     }
 
                     e.Handled = true;

@@ -1914,7 +1914,7 @@ namespace Pattern
             if (mes.Width > width)
                 pos = 3;
             else
-                pos = (int)((width - (int)mes.Width) / 2);
+                pos = (width - (int)mes.Width) / 2;
 
             return pos;
         }

@@ -943,8 +943,7 @@ namespace Pattern
             // Only day rows are reset here. Row 0 keeps the totals that setSyotei writes.
             for (int curdRow = 1; curdRow < this.dtDate.Rows.Count; curdRow++)
             {
-                int d = curdRow;
-                this.dtDate.Rows[curdRow]["day"] = d.ToString() + "日";
+                this.dtDate.Rows[curdRow]["day"] = curdRow.ToString() + "日";
                 this.dtDate.Rows[curdRow]["month01"] = "";
                 this.dtDate.Rows[curdRow]["month02"] = "";
                 this.dtDate.Rows[curdRow]["month03"] = "";

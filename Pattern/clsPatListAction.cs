@@ -1307,7 +1307,6 @@ namespace Pattern
             DateTime loopEnd;
             if (loopStart <= parmDate)
             {
-                loopStart = loopStart;
                 loopEnd = parmDate;
                 iPlusMenus = 1;
             }

@@ -1298,23 +1298,23 @@ namespace Pattern
         public static int getZanNissuu(dataPatternBase Data, dataPattern pattern, DateTime parmDate, string parmPattern)
         {
             int iRetSu = 0;
-            int iPlusMenus = 0;
+            int iPlusMinus = 0;
             if (parmDate.Year < 2008)
             {
-                return iPlusMenus;
+                return iPlusMinus;
             }
             DateTime loopStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
             DateTime loopEnd;
             if (loopStart <= parmDate)
             {
                 loopEnd = parmDate;
-                iPlusMenus = 1;
+                iPlusMinus = 1;
             }
             else
             {
                 loopEnd = loopStart;
                 loopStart = parmDate;
-                iPlusMenus = -1;
+                iPlusMinus = -1;
             }
             //当日と指定日の差異を求め該当する日数をループにより数えます
             for (DateTime kdate = loopStart; kdate < loopEnd; kdate = kdate.AddDays(1))
@@ -1329,12 +1329,12 @@ namespace Pattern
                 {
                     //処理日が稼動日であるかを判定する規定就業時間が0より大きければ稼動日とする
                     if (Data.timeTableMasterList[idx].syoteiHour > 0)
-                        iRetSu += iPlusMenus;
+                        iRetSu += iPlusMinus;
                 }
                 else
                 {
                     //判定できない場合は休みと見なす
-                    iRetSu += iPlusMenus;
+                    iRetSu += iPlusMinus;
                 }
             }
             return iRetSu;

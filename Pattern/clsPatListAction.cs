@@ -63,18 +63,18 @@ namespace Pattern
         /// </summary>
         public static int Delete(List<syukkinPattern> pmKptn, string pmPatName)
         {
-            bool err = false;
+            bool removed = false;
             int iPos = getIndex_ByName(pmKptn, pmPatName);
 
             if (iPos >= 0)
             {
-                err = pmKptn.Remove(pmKptn[iPos]);
+                removed = pmKptn.Remove(pmKptn[iPos]);
             }
             else
             {
                 return iPos;
             }
-            if (!err)
+            if (!removed)
                 return -2;
 
             return iPos;

@@ -1224,11 +1224,11 @@ namespace Pattern
                     else
                     {
                         //年月日情報をそろえるため日付を除外し時刻のみで比較を行う
-                        if (t1[i].start.ToString("H:mm").ToString() == "0:00" &&
-                           t1[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (t1[i].start.ToString("H:mm") == "0:00" &&
+                           t1[i].end.ToString("H:mm") == "0:00")
                             continue;
-                        if (t2[j].start.ToString("H:mm").ToString() == "0:00" &&
-                            t2[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (t2[j].start.ToString("H:mm") == "0:00" &&
+                            t2[j].end.ToString("H:mm") == "0:00")
                             continue;
                         // A slot whose end falls on a different day of the month than its start
                         // crosses midnight. Such a slot is taken to overlap when the other slot's
@@ -1262,11 +1262,11 @@ namespace Pattern
                     else
                     {
                         //年月日情報をそろえるため日付を除外し時刻のみで比較を行う
-                        if (t2[i].start.ToString("H:mm").ToString() == "0:00" &&
-                           t2[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (t2[i].start.ToString("H:mm") == "0:00" &&
+                           t2[i].end.ToString("H:mm") == "0:00")
                             continue;
-                        if (t1[j].start.ToString("H:mm").ToString() == "0:00" &&
-                            t1[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (t1[j].start.ToString("H:mm") == "0:00" &&
+                            t1[j].end.ToString("H:mm") == "0:00")
                             continue;
                         if (t1[j].end.Day == t1[j].start.Day)//日付が異なれば跨いで入るのでフラグを向ける
                         {

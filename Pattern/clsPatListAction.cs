@@ -1373,12 +1373,12 @@ namespace Pattern
                 retVal.dateStart = DateTime.Parse(KinmuRow["勤務開始時刻"].ToString());
                 retVal.dateEnd = DateTime.Parse(KinmuRow["勤務終了時刻"].ToString());
                 retVal.kintai = int.Parse(KinmuRow["勤務状況"].ToString());
-                double tmpRest, tmpSinya;
+                double tmpSinya, tmpSoutyou;
                 // The last two outputs receive the night and early-morning overtime. This method
                 // does not keep them.
                 clsPatListAction.calculateSagyouTime(retVal.dateStart, retVal.dateEnd,
                             retVal.tmTable, restJoho, pattern.Data.gaiTime
-                            , out retVal.kadou, out retVal.rest, out retVal.defzan, out tmpRest, out tmpSinya);
+                            , out retVal.kadou, out retVal.rest, out retVal.defzan, out tmpSinya, out tmpSoutyou);
                 // For 勤務状況 51 and 27, all worked hours are held as holiday time and overtime is
                 // set to 0.
                 if (retVal.kintai == 51 || retVal.kintai == 27)

@@ -1423,15 +1423,15 @@ namespace Pattern
             //勤務情報
             int worked_day = 0;
             double worked_hour = 0;
-            double syuzitu_nissuu = 0;
-            double nissei_nissuu = 0;
-            double hankyuu_nissuu = 0;
+            double yukyuu_nissuu = 0;
+            double daikyuu_nissuu = 0;
+            double furikae_nissuu = 0;
             int total_kesseki = 0;                  //欠勤
+            int total_gaisyutu = 0;
             int total_tikoku = 0;
-            int total_syoutou = 0;
-            int total_gaisyutu_nissuu = 0;
-            int total_longTime = 0;
-            int total_kiin = 0;
+            int total_tokkyuu = 0;
+            int total_soutai = 0;
+            int total_kyuusyutu = 0;
 
 
             double total_syokityou_zan = 0;       //合計時間
@@ -1521,43 +1521,43 @@ namespace Pattern
                     {
                         case 3:
                         case 15:
-                            syuzitu_nissuu += 1;
+                            yukyuu_nissuu += 1;
                             break;
                         case 4:
-                            syuzitu_nissuu += 0.5;
+                            yukyuu_nissuu += 0.5;
                             break;
                         case 5:
-                            nissei_nissuu += 1;
+                            daikyuu_nissuu += 1;
                             break;
                         case 6:
-                            nissei_nissuu += 0.5;
+                            daikyuu_nissuu += 0.5;
                             break;
                         case 7:
-                            hankyuu_nissuu += 1;
+                            furikae_nissuu += 1;
                             break;
                         case 8:
-                            hankyuu_nissuu += 0.5;
+                            furikae_nissuu += 0.5;
                             break;
                         case 11:
-                            total_longTime += 1;
+                            total_soutai += 1;
                             break;
                         case 10:
-                            total_syoutou += 1;
+                            total_tikoku += 1;
                             break;
                         case 12:
-                            total_tikoku += 1;
+                            total_gaisyutu += 1;
                             break;
                         case 9:
                             total_kesseki += 1;
                             break;
                         case 13:
-                            total_gaisyutu_nissuu += 1;
+                            total_tokkyuu += 1;
                             break;
                         // For groups 14 and 17, the day's worked hours go to the holiday-work
                         // total, and its overtime is cleared before the totals below are added up.
                         case 14:
                         case 17:
-                            total_kiin += 1;
+                            total_kyuusyutu += 1;
                             total_co_hour += w_kadou;
                             w_def_zan = 0;
                             break;
@@ -1717,34 +1717,34 @@ namespace Pattern
             if (worked_hour > 0)
                 retVal.jitudouHour = worked_hour;
             //有給
-            if (syuzitu_nissuu > 0)
-                retVal.yukyuuDay = syuzitu_nissuu;
+            if (yukyuu_nissuu > 0)
+                retVal.yukyuuDay = yukyuu_nissuu;
             //代休
-            if (nissei_nissuu > 0)
-                retVal.daikyuuDay = nissei_nissuu;
+            if (daikyuu_nissuu > 0)
+                retVal.daikyuuDay = daikyuu_nissuu;
             //振替
-            if (hankyuu_nissuu > 0)
-                retVal.furikaeDay = hankyuu_nissuu;
+            if (furikae_nissuu > 0)
+                retVal.furikaeDay = furikae_nissuu;
             //欠勤
             if (total_kesseki > 0)
                 retVal.kekkinDay = total_kesseki;
             //特休
-            if (total_gaisyutu_nissuu > 0)
-                retVal.tokkyuuDay = total_gaisyutu_nissuu;
+            if (total_tokkyuu > 0)
+                retVal.tokkyuuDay = total_tokkyuu;
             //休出
-            if (total_kiin > 0)
-                retVal.kyuusyutuDay = total_kiin;
+            if (total_kyuusyutu > 0)
+                retVal.kyuusyutuDay = total_kyuusyutu;
 
             //早退
-            if (total_longTime > 0)
-                retVal.soutaiDay = total_longTime;
+            if (total_soutai > 0)
+                retVal.soutaiDay = total_soutai;
             //遅刻
-            if (total_syoutou > 0)
-                retVal.tikokuDay = total_syoutou;
+            if (total_tikoku > 0)
+                retVal.tikokuDay = total_tikoku;
 
             //外出
-            if (total_tikoku > 0)
-                retVal.gaisyutuDay = total_tikoku;
+            if (total_gaisyutu > 0)
+                retVal.gaisyutuDay = total_gaisyutu;
             if (total_syokityou_zan > 0)
                 retVal.zanTotal = total_syokityou_zan;
             if (total_syotei_zan > 0)

@@ -1434,9 +1434,9 @@ namespace Pattern
             int total_kyuusyutu = 0;
 
 
-            double total_syokityou_zan = 0;       //合計時間
-            double total_syotei_zan = 0;
-            double total_syotyuu_zan = 0;
+            double total_zan = 0;       //合計時間
+            double total_sinya_zan = 0;
+            double total_soutyou_zan = 0;
             double total_co_hour = 0;              //休日出勤時間
 
             for (DateTime wDate = startDate; wDate <= endDate; wDate = wDate.AddDays(1))
@@ -1446,7 +1446,7 @@ namespace Pattern
                 double w_restTime = 0;      //休憩時間
                 double w_def_zan = 0; //基準就業時間
                 double w_sinya_zan = 0;     //深夜時間
-                double w_syotyuu_zan = 0; //総労働時間
+                double w_soutyou_zan = 0; //総労働時間
                 DateTime w_dte = new DateTime();
                 string dev = "";
                 r = parmDtKinmuHyou.NewRow();
@@ -1497,7 +1497,7 @@ namespace Pattern
                     w_restTime = 0;       //休憩時間
                     w_def_zan = 0;  //基準就業時間
                     w_sinya_zan = 0;      //深夜時間
-                    w_syotyuu_zan = 0;  //総労働時間
+                    w_soutyou_zan = 0;  //総労働時間
 
 
                     DateTime w_start_t = DateTime.Parse(workRow["勤務開始時刻"].ToString());
@@ -1508,7 +1508,7 @@ namespace Pattern
 
                     //業務時間を計算する
                     clsPatListAction.calculateSagyouTime(w_start_t, w_end_t, wTm, restTime, parmPattern.Data.gaiTime
-                      , out w_kadou, out w_restTime, out w_def_zan, out w_sinya_zan, out w_syotyuu_zan);
+                      , out w_kadou, out w_restTime, out w_def_zan, out w_sinya_zan, out w_soutyou_zan);
 
                     //実働日数
                     if (w_kadou > 0)
@@ -1654,11 +1654,11 @@ namespace Pattern
 
                     //総計
                     if (w_def_zan > 0)
-                        total_syokityou_zan += w_def_zan;
+                        total_zan += w_def_zan;
                     if (w_sinya_zan > 0)
-                        total_syotei_zan += w_sinya_zan;
-                    if (w_syotyuu_zan > 0)
-                        total_syotyuu_zan += w_syotyuu_zan;
+                        total_sinya_zan += w_sinya_zan;
+                    if (w_soutyou_zan > 0)
+                        total_soutyou_zan += w_soutyou_zan;
                 }
                 else
                 {
@@ -1745,12 +1745,12 @@ namespace Pattern
             //外出
             if (total_gaisyutu > 0)
                 retVal.gaisyutuDay = total_gaisyutu;
-            if (total_syokityou_zan > 0)
-                retVal.zanTotal = total_syokityou_zan;
-            if (total_syotei_zan > 0)
-                retVal.sinyaTotal = total_syotei_zan;
-            if (total_syotyuu_zan > 0)
-                retVal.soutyouzanTotal = total_syotyuu_zan;
+            if (total_zan > 0)
+                retVal.zanTotal = total_zan;
+            if (total_sinya_zan > 0)
+                retVal.sinyaTotal = total_sinya_zan;
+            if (total_soutyou_zan > 0)
+                retVal.soutyouzanTotal = total_soutyou_zan;
             if (total_co_hour > 0)
                 retVal.restTotal = total_co_hour;
 

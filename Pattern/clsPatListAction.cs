@@ -432,12 +432,12 @@ namespace Pattern
             timeTable tm = new timeTable();
             string retVal = "";
             int idx = -1;
-            string sDate = "";
+            string holidayName = "";
             string sYoubi = "";
             int iYoubi = 0;
 
             //勤務日ステータス
-            int jDate = pattern.getDayStatus(parmDate, out sDate);
+            int jDate = pattern.getDayStatus(parmDate, out holidayName);
 
             //曜日ステータス
             Common.CommonParts.getYoubi(parmDate, out sYoubi, out iYoubi);
@@ -1459,8 +1459,8 @@ namespace Pattern
                 System.Data.DataRow hRow = parmKinmu.getChangeJoho(wDate);
 
                 //勤務日ステータス
-                string retVal1 = "";
-                int wDate_JS = parmPattern.getDayStatus(wDate, out retVal1);
+                string holidayName = "";
+                int wDate_JS = parmPattern.getDayStatus(wDate, out holidayName);
 
                 //曜日ステータス
                 string w_youbi; ;
@@ -1695,7 +1695,7 @@ namespace Pattern
                     {
                         if (r["事由"].ToString() == "")
                         {
-                            r["事由"] = "◆" + retVal1;
+                            r["事由"] = "◆" + holidayName;
                         }
                     }
 
@@ -1788,8 +1788,8 @@ namespace Pattern
                 System.Data.DataRow hRow = parmKinmu.getChangeJoho(wDate);
 
                 //勤務日ステータス
-                string string_weikdays;
-                int wDate_JS = parmPattern.getDayStatus(wDate, out string_weikdays);
+                string holidayName;
+                int wDate_JS = parmPattern.getDayStatus(wDate, out holidayName);
 
                 //曜日ステータス
                 string w_youbi; ;

@@ -1437,7 +1437,7 @@ namespace Pattern
             double total_zan = 0;       //合計時間
             double total_sinya_zan = 0;
             double total_soutyou_zan = 0;
-            double total_co_hour = 0;              //休日出勤時間
+            double total_kyuusyutu_hour = 0;              //休日出勤時間
 
             for (DateTime wDate = startDate; wDate <= endDate; wDate = wDate.AddDays(1))
             {
@@ -1558,7 +1558,7 @@ namespace Pattern
                         case 14:
                         case 17:
                             total_kyuusyutu += 1;
-                            total_co_hour += w_kadou;
+                            total_kyuusyutu_hour += w_kadou;
                             w_def_zan = 0;
                             break;
                     }
@@ -1751,8 +1751,8 @@ namespace Pattern
                 retVal.sinyaTotal = total_sinya_zan;
             if (total_soutyou_zan > 0)
                 retVal.soutyouzanTotal = total_soutyou_zan;
-            if (total_co_hour > 0)
-                retVal.restTotal = total_co_hour;
+            if (total_kyuusyutu_hour > 0)
+                retVal.restTotal = total_kyuusyutu_hour;
 
             return retVal;
         }

@@ -1448,7 +1448,7 @@ namespace Pattern
                 double w_sinya_zan = 0;     //深夜時間
                 double w_soutyou_zan = 0; //総労働時間
                 DateTime w_dte = new DateTime();
-                string dev = "";
+                string timeName = "";
                 r = parmDtKinmuHyou.NewRow();
 
                 //勤務情報の取得
@@ -1466,7 +1466,7 @@ namespace Pattern
                 string w_youbi; ;
                 int w_youbi_S;
                 Common.CommonParts.getYoubi(wDate, out w_youbi, out w_youbi_S);
-                timeTable tm = clsTimeTableAction.getTimeMaster(parmPattern, wDate, parmKinmu.Data.PatternName, dev);
+                timeTable tm = clsTimeTableAction.getTimeMaster(parmPattern, wDate, parmKinmu.Data.PatternName, timeName);
 
                 //実行日の出勤情報設定時間を取得する
                 timeTable wTm;
@@ -1478,7 +1478,7 @@ namespace Pattern
                 {
                     w_dte = DateTime.Parse(hRow["代替年月日"].ToString());
 
-                    wTm = clsTimeTableAction.getTimeMaster(parmPattern, w_dte, parmKinmu.Data.PatternName, dev);
+                    wTm = clsTimeTableAction.getTimeMaster(parmPattern, w_dte, parmKinmu.Data.PatternName, timeName);
                 }
 
                 //基準就業日数

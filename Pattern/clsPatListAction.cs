@@ -291,9 +291,7 @@ namespace Pattern
         /// <returns></returns>
         public static int getIndex_ByName(List<syukkinPattern> pmKptn, string pmPatName)
         {
-            int iPos = pmKptn.FindIndex(delegate(syukkinPattern pt) { return pt.PatternName == pmPatName; });
-
-            return iPos;
+            return pmKptn.FindIndex(delegate(syukkinPattern pt) { return pt.PatternName == pmPatName; });
         }
 
         /// <summary>

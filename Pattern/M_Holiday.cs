@@ -51,7 +51,7 @@ namespace Pattern
                 // the replaced DtHoliday, and edits made through it would not reach clpmPattern.
                 dv = new DataView(clpmPattern.DtHoliday);
                 gHoliday.DataSource = dv; //格納したDVをグリッドに渡す
-                setHolydayGrid();         //定義されているGRID情報
+                setHolidayGrid();         //定義されているGRID情報
 
                 // The current year is tried first. On a DropDownList combo, setting Text to a
                 // value that is not in the list leaves it empty, which is why the next check falls
@@ -121,7 +121,7 @@ namespace Pattern
 
                 // The change check must run before deleteNullRow. An added row left blank still
                 // counts as a change, even though it is then removed.
-                if (checkHolydayChange()) { bl = false; }
+                if (checkHolidayChange()) { bl = false; }
                 dataPattern.deleteNullRow(clpmPattern.DtHoliday);
 
                 if (bl) { return; }
@@ -158,7 +158,7 @@ namespace Pattern
         /// 担当： <create>2012/06/14</create><update></update>
         /// </summary>
         /// <returns>無し</returns>
-        private void setHolydayGrid()
+        private void setHolidayGrid()
         {
             try
             {
@@ -216,7 +216,7 @@ namespace Pattern
             DataTable dt = dv.ToTable();
             int max = dt.Rows.Count;
 
-            setHolydayGrid();
+            setHolidayGrid();
             // The first listed year has no earlier year in range to copy from, so the copy button
             // is disabled there.
             if (cmbHolYear.SelectedIndex <= 0)
@@ -492,7 +492,7 @@ namespace Pattern
         /// 担当： <create>2012/06/14</create><update></update>
         /// </summary>
         /// <returns>変更ありの場合 true</returns>
-        private bool checkHolydayChange()
+        private bool checkHolidayChange()
         {
             gHoliday.EndEdit();
             gHoliday.CurrentCell = null;

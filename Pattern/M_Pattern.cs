@@ -333,8 +333,8 @@ namespace Pattern
 
                 if (tInp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string newPattenName = tInp.MasterName;
-                    string mes = clsPatListAction.NewAdd(this.clpmPattern.Data.patternMasterList, newPattenName);
+                    string newName = tInp.MasterName;
+                    string mes = clsPatListAction.NewAdd(this.clpmPattern.Data.patternMasterList, newName);
 
                     if (mes != "")
                     {
@@ -342,8 +342,8 @@ namespace Pattern
                         return;
                     }
 
-                    this.newPatternName = newPattenName;
-                    this.setPatternMasterList(newPattenName);
+                    this.newPatternName = newName;
+                    this.setPatternMasterList(newName);
                 }
             }
             catch (Exception ex)
@@ -577,11 +577,11 @@ namespace Pattern
         private void gPatternMasterList_MouseDown(object sender, MouseEventArgs e)
         {
             DataGridView g = (DataGridView)sender;
-            DataGridView.HitTestInfo hitest = g.HitTest(e.X, e.Y);
+            DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
             if (e.Button == MouseButtons.Left) return;
 
             // A click outside any cell leaves no context menu attached.
-            if (hitest.RowIndex < 0 || hitest.ColumnIndex < 0)
+            if (hitTest.RowIndex < 0 || hitTest.ColumnIndex < 0)
             {
                 g.ContextMenuStrip = null;
                 return;
@@ -770,12 +770,12 @@ namespace Pattern
             int ct = 0;
 
             string pName = "";
-            int dayOfWeek = this.clpmPattern.getDayStatus(cDate, out pName);
+            int dayStatus = this.clpmPattern.getDayStatus(cDate, out pName);
 
             CommonParts.getYoubi(cDate, out dayofweek, out ct);
 
             tipsStr = cDate.ToString("M月d日") + "(" + dayofweek + ")";
-            if (dayOfWeek == DAY_STATUS_SHUKUJITU)
+            if (dayStatus == DAY_STATUS_SHUKUJITU)
             {
                 tipsStr = tipsStr + "\n◆" + pName;
             }
@@ -843,12 +843,12 @@ namespace Pattern
                     string dayofweek = "";
                     int ct = 0;
 
-                    int dayOfWeek = this.clpmPattern.getDayStatus(curDate, out pName);
+                    int dayStatus = this.clpmPattern.getDayStatus(curDate, out pName);
                     CommonParts.getYoubi(curDate, out dayofweek, out ct);
 
                     // Holidays are checked before the weekday, so a holiday on a Saturday shows
                     // red, not blue.
-                    if (dayOfWeek == DAY_STATUS_SHUKUJITU) // 祝日
+                    if (dayStatus == DAY_STATUS_SHUKUJITU) // 祝日
                     {
                         dateColor = Color.Red;
                     }
@@ -892,13 +892,13 @@ namespace Pattern
                     // The hover outline is drawn only on a real date cell.
                     if (e.RowIndex == this.hoverRowIndex && e.ColumnIndex == this.hoverColIndex && curDate.Year != 1)
                     {
-                        Pen blackPen = new Pen(Brushes.LightGray, 2);
+                        Pen hoverPen = new Pen(Brushes.LightGray, 2);
                         Rectangle rect = e.CellBounds;
                         rect.Location = new Point(rect.Location.X + 1, rect.Location.Y + 1);
                         rect.Width = rect.Width - 3;
                         rect.Height = rect.Height - 2;
 
-                        e.Graphics.DrawRectangle(blackPen, rect);
+                        e.Graphics.DrawRectangle(hoverPen, rect);
                     }
 
                     e.Handled = true;
@@ -943,8 +943,7 @@ namespace Pattern
             // Only day rows are reset here. Row 0 keeps the totals that setSyotei writes.
             for (int curdRow = 1; curdRow < this.dtDate.Rows.Count; curdRow++)
             {
-                int d = curdRow;
-                this.dtDate.Rows[curdRow]["day"] = d.ToString() + "日";
+                this.dtDate.Rows[curdRow]["day"] = curdRow.ToString() + "日";
                 this.dtDate.Rows[curdRow]["month01"] = "";
                 this.dtDate.Rows[curdRow]["month02"] = "";
                 this.dtDate.Rows[curdRow]["month03"] = "";
@@ -1179,7 +1178,7 @@ namespace Pattern
                             string dayofweek = "";
                             int ct = 0;
 
-                            int dayOfWeek = this.clpmPattern.getDayStatus(curDate, out pName);
+                            int dayStatus = this.clpmPattern.getDayStatus(curDate, out pName);
                             CommonParts.getYoubi(curDate, out dayofweek, out ct);
 
                             switch (selDay)
@@ -1187,7 +1186,7 @@ namespace Pattern
                                 case (int)DAY_SELECT.IS_HEIJITSU:
                                     // A weekday has normal status and is neither Sunday (0) nor
                                     // Saturday (6), so holidays are left out.
-                                    if (dayOfWeek != DAY_STATUS_NORMAL || ct == 0 || ct == 6) break;
+                                    if (dayStatus != DAY_STATUS_NORMAL || ct == 0 || ct == 6) break;
                                     gDate[c, r].Selected = true;
                                     break;
                                 case (int)DAY_SELECT.IS_NICHIYO:
@@ -1195,7 +1194,7 @@ namespace Pattern
                                     gDate[c, r].Selected = true;
                                     break;
                                 case (int)DAY_SELECT.IS_SHUKUJITU:
-                                    if (dayOfWeek != DAY_STATUS_SHUKUJITU) break;
+                                    if (dayStatus != DAY_STATUS_SHUKUJITU) break;
                                     gDate[c, r].Selected = true;
                                     break;
                                 case (int)DAY_SELECT.IS_DOYO:
@@ -1482,17 +1481,17 @@ namespace Pattern
             try
             {
                 g.ContextMenuStrip = null;
-                DataGridView.HitTestInfo hitest = g.HitTest(e.X, e.Y);
+                DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
 
                 // A press on the totals row attaches the bulk-select menu. A selected month there
                 // limits the menu's selection to that month.
-                if (hitest.RowIndex == 0)
+                if (hitTest.RowIndex == 0)
                 {
                     this.closeInputControl();
                     g.ContextMenuStrip = this.cMnuSelect;
                 }
 
-                if (hitest.RowIndex < 0 || hitest.ColumnIndex < 0) return;
+                if (hitTest.RowIndex < 0 || hitTest.ColumnIndex < 0) return;
 
                 DateTime curDate = new DateTime();
                 if (e.Button == MouseButtons.Right) 
@@ -1503,18 +1502,18 @@ namespace Pattern
                     if (g.SelectedCells.Count == 1)
                     {
                         g.ClearSelection();
-                        g[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
+                        g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
                     else if (g.SelectedCells.Count == 0)
                     {
-                        g[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
+                        g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
                     else
                     {
                         bool flg = false;
                         for (int i = 0; i < g.SelectedCells.Count; i++)
                         {
-                            if (hitest.RowIndex == g.SelectedCells[i].RowIndex && hitest.ColumnIndex == g.SelectedCells[i].ColumnIndex)
+                            if (hitTest.RowIndex == g.SelectedCells[i].RowIndex && hitTest.ColumnIndex == g.SelectedCells[i].ColumnIndex)
                             {
                                 flg = true;
                             }
@@ -1522,16 +1521,16 @@ namespace Pattern
                         if (flg == false)
                         {
                             g.ClearSelection();
-                            g[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
-                            g.CurrentCell = g[hitest.ColumnIndex, hitest.RowIndex];
+                            g[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
+                            g.CurrentCell = g[hitTest.ColumnIndex, hitTest.RowIndex];
                         }
                     }                    
-                    if (this.getCurDate(hitest.RowIndex, hitest.ColumnIndex, out curDate))
+                    if (this.getCurDate(hitTest.RowIndex, hitTest.ColumnIndex, out curDate))
                     {
                         // The outline moves to the target cell before the popup opens, and it
                         // stays frozen while the popup is visible.
-                        this.dispHoverLine(g, hitest.RowIndex, hitest.ColumnIndex);
-                        displayTimeTableControl(hitest.RowIndex, hitest.ColumnIndex);
+                        this.dispHoverLine(g, hitTest.RowIndex, hitTest.ColumnIndex);
+                        displayTimeTableControl(hitTest.RowIndex, hitTest.ColumnIndex);
                     }                    
                 }               
             }
@@ -1573,8 +1572,8 @@ namespace Pattern
             DataGridView g = (DataGridView)sender;
             try
             {
-                DataGridView.HitTestInfo hitest = g.HitTest(e.X, e.Y);
-                if (hitest.RowIndex >= 0) g[COL_TIMETABLE_NAME, hitest.RowIndex].Selected = true;
+                DataGridView.HitTestInfo hitTest = g.HitTest(e.X, e.Y);
+                if (hitTest.RowIndex >= 0) g[COL_TIMETABLE_NAME, hitTest.RowIndex].Selected = true;
             }
             catch (Exception ex)
             {
@@ -1914,7 +1913,7 @@ namespace Pattern
             if (mes.Width > width)
                 pos = 3;
             else
-                pos = (int)((width - (int)mes.Width) / 2);
+                pos = (width - (int)mes.Width) / 2;
 
             return pos;
         }

@@ -63,18 +63,18 @@ namespace Pattern
         /// </summary>
         public static int Delete(List<syukkinPattern> pmKptn, string pmPatName)
         {
-            bool err = false;
+            bool removed = false;
             int iPos = getIndex_ByName(pmKptn, pmPatName);
 
             if (iPos >= 0)
             {
-                err = pmKptn.Remove(pmKptn[iPos]);
+                removed = pmKptn.Remove(pmKptn[iPos]);
             }
             else
             {
                 return iPos;
             }
-            if (!err)
+            if (!removed)
                 return -2;
 
             return iPos;
@@ -291,9 +291,7 @@ namespace Pattern
         /// <returns></returns>
         public static int getIndex_ByName(List<syukkinPattern> pmKptn, string pmPatName)
         {
-            int iPos = pmKptn.FindIndex(delegate(syukkinPattern pt) { return pt.PatternName == pmPatName; });
-
-            return iPos;
+            return pmKptn.FindIndex(delegate(syukkinPattern pt) { return pt.PatternName == pmPatName; });
         }
 
         /// <summary>
@@ -432,12 +430,12 @@ namespace Pattern
             timeTable tm = new timeTable();
             string retVal = "";
             int idx = -1;
-            string sDate = "";
+            string holidayName = "";
             string sYoubi = "";
             int iYoubi = 0;
 
             //勤務日ステータス
-            int jDate = pattern.getDayStatus(parmDate, out sDate);
+            int jDate = pattern.getDayStatus(parmDate, out holidayName);
 
             //曜日ステータス
             Common.CommonParts.getYoubi(parmDate, out sYoubi, out iYoubi);
@@ -1224,11 +1222,11 @@ namespace Pattern
                     else
                     {
                         //年月日情報をそろえるため日付を除外し時刻のみで比較を行う
-                        if (t1[i].start.ToString("H:mm").ToString() == "0:00" &&
-                           t1[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (t1[i].start.ToString("H:mm") == "0:00" &&
+                           t1[i].end.ToString("H:mm") == "0:00")
                             continue;
-                        if (t2[j].start.ToString("H:mm").ToString() == "0:00" &&
-                            t2[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (t2[j].start.ToString("H:mm") == "0:00" &&
+                            t2[j].end.ToString("H:mm") == "0:00")
                             continue;
                         // A slot whose end falls on a different day of the month than its start
                         // crosses midnight. Such a slot is taken to overlap when the other slot's
@@ -1262,11 +1260,11 @@ namespace Pattern
                     else
                     {
                         //年月日情報をそろえるため日付を除外し時刻のみで比較を行う
-                        if (t2[i].start.ToString("H:mm").ToString() == "0:00" &&
-                           t2[i].end.ToString("H:mm").ToString() == "0:00")
+                        if (t2[i].start.ToString("H:mm") == "0:00" &&
+                           t2[i].end.ToString("H:mm") == "0:00")
                             continue;
-                        if (t1[j].start.ToString("H:mm").ToString() == "0:00" &&
-                            t1[j].end.ToString("H:mm").ToString() == "0:00")
+                        if (t1[j].start.ToString("H:mm") == "0:00" &&
+                            t1[j].end.ToString("H:mm") == "0:00")
                             continue;
                         if (t1[j].end.Day == t1[j].start.Day)//日付が異なれば跨いで入るのでフラグを向ける
                         {
@@ -1298,24 +1296,23 @@ namespace Pattern
         public static int getZanNissuu(dataPatternBase Data, dataPattern pattern, DateTime parmDate, string parmPattern)
         {
             int iRetSu = 0;
-            int iPlusMenus = 0;
+            int iPlusMinus = 0;
             if (parmDate.Year < 2008)
             {
-                return iPlusMenus;
+                return iPlusMinus;
             }
             DateTime loopStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
             DateTime loopEnd;
             if (loopStart <= parmDate)
             {
-                loopStart = loopStart;
                 loopEnd = parmDate;
-                iPlusMenus = 1;
+                iPlusMinus = 1;
             }
             else
             {
                 loopEnd = loopStart;
                 loopStart = parmDate;
-                iPlusMenus = -1;
+                iPlusMinus = -1;
             }
             //当日と指定日の差異を求め該当する日数をループにより数えます
             for (DateTime kdate = loopStart; kdate < loopEnd; kdate = kdate.AddDays(1))
@@ -1330,12 +1327,12 @@ namespace Pattern
                 {
                     //処理日が稼動日であるかを判定する規定就業時間が0より大きければ稼動日とする
                     if (Data.timeTableMasterList[idx].syoteiHour > 0)
-                        iRetSu += iPlusMenus;
+                        iRetSu += iPlusMinus;
                 }
                 else
                 {
                     //判定できない場合は休みと見なす
-                    iRetSu += iPlusMenus;
+                    iRetSu += iPlusMinus;
                 }
             }
             return iRetSu;
@@ -1374,12 +1371,12 @@ namespace Pattern
                 retVal.dateStart = DateTime.Parse(KinmuRow["勤務開始時刻"].ToString());
                 retVal.dateEnd = DateTime.Parse(KinmuRow["勤務終了時刻"].ToString());
                 retVal.kintai = int.Parse(KinmuRow["勤務状況"].ToString());
-                double tmpRest, tmpSinya;
+                double tmpSinya, tmpSoutyou;
                 // The last two outputs receive the night and early-morning overtime. This method
                 // does not keep them.
                 clsPatListAction.calculateSagyouTime(retVal.dateStart, retVal.dateEnd,
                             retVal.tmTable, restJoho, pattern.Data.gaiTime
-                            , out retVal.kadou, out retVal.rest, out retVal.defzan, out tmpRest, out tmpSinya);
+                            , out retVal.kadou, out retVal.rest, out retVal.defzan, out tmpSinya, out tmpSoutyou);
                 // For 勤務状況 51 and 27, all worked hours are held as holiday time and overtime is
                 // set to 0.
                 if (retVal.kintai == 51 || retVal.kintai == 27)
@@ -1424,21 +1421,21 @@ namespace Pattern
             //勤務情報
             int worked_day = 0;
             double worked_hour = 0;
-            double syuzitu_nissuu = 0;
-            double nissei_nissuu = 0;
-            double hankyuu_nissuu = 0;
+            double yukyuu_nissuu = 0;
+            double daikyuu_nissuu = 0;
+            double furikae_nissuu = 0;
             int total_kesseki = 0;                  //欠勤
+            int total_gaisyutu = 0;
             int total_tikoku = 0;
-            int total_syoutou = 0;
-            int total_gaisyutu_nissuu = 0;
-            int total_longTime = 0;
-            int total_kiin = 0;
+            int total_tokkyuu = 0;
+            int total_soutai = 0;
+            int total_kyuusyutu = 0;
 
 
-            double total_syokityou_zan = 0;       //合計時間
-            double total_syotei_zan = 0;
-            double total_syotyuu_zan = 0;
-            double total_co_hour = 0;              //休日出勤時間
+            double total_zan = 0;       //合計時間
+            double total_sinya_zan = 0;
+            double total_soutyou_zan = 0;
+            double total_kyuusyutu_hour = 0;              //休日出勤時間
 
             for (DateTime wDate = startDate; wDate <= endDate; wDate = wDate.AddDays(1))
             {
@@ -1447,9 +1444,9 @@ namespace Pattern
                 double w_restTime = 0;      //休憩時間
                 double w_def_zan = 0; //基準就業時間
                 double w_sinya_zan = 0;     //深夜時間
-                double w_syotyuu_zan = 0; //総労働時間
+                double w_soutyou_zan = 0; //総労働時間
                 DateTime w_dte = new DateTime();
-                string dev = "";
+                string timeName = "";
                 r = parmDtKinmuHyou.NewRow();
 
                 //勤務情報の取得
@@ -1460,14 +1457,14 @@ namespace Pattern
                 System.Data.DataRow hRow = parmKinmu.getChangeJoho(wDate);
 
                 //勤務日ステータス
-                string retVal1 = "";
-                int wDate_JS = parmPattern.getDayStatus(wDate, out retVal1);
+                string holidayName = "";
+                int wDate_JS = parmPattern.getDayStatus(wDate, out holidayName);
 
                 //曜日ステータス
                 string w_youbi; ;
                 int w_youbi_S;
                 Common.CommonParts.getYoubi(wDate, out w_youbi, out w_youbi_S);
-                timeTable tm = clsTimeTableAction.getTimeMaster(parmPattern, wDate, parmKinmu.Data.PatternName, dev);
+                timeTable tm = clsTimeTableAction.getTimeMaster(parmPattern, wDate, parmKinmu.Data.PatternName, timeName);
 
                 //実行日の出勤情報設定時間を取得する
                 timeTable wTm;
@@ -1479,7 +1476,7 @@ namespace Pattern
                 {
                     w_dte = DateTime.Parse(hRow["代替年月日"].ToString());
 
-                    wTm = clsTimeTableAction.getTimeMaster(parmPattern, w_dte, parmKinmu.Data.PatternName, dev);
+                    wTm = clsTimeTableAction.getTimeMaster(parmPattern, w_dte, parmKinmu.Data.PatternName, timeName);
                 }
 
                 //基準就業日数
@@ -1498,7 +1495,7 @@ namespace Pattern
                     w_restTime = 0;       //休憩時間
                     w_def_zan = 0;  //基準就業時間
                     w_sinya_zan = 0;      //深夜時間
-                    w_syotyuu_zan = 0;  //総労働時間
+                    w_soutyou_zan = 0;  //総労働時間
 
 
                     DateTime w_start_t = DateTime.Parse(workRow["勤務開始時刻"].ToString());
@@ -1509,7 +1506,7 @@ namespace Pattern
 
                     //業務時間を計算する
                     clsPatListAction.calculateSagyouTime(w_start_t, w_end_t, wTm, restTime, parmPattern.Data.gaiTime
-                      , out w_kadou, out w_restTime, out w_def_zan, out w_sinya_zan, out w_syotyuu_zan);
+                      , out w_kadou, out w_restTime, out w_def_zan, out w_sinya_zan, out w_soutyou_zan);
 
                     //実働日数
                     if (w_kadou > 0)
@@ -1522,44 +1519,44 @@ namespace Pattern
                     {
                         case 3:
                         case 15:
-                            syuzitu_nissuu += 1;
+                            yukyuu_nissuu += 1;
                             break;
                         case 4:
-                            syuzitu_nissuu += 0.5;
+                            yukyuu_nissuu += 0.5;
                             break;
                         case 5:
-                            nissei_nissuu += 1;
+                            daikyuu_nissuu += 1;
                             break;
                         case 6:
-                            nissei_nissuu += 0.5;
+                            daikyuu_nissuu += 0.5;
                             break;
                         case 7:
-                            hankyuu_nissuu += 1;
+                            furikae_nissuu += 1;
                             break;
                         case 8:
-                            hankyuu_nissuu += 0.5;
+                            furikae_nissuu += 0.5;
                             break;
                         case 11:
-                            total_longTime += 1;
+                            total_soutai += 1;
                             break;
                         case 10:
-                            total_syoutou += 1;
+                            total_tikoku += 1;
                             break;
                         case 12:
-                            total_tikoku += 1;
+                            total_gaisyutu += 1;
                             break;
                         case 9:
                             total_kesseki += 1;
                             break;
                         case 13:
-                            total_gaisyutu_nissuu += 1;
+                            total_tokkyuu += 1;
                             break;
                         // For groups 14 and 17, the day's worked hours go to the holiday-work
                         // total, and its overtime is cleared before the totals below are added up.
                         case 14:
                         case 17:
-                            total_kiin += 1;
-                            total_co_hour += w_kadou;
+                            total_kyuusyutu += 1;
+                            total_kyuusyutu_hour += w_kadou;
                             w_def_zan = 0;
                             break;
                     }
@@ -1655,11 +1652,11 @@ namespace Pattern
 
                     //総計
                     if (w_def_zan > 0)
-                        total_syokityou_zan += w_def_zan;
+                        total_zan += w_def_zan;
                     if (w_sinya_zan > 0)
-                        total_syotei_zan += w_sinya_zan;
-                    if (w_syotyuu_zan > 0)
-                        total_syotyuu_zan += w_syotyuu_zan;
+                        total_sinya_zan += w_sinya_zan;
+                    if (w_soutyou_zan > 0)
+                        total_soutyou_zan += w_soutyou_zan;
                 }
                 else
                 {
@@ -1696,7 +1693,7 @@ namespace Pattern
                     {
                         if (r["事由"].ToString() == "")
                         {
-                            r["事由"] = "◆" + retVal1;
+                            r["事由"] = "◆" + holidayName;
                         }
                     }
 
@@ -1718,42 +1715,42 @@ namespace Pattern
             if (worked_hour > 0)
                 retVal.jitudouHour = worked_hour;
             //有給
-            if (syuzitu_nissuu > 0)
-                retVal.yukyuuDay = syuzitu_nissuu;
+            if (yukyuu_nissuu > 0)
+                retVal.yukyuuDay = yukyuu_nissuu;
             //代休
-            if (nissei_nissuu > 0)
-                retVal.daikyuuDay = nissei_nissuu;
+            if (daikyuu_nissuu > 0)
+                retVal.daikyuuDay = daikyuu_nissuu;
             //振替
-            if (hankyuu_nissuu > 0)
-                retVal.furikaeDay = hankyuu_nissuu;
+            if (furikae_nissuu > 0)
+                retVal.furikaeDay = furikae_nissuu;
             //欠勤
             if (total_kesseki > 0)
                 retVal.kekkinDay = total_kesseki;
             //特休
-            if (total_gaisyutu_nissuu > 0)
-                retVal.tokkyuuDay = total_gaisyutu_nissuu;
+            if (total_tokkyuu > 0)
+                retVal.tokkyuuDay = total_tokkyuu;
             //休出
-            if (total_kiin > 0)
-                retVal.kyuusyutuDay = total_kiin;
+            if (total_kyuusyutu > 0)
+                retVal.kyuusyutuDay = total_kyuusyutu;
 
             //早退
-            if (total_longTime > 0)
-                retVal.soutaiDay = total_longTime;
+            if (total_soutai > 0)
+                retVal.soutaiDay = total_soutai;
             //遅刻
-            if (total_syoutou > 0)
-                retVal.tikokuDay = total_syoutou;
+            if (total_tikoku > 0)
+                retVal.tikokuDay = total_tikoku;
 
             //外出
-            if (total_tikoku > 0)
-                retVal.gaisyutuDay = total_tikoku;
-            if (total_syokityou_zan > 0)
-                retVal.zanTotal = total_syokityou_zan;
-            if (total_syotei_zan > 0)
-                retVal.sinyaTotal = total_syotei_zan;
-            if (total_syotyuu_zan > 0)
-                retVal.soutyouzanTotal = total_syotyuu_zan;
-            if (total_co_hour > 0)
-                retVal.restTotal = total_co_hour;
+            if (total_gaisyutu > 0)
+                retVal.gaisyutuDay = total_gaisyutu;
+            if (total_zan > 0)
+                retVal.zanTotal = total_zan;
+            if (total_sinya_zan > 0)
+                retVal.sinyaTotal = total_sinya_zan;
+            if (total_soutyou_zan > 0)
+                retVal.soutyouzanTotal = total_soutyou_zan;
+            if (total_kyuusyutu_hour > 0)
+                retVal.restTotal = total_kyuusyutu_hour;
 
             return retVal;
         }
@@ -1789,8 +1786,8 @@ namespace Pattern
                 System.Data.DataRow hRow = parmKinmu.getChangeJoho(wDate);
 
                 //勤務日ステータス
-                string string_weikdays;
-                int wDate_JS = parmPattern.getDayStatus(wDate, out string_weikdays);
+                string holidayName;
+                int wDate_JS = parmPattern.getDayStatus(wDate, out holidayName);
 
                 //曜日ステータス
                 string w_youbi; ;

@@ -1444,7 +1444,7 @@ namespace Pattern
                 double w_restTime = 0;      //休憩時間
                 double w_def_zan = 0; //基準就業時間
                 double w_sinya_zan = 0;     //深夜時間
-                double w_soutyou_zan = 0; //総労働時間
+                double w_soutyou_zan = 0; //早朝時間
                 DateTime w_dte = new DateTime();
                 string timeName = "";
                 r = parmDtKinmuHyou.NewRow();
@@ -1495,7 +1495,7 @@ namespace Pattern
                     w_restTime = 0;       //休憩時間
                     w_def_zan = 0;  //基準就業時間
                     w_sinya_zan = 0;      //深夜時間
-                    w_soutyou_zan = 0;  //総労働時間
+                    w_soutyou_zan = 0;  //早朝時間
 
 
                     DateTime w_start_t = DateTime.Parse(workRow["勤務開始時刻"].ToString());

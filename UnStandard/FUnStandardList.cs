@@ -966,7 +966,7 @@ namespace UnStandard {
 
             //行数
             int rows = tb.Rows.Count;
-            //先頭チェック済み行
+            //直前のチェック済み行
             int prevCheckedIndex = -1;
             for (int i = 0; i < rows; i++) {
                 //チェック

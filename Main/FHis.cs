@@ -386,7 +386,7 @@ namespace Main
             DataGridView dgv = (DataGridView)sender;
             // CellFormatting raises for header cells with index -1 only through other paths; here
             // both indexes are assumed to be zero or more.
-            DataGridViewCell dfvCD = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            DataGridViewCell cell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
             String rsnhs = "";
 
@@ -493,7 +493,7 @@ namespace Main
 
                     // The tooltip is set for every day cell, so a day without a record clears any
                     // earlier text.
-                    dfvCD.ToolTipText = rsnhs;
+                    cell.ToolTipText = rsnhs;
 
 
 

@@ -388,7 +388,7 @@ namespace Main
             // both indexes are assumed to be zero or more.
             DataGridViewCell cell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-            String rsnhs = "";
+            String toolTipText = "";
 
             // 日付のセルではない場合
             if (e.ColumnIndex > 0)
@@ -485,7 +485,7 @@ namespace Main
                             Kinmu_tiem = drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
                         }
 
-                        rsnhs = fhDayDate.ToString( "yyyy年 M月 d日" ) + "\n"
+                        toolTipText = fhDayDate.ToString( "yyyy年 M月 d日" ) + "\n"
                                + "勤務時間：" + Kinmu_tiem + "\n"
                                + "事由：" + drv1["事由"].ToString() + "\n"
                                + "場所：" + drv1["場所"].ToString();
@@ -493,7 +493,7 @@ namespace Main
 
                     // The tooltip is set for every day cell, so a day without a record clears any
                     // earlier text.
-                    cell.ToolTipText = rsnhs;
+                    cell.ToolTipText = toolTipText;
 
 
 

@@ -402,8 +402,8 @@ namespace Main
                     DateTime fhDayDate = new DateTime();
                     DateTime.TryParse( fhYear + fhDay, out fhDayDate );
 
-                    String wtagTK = "";
-                    timeTable tt = clsTimeTableAction.getTimeMaster( this.dataP, fhDayDate, this.syoteiM, wtagTK );
+                    String timeName = "";
+                    timeTable tt = clsTimeTableAction.getTimeMaster( this.dataP, fhDayDate, this.syoteiM, timeName );
                     // The holiday colour is applied first, so a leave-type colour set later
                     // overrides it.
                     if (tt != null)

@@ -398,9 +398,9 @@ namespace Main
                     // 当該日付
                     String fhDay = dgv.Rows[e.RowIndex].Cells[0].Value.ToString();
                     // <年 及び 月> と <日 にち> を結合して日付にします
-                    String fhYear = dgv.Columns[e.ColumnIndex].HeaderCell.Value.ToString();
+                    String fhYearMonth = dgv.Columns[e.ColumnIndex].HeaderCell.Value.ToString();
                     DateTime fhDayDate = new DateTime();
-                    DateTime.TryParse( fhYear + fhDay, out fhDayDate );
+                    DateTime.TryParse( fhYearMonth + fhDay, out fhDayDate );
 
                     String timeName = "";
                     timeTable tt = clsTimeTableAction.getTimeMaster( this.dataP, fhDayDate, this.syoteiM, timeName );

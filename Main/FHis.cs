@@ -421,11 +421,11 @@ namespace Main
                     if (e.Value != null)
                     {
                         // 区分セルには勤務区分を表示する場合もあり、対象子区分を表示する場合もありなので、区分IDでも代替IDでもセットできるようにしておく
-                        string[] StArr = e.Value.ToString().Split( '\n' );
+                        string[] valueParts = e.Value.ToString().Split( '\n' );
 
                         // Code "0" shows only the time part. When start equals end, or there is no
                         // work record, the cell is blanked rather than showing "-".
-                        if (StArr[0] == "0")
+                        if (valueParts[0] == "0")
                         {
                             String kStart = "";
                             String kEnd = "";
@@ -440,14 +440,14 @@ namespace Main
                             }
                             else
                             {
-                                e.Value = StArr[1];
+                                e.Value = valueParts[1];
                             }
 
                         }
                         else
                         {
                             // 色付け
-                            System.Drawing.Color setKtColor = this.ktDiv.getKtColor( StArr[0] );
+                            System.Drawing.Color setKtColor = this.ktDiv.getKtColor( valueParts[0] );
 
                             // White counts as "no colour set". The cell then keeps any holiday
                             // background set above instead of being painted white.
@@ -456,12 +456,12 @@ namespace Main
                                 e.CellStyle.BackColor = setKtColor;
                             }
 
-                            e.Value = ktDiv.getKintaiKigouString( int.Parse( StArr[0] ) );
+                            e.Value = ktDiv.getKintaiKigouString( int.Parse( valueParts[0] ) );
 
                             // Only codes 27 and 28 get the date from the change record appended,
                             // e.g. "(4/29)". The code is parsed with int.Parse, so a non-numeric
                             // code throws and is swallowed by the catch below.
-                            if (StArr[0] == "27" || StArr[0] == "28")
+                            if (valueParts[0] == "27" || valueParts[0] == "28")
                             {
                                 DataRow drv2 = this.dataK.getChangeJoho( fhDayDate );
 

@@ -477,16 +477,16 @@ namespace Main
 
                     if (drv1 != null)
                     {
-                        String Kinmu_tiem = "";
+                        String kinmuTime = "";
                         // Equal start and end times are treated as no working hours, so the
                         // tooltip shows an empty time.
                         if (drv1["勤務開始時刻"].ToString() != drv1["勤務終了時刻"].ToString())
                         {
-                            Kinmu_tiem = drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
+                            kinmuTime = drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
                         }
 
                         toolTipText = fhDayDate.ToString( "yyyy年 M月 d日" ) + "\n"
-                               + "勤務時間：" + Kinmu_tiem + "\n"
+                               + "勤務時間：" + kinmuTime + "\n"
                                + "事由：" + drv1["事由"].ToString() + "\n"
                                + "場所：" + drv1["場所"].ToString();
                     }

@@ -282,18 +282,18 @@ namespace Main
             DateTime.TryParse(dtpStart.Value.Year.ToString() + "/" + dtpStart.Value.Month.ToString() + "/" + "1", out dt2);
 
            
-            for (int cell = 1; cell <= 12; cell++)
+            for (int col = 1; col <= 12; col++)
             {
 
                 // The header text is also the year-and-month prefix that the date parses in this
                 // method, CellFormatting and CellPainting rely on. Keep its format in step with
                 // those parses.
-                grid.Columns[cell].HeaderCell.Value = dt.Year.ToString()+"年" + "\n" + dt.Month.ToString() + "月";
+                grid.Columns[col].HeaderCell.Value = dt.Year.ToString()+"年" + "\n" + dt.Month.ToString() + "月";
                 for (int row = 0; row < 31; row++)
                 {
 
                     //できたら表示
-                    if (DateTime.TryParse( grid.Columns[cell].HeaderCell.Value.ToString() + grid.Rows[row].Cells[0].Value.ToString(), out dt2))
+                    if (DateTime.TryParse( grid.Columns[col].HeaderCell.Value.ToString() + grid.Rows[row].Cells[0].Value.ToString(), out dt2))
                     { 
 
                         // 勤務情報があればセット
@@ -305,7 +305,7 @@ namespace Main
                             // The cell value is "status\nstart-end". CellFormatting splits it on
                             // '\n' and reads part 0 as the attendance code, so this layout must
                             // stay the same.
-                            grid.Rows[row].Cells[cell].Value = drv1["勤務状況"].ToString() + "\n" + drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
+                            grid.Rows[row].Cells[col].Value = drv1["勤務状況"].ToString() + "\n" + drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
                         }
                         dt = dt.AddDays( 1 );
                     }

@@ -337,17 +337,17 @@ namespace Main
 
             // The totals cover the same twelve months the grid shows, starting from dtpStart's
             // month.
-            dataStatistics dSPre = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtXls);
+            dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtXls);
 
-            txtKyuusyutuDay.Text = dSPre.kyuusyutuDay.ToString();
-            txtYukyuuDay.Text = dSPre.yukyuuDay.ToString();
-            txtDaikyuuDay.Text = dSPre.daikyuuDay.ToString();
-            txtFurikaeDay.Text = dSPre.furikaeDay.ToString();
-            txtTokkyuuDay.Text = dSPre.tokkyuuDay.ToString();
-            txtKekkinDay.Text = dSPre.kekkinDay.ToString();
-            txtTikokuDay.Text = dSPre.tikokuDay.ToString();
-            txtSoutaiDay.Text = dSPre.soutaiDay.ToString();
-            txtSiyouDay.Text = dSPre.gaisyutuDay.ToString();
+            txtKyuusyutuDay.Text = statist.kyuusyutuDay.ToString();
+            txtYukyuuDay.Text = statist.yukyuuDay.ToString();
+            txtDaikyuuDay.Text = statist.daikyuuDay.ToString();
+            txtFurikaeDay.Text = statist.furikaeDay.ToString();
+            txtTokkyuuDay.Text = statist.tokkyuuDay.ToString();
+            txtKekkinDay.Text = statist.kekkinDay.ToString();
+            txtTikokuDay.Text = statist.tikokuDay.ToString();
+            txtSoutaiDay.Text = statist.soutaiDay.ToString();
+            txtSiyouDay.Text = statist.gaisyutuDay.ToString();
 
 
             // Zero totals are shown blank so that only non-zero counts stand out.

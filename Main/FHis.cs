@@ -333,11 +333,11 @@ namespace Main
             // For example, a start of 2024/4/1 gives an end of 2025/3/31.
             EndDay = StartDay.AddYears(1);
             EndDay = EndDay.AddDays(-1);
-            DataTable dtXls = new DataTable();
+            DataTable dtKinmuHyou = new DataTable();
 
             // The totals cover the same twelve months the grid shows, starting from dtpStart's
             // month.
-            dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtXls);
+            dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtKinmuHyou);
 
             txtKyuusyutuDay.Text = statist.kyuusyutuDay.ToString();
             txtYukyuuDay.Text = statist.yukyuuDay.ToString();

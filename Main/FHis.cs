@@ -447,13 +447,13 @@ namespace Main
                         else
                         {
                             // 色付け
-                            System.Drawing.Color setKtColor = this.ktDiv.getKtColor( valueParts[0] );
+                            System.Drawing.Color ktColor = this.ktDiv.getKtColor( valueParts[0] );
 
                             // White counts as "no colour set". The cell then keeps any holiday
                             // background set above instead of being painted white.
-                            if (setKtColor != Color.White)
+                            if (ktColor != Color.White)
                             {
-                                e.CellStyle.BackColor = setKtColor;
+                                e.CellStyle.BackColor = ktColor;
                             }
 
                             e.Value = ktDiv.getKintaiKigouString( int.Parse( valueParts[0] ) );

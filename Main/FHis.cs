@@ -467,9 +467,9 @@ namespace Main
 
                                 if (drv2 != null)
                                 {
-                                    DateTime dtDValue = System.DateTime.Parse( drv2["代替年月日"].ToString() );
+                                    DateTime daitaiDate = System.DateTime.Parse( drv2["代替年月日"].ToString() );
 
-                                    e.Value = e.Value?.ToString() + "(" + dtDValue.ToString( "M/d" ) + ")";
+                                    e.Value = e.Value?.ToString() + "(" + daitaiDate.ToString( "M/d" ) + ")";
                                 }
                             }
                         }

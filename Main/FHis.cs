@@ -106,9 +106,9 @@ namespace Main
         {
             // There is one item per month from USE_START_DATE through USE_END_DATE inclusive,
             // stepping one month from the start's day of the month.
-            for(DateTime year = USE_START_DATE; year <=USE_END_DATE; year = year.AddMonths(1))
+            for(DateTime ym = USE_START_DATE; ym <=USE_END_DATE; ym = ym.AddMonths(1))
             {
-                this.cmbYear.Items.Add(year.ToString("yyyy年 M月"));
+                this.cmbYear.Items.Add(ym.ToString("yyyy年 M月"));
             }
         }
         private void DtpStart_ValueChanged( object sender, EventArgs e )

@@ -332,7 +332,7 @@ namespace Main
                 if (workRow != null)
                 {
                     int grp = kintai.getKintaiGroup(int.Parse(workRow[dataKinmu.COL_WORK_KINTAI].ToString()));
-                    hol = (grp == 14 || grp == 17) ? kadou : 0;
+                    hol = (grp == dataKtDivMaster.KINTAI_KYUUSYUTU || grp == dataKtDivMaster.KINTAI_DAITAI_SYUTU) ? kadou : 0;
                 }
                 sagyouTotal += sagyou;
                 kadouTotal += kadou;

@@ -78,18 +78,18 @@ namespace Main
         public static int Delete(List<workinFileJoho> pmFileList, string pmPath)
         {
             bool bl = false;
-            int d1Index = getIndex_ByPath(pmFileList, pmPath);
-            if (d1Index >= 0)//登録されている時
+            int index = getIndex_ByPath(pmFileList, pmPath);
+            if (index >= 0)//登録されている時
             {
                 // Only the first entry whose path matches is removed. Any later duplicates with
                 // the same path stay in the list.
-                bl = pmFileList.Remove(pmFileList[d1Index]);
+                bl = pmFileList.Remove(pmFileList[index]);
             }
             else
             {
                 // When the path is not registered, the result of FindIndex is passed back, which
                 // is -1.
-                return d1Index;
+                return index;
             }
             if (bl == false)
             {
@@ -99,7 +99,7 @@ namespace Main
             }
             // On success this returns the index the entry held before removal. Later entries have
             // already moved down by one.
-            return d1Index;
+            return index;
         }
 
         /// <summary>

@@ -112,10 +112,10 @@ namespace Main
             // An unknown path yields a new, empty workinFileJoho rather than null. A match returns
             // the list's own instance, not a copy.
             workinFileJoho tjh = new workinFileJoho();
-            int dgIndex = getIndex_ByPath(pmFileList, pmPath);
-            if (dgIndex >= 0)
+            int index = getIndex_ByPath(pmFileList, pmPath);
+            if (index >= 0)
             {
-                tjh = pmFileList[dgIndex];
+                tjh = pmFileList[index];
             }
             return tjh;
         }

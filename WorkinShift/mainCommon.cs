@@ -214,7 +214,7 @@ namespace WorkinShift
 
             string strErrMsg = "";
             string timeTableName = "";
-            string strMonday = "";
+            string strYoubi = "";
             string buf = "";
             double dWorkJitu = 0;
             int    youbi;
@@ -230,7 +230,7 @@ namespace WorkinShift
                      ((UwagakiDlg == DialogResult.No) && (buf == "" && dWorkJitu == 0))
                )
             {
-                CommonParts.getYoubi(date, out strMonday, out youbi);
+                CommonParts.getYoubi(date, out strYoubi, out youbi);
                 //祝日ならば、強制的に祝日にする
                 if (TimeTable.getDayStatus(date, out buf) == (int)CommonParts.KUBUN.SYUKUJITU)
                 {
@@ -241,7 +241,7 @@ namespace WorkinShift
                 {
                     // The key is the weekday text plus "曜", which must match the member's rotation
                     // column names (月曜 … 日曜).
-                    timeTableName = Member.getTimeJoho_ByIDYoubi(memberid, strMonday + "曜");
+                    timeTableName = Member.getTimeJoho_ByIDYoubi(memberid, strYoubi + "曜");
                 }
 
                 // An empty rotation entry for that weekday or holiday leaves the day untouched,

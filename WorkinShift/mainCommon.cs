@@ -404,9 +404,9 @@ namespace WorkinShift
                 // continues, so later members are still counted.
                 for (DateTime i = sDate; i <= eDate; i = i.AddDays(1))
                 {
-                    double weekdayWT = 0;
-                    Kinmu.getWorkJohoJitudou(i, num, out weekdayWT);
-                    if (weekdayWT > 0 || Shift.getShiftJoho_ByDateID(i, num) != "")
+                    double dWorkJitu = 0;
+                    Kinmu.getWorkJohoJitudou(i, num, out dWorkJitu);
+                    if (dWorkJitu > 0 || Shift.getShiftJoho_ByDateID(i, num) != "")
                     {
                         flg = true;
                         break;
@@ -437,9 +437,9 @@ namespace WorkinShift
                 date = (DateTime)list.dtAutoSetList.Rows[i]["日付"]; 
                 serial = list.dtAutoSetList.Rows[i]["シリアルNO"].ToString();
 
-                double weekdayWT = 0;
-                Kinmu.getWorkJohoJitudou(date, serial, out weekdayWT);
-                if (weekdayWT > 0 || Shift.getShiftJoho_ByDateID(date, serial) != "")
+                double dWorkJitu = 0;
+                Kinmu.getWorkJohoJitudou(date, serial, out dWorkJitu);
+                if (dWorkJitu > 0 || Shift.getShiftJoho_ByDateID(date, serial) != "")
                 {
                     flg = true;
                     break;

@@ -529,18 +529,18 @@ namespace WorkinShift
             int iRowCount = tblMember.Rows.Count;
             bool flg = false;
             
-            for (int iCol = 0; iCol < iRowCount; iCol++)
+            for (int iRow = 0; iRow < iRowCount; iRow++)
             {
                 // Checks only whether any column is non-empty. It does not check that the text
                 // names an existing timetable.
-                if (tblMember.Rows[iCol]["月曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["火曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["水曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["木曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["金曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["土曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["日曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["祝日"].ToString() != "")
+                if (tblMember.Rows[iRow]["月曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["火曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["水曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["木曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["金曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["土曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["日曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["祝日"].ToString() != "")
                     {
                         flg = true;
                         break;

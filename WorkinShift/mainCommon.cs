@@ -37,7 +37,7 @@ namespace WorkinShift
 
             // The rotation check passes if any single member has any weekday or holiday entry, not
             // only when every member has one.
-            if (checkRotaion(Member) == false)
+            if (checkRotation(Member) == false)
             {
                 MessageBox.Show("ローテーションが登録されていません。", "自動割当",
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -147,7 +147,7 @@ namespace WorkinShift
         {
            
             
-            if (checkRotaion(Member) == false)
+            if (checkRotation(Member) == false)
             {
                 MessageBox.Show("ローテーションが登録されていません。", "自動割当",
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -514,13 +514,13 @@ namespace WorkinShift
         }
 
         //******************************************************************************
-        //* メソッド     :  checkRotaion
+        //* メソッド     :  checkRotation
         //* 機能         :  ローテーションを登録してあるかどか
         //* 引き渡し値   :  
         //* 戻り値       :  
         //* 機能説明     :  なし
         //*******************************************************************************
-        private static bool checkRotaion(dataMember Member)
+        private static bool checkRotation(dataMember Member)
         {
                     
                 

@@ -29,7 +29,7 @@ namespace WorkinShift
 
             //社員の数量
             string num;
-            string memberid;
+            string memberName;
             string display;
             string bumon;
             int TateCount;
@@ -78,7 +78,7 @@ namespace WorkinShift
                 {
                     //社員を取得　［１行目］
                     num = Member.Data.Member.Tables[0].Rows[ict]["シリアル番号"].ToString();
-                    memberid = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
+                    memberName = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
                     display = Member.Data.Member.Tables[0].Rows[ict]["表示"].ToString();
                     bumon   = Member.Data.Member.Tables[0].Rows[ict]["部門"].ToString();
 
@@ -87,7 +87,7 @@ namespace WorkinShift
                     if (display == "True")
                     {
                         wait.setInit("作成中・・・　" + membCount.ToString() + "/" + memCount.ToString(),
-                                      memberid + "さんのシフト情報を作成中です。");
+                                      memberName + "さんのシフト情報を作成中です。");
                         wait.Show();
                         wait.Refresh();
 
@@ -288,7 +288,7 @@ namespace WorkinShift
 
             //社員の数量
             string num;
-            string memberid;
+            string memberName;
             string display;
             string bumon;
 
@@ -320,7 +320,7 @@ namespace WorkinShift
                 {
                     //社員を取得　［１行目］
                     num = Member.Data.Member.Tables[0].Rows[ict]["シリアル番号"].ToString();
-                    memberid = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
+                    memberName = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
                     display = Member.Data.Member.Tables[0].Rows[ict]["表示"].ToString();
                     bumon = Member.Data.Member.Tables[0].Rows[ict]["部門"].ToString();
 
@@ -328,7 +328,7 @@ namespace WorkinShift
                     {
 
                         wait.setInit("クリア中・・・　" + membCount.ToString() + "/" + memCount.ToString(),
-                                        memberid + "さんのシフト情報をクリア中です。");
+                                        memberName + "さんのシフト情報をクリア中です。");
                         wait.Show();
                         wait.Refresh();
                         membCount++;

@@ -120,7 +120,7 @@ namespace WorkinShift
         /// </summary>
         private void initRank()
         {
-            this.settingDateControal();
+            this.settingDateControl();
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace WorkinShift
         /// <summary>
         /// 日付コントロールの設定
         /// </summary>
-        private void settingDateControal()
+        private void settingDateControl()
         {
             // 年月のコンボをセットする
             this.cmbYear.Items.Clear();

@@ -857,11 +857,11 @@ namespace WorkinShift
                             // the descending sort) fills the bar. For example, a 130-pixel cell
                             // and a top value of 300000 give 129/300000, so a row with 150000
                             // draws about 64 pixels.
-                            double dPercent = (double)(pRectangle.Width - 1) / (double)gyou1; //支給額
+                            double dPercent = (double)(pRectangle.Width - 1) / gyou1; //支給額
                             pRectangle2.Width = (int)((double)pRectangle.Width - 1);
                             pRectangle2.Height = 8;
                             // Centers an 8-pixel-high bar vertically within the cell.
-                            pRectangle2.Location = new Point(pRectangle2.Location.X, pRectangle2.Location.Y + (int)(e.CellBounds.Height / 2) - (int)(pRectangle2.Height / 2));
+                            pRectangle2.Location = new Point(pRectangle2.Location.X, pRectangle2.Location.Y + e.CellBounds.Height / 2 - pRectangle2.Height / 2);
                             if (backColor == e.CellStyle.SelectionBackColor)
                             {
                                 Pen p = new Pen(Brushes.White, 1.5F);
@@ -873,10 +873,10 @@ namespace WorkinShift
                                 e.Graphics.DrawRectangle(p, pRectangle2);
                             }
 
-                            double dPercent2 = (double)jikyu * dPercent;
+                            double dPercent2 = jikyu * dPercent;
                             pRectangle.Width = (int)dPercent2;
                             pRectangle.Height = 8;
-                            pRectangle.Location = new Point(pRectangle.Location.X, pRectangle.Location.Y + (int)(e.CellBounds.Height / 2) - (int)(pRectangle.Height / 2));
+                            pRectangle.Location = new Point(pRectangle.Location.X, pRectangle.Location.Y + e.CellBounds.Height / 2 - pRectangle.Height / 2);
                             if (backColor == e.CellStyle.SelectionBackColor)
                             {
                                 e.Graphics.FillRectangle(Brushes.White, pRectangle);

@@ -1215,9 +1215,9 @@ namespace WorkinShift
             DataGridView grid = this.gRank;
             // Throws if currentSortColumnName is empty or not a column, for example in shift mode
             // with no time slots.
-            DataGridViewColumn df = grid.Columns[this.currentSortColumnName];
+            DataGridViewColumn sortColumn = grid.Columns[this.currentSortColumnName];
             ListSortDirection dir = ListSortDirection.Descending;
-            grid.Sort(df, dir); //ソート
+            grid.Sort(sortColumn, dir); //ソート
         }
 
         /// <summary>

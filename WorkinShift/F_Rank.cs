@@ -1140,8 +1140,7 @@ namespace WorkinShift
                 {
                     // The rank is the one-based row position, so the rank after a tie skips
                     // numbers. For example, after two rows at 1 the next row is 3.
-                    int intval = i + 1;
-                    grid[COL_RANK, i].Value = intval.ToString();
+                    grid[COL_RANK, i].Value = (i + 1).ToString();
                 }
                 else
                 {

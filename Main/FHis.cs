@@ -106,9 +106,9 @@ namespace Main
         {
             // There is one item per month from USE_START_DATE through USE_END_DATE inclusive,
             // stepping one month from the start's day of the month.
-            for(DateTime year = USE_START_DATE; year <=USE_END_DATE; year = year.AddMonths(1))
+            for(DateTime ym = USE_START_DATE; ym <=USE_END_DATE; ym = ym.AddMonths(1))
             {
-                this.cmbYear.Items.Add(year.ToString("yyyy年 M月"));
+                this.cmbYear.Items.Add(ym.ToString("yyyy年 M月"));
             }
         }
         private void DtpStart_ValueChanged( object sender, EventArgs e )
@@ -282,18 +282,18 @@ namespace Main
             DateTime.TryParse(dtpStart.Value.Year.ToString() + "/" + dtpStart.Value.Month.ToString() + "/" + "1", out dt2);
 
            
-            for (int cell = 1; cell <= 12; cell++)
+            for (int col = 1; col <= 12; col++)
             {
 
                 // The header text is also the year-and-month prefix that the date parses in this
                 // method, CellFormatting and CellPainting rely on. Keep its format in step with
                 // those parses.
-                grid.Columns[cell].HeaderCell.Value = dt.Year.ToString()+"年" + "\n" + dt.Month.ToString() + "月";
-                for (int aReNRow = 0; aReNRow < 31; aReNRow++)
+                grid.Columns[col].HeaderCell.Value = dt.Year.ToString()+"年" + "\n" + dt.Month.ToString() + "月";
+                for (int row = 0; row < 31; row++)
                 {
 
                     //できたら表示
-                    if (DateTime.TryParse( grid.Columns[cell].HeaderCell.Value.ToString() + grid.Rows[aReNRow].Cells[0].Value.ToString(), out dt2))
+                    if (DateTime.TryParse( grid.Columns[col].HeaderCell.Value.ToString() + grid.Rows[row].Cells[0].Value.ToString(), out dt2))
                     { 
 
                         // 勤務情報があればセット
@@ -305,7 +305,7 @@ namespace Main
                             // The cell value is "status\nstart-end". CellFormatting splits it on
                             // '\n' and reads part 0 as the attendance code, so this layout must
                             // stay the same.
-                            grid.Rows[aReNRow].Cells[cell].Value = drv1["勤務状況"].ToString() + "\n" + drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
+                            grid.Rows[row].Cells[col].Value = drv1["勤務状況"].ToString() + "\n" + drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
                         }
                         dt = dt.AddDays( 1 );
                     }
@@ -333,21 +333,21 @@ namespace Main
             // For example, a start of 2024/4/1 gives an end of 2025/3/31.
             EndDay = StartDay.AddYears(1);
             EndDay = EndDay.AddDays(-1);
-            DataTable dtXls = new DataTable();
+            DataTable dtKinmuHyou = new DataTable();
 
             // The totals cover the same twelve months the grid shows, starting from dtpStart's
             // month.
-            dataStatistics dSPre = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtXls);
+            dataStatistics statist = clsPatListAction.createKinmuHyouStatistics(false, this.dataK, this.dataS, this.ktDiv, this.dataP, StartDay, EndDay, ref dtKinmuHyou);
 
-            txtKyuusyutuDay.Text = dSPre.kyuusyutuDay.ToString();
-            txtYukyuuDay.Text = dSPre.yukyuuDay.ToString();
-            txtDaikyuuDay.Text = dSPre.daikyuuDay.ToString();
-            txtFurikaeDay.Text = dSPre.furikaeDay.ToString();
-            txtTokkyuuDay.Text = dSPre.tokkyuuDay.ToString();
-            txtKekkinDay.Text = dSPre.kekkinDay.ToString();
-            txtTikokuDay.Text = dSPre.tikokuDay.ToString();
-            txtSoutaiDay.Text = dSPre.soutaiDay.ToString();
-            txtSiyouDay.Text = dSPre.gaisyutuDay.ToString();
+            txtKyuusyutuDay.Text = statist.kyuusyutuDay.ToString();
+            txtYukyuuDay.Text = statist.yukyuuDay.ToString();
+            txtDaikyuuDay.Text = statist.daikyuuDay.ToString();
+            txtFurikaeDay.Text = statist.furikaeDay.ToString();
+            txtTokkyuuDay.Text = statist.tokkyuuDay.ToString();
+            txtKekkinDay.Text = statist.kekkinDay.ToString();
+            txtTikokuDay.Text = statist.tikokuDay.ToString();
+            txtSoutaiDay.Text = statist.soutaiDay.ToString();
+            txtSiyouDay.Text = statist.gaisyutuDay.ToString();
 
 
             // Zero totals are shown blank so that only non-zero counts stand out.
@@ -386,9 +386,9 @@ namespace Main
             DataGridView dgv = (DataGridView)sender;
             // CellFormatting raises for header cells with index -1 only through other paths; here
             // both indexes are assumed to be zero or more.
-            DataGridViewCell dfvCD = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            DataGridViewCell cell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-            String rsnhs = "";
+            String toolTipText = "";
 
             // 日付のセルではない場合
             if (e.ColumnIndex > 0)
@@ -398,12 +398,12 @@ namespace Main
                     // 当該日付
                     String fhDay = dgv.Rows[e.RowIndex].Cells[0].Value.ToString();
                     // <年 及び 月> と <日 にち> を結合して日付にします
-                    String fhYear = dgv.Columns[e.ColumnIndex].HeaderCell.Value.ToString();
+                    String fhYearMonth = dgv.Columns[e.ColumnIndex].HeaderCell.Value.ToString();
                     DateTime fhDayDate = new DateTime();
-                    DateTime.TryParse( fhYear + fhDay, out fhDayDate );
+                    DateTime.TryParse( fhYearMonth + fhDay, out fhDayDate );
 
-                    String wtagTK = "";
-                    timeTable tt = clsTimeTableAction.getTimeMaster( this.dataP, fhDayDate, this.syoteiM, wtagTK );
+                    String timeName = "";
+                    timeTable tt = clsTimeTableAction.getTimeMaster( this.dataP, fhDayDate, this.syoteiM, timeName );
                     // The holiday colour is applied first, so a leave-type colour set later
                     // overrides it.
                     if (tt != null)
@@ -421,11 +421,11 @@ namespace Main
                     if (e.Value != null)
                     {
                         // 区分セルには勤務区分を表示する場合もあり、対象子区分を表示する場合もありなので、区分IDでも代替IDでもセットできるようにしておく
-                        string[] StArr = e.Value.ToString().Split( '\n' );
+                        string[] valueParts = e.Value.ToString().Split( '\n' );
 
                         // Code "0" shows only the time part. When start equals end, or there is no
                         // work record, the cell is blanked rather than showing "-".
-                        if (StArr[0] == "0")
+                        if (valueParts[0] == "0")
                         {
                             String kStart = "";
                             String kEnd = "";
@@ -440,36 +440,36 @@ namespace Main
                             }
                             else
                             {
-                                e.Value = StArr[1];
+                                e.Value = valueParts[1];
                             }
 
                         }
                         else
                         {
                             // 色付け
-                            System.Drawing.Color setKtColor = this.ktDiv.getKtColor( StArr[0] );
+                            System.Drawing.Color ktColor = this.ktDiv.getKtColor( valueParts[0] );
 
                             // White counts as "no colour set". The cell then keeps any holiday
                             // background set above instead of being painted white.
-                            if (setKtColor != Color.White)
+                            if (ktColor != Color.White)
                             {
-                                e.CellStyle.BackColor = setKtColor;
+                                e.CellStyle.BackColor = ktColor;
                             }
 
-                            e.Value = ktDiv.getKintaiKigouString( int.Parse( StArr[0] ) );
+                            e.Value = ktDiv.getKintaiKigouString( int.Parse( valueParts[0] ) );
 
                             // Only codes 27 and 28 get the date from the change record appended,
                             // e.g. "(4/29)". The code is parsed with int.Parse, so a non-numeric
                             // code throws and is swallowed by the catch below.
-                            if (StArr[0] == "27" || StArr[0] == "28")
+                            if (valueParts[0] == "27" || valueParts[0] == "28")
                             {
                                 DataRow drv2 = this.dataK.getChangeJoho( fhDayDate );
 
                                 if (drv2 != null)
                                 {
-                                    DateTime dtDValue = System.DateTime.Parse( drv2["代替年月日"].ToString() );
+                                    DateTime daitaiDate = System.DateTime.Parse( drv2["代替年月日"].ToString() );
 
-                                    e.Value = e.Value?.ToString() + "(" + dtDValue.ToString( "M/d" ) + ")";
+                                    e.Value = e.Value?.ToString() + "(" + daitaiDate.ToString( "M/d" ) + ")";
                                 }
                             }
                         }
@@ -477,23 +477,23 @@ namespace Main
 
                     if (drv1 != null)
                     {
-                        String Kinmu_tiem = "";
+                        String kinmuTime = "";
                         // Equal start and end times are treated as no working hours, so the
                         // tooltip shows an empty time.
                         if (drv1["勤務開始時刻"].ToString() != drv1["勤務終了時刻"].ToString())
                         {
-                            Kinmu_tiem = drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
+                            kinmuTime = drv1["勤務開始時刻"].ToString() + "-" + drv1["勤務終了時刻"].ToString();
                         }
 
-                        rsnhs = fhDayDate.ToString( "yyyy年 M月 d日" ) + "\n"
-                               + "勤務時間：" + Kinmu_tiem + "\n"
+                        toolTipText = fhDayDate.ToString( "yyyy年 M月 d日" ) + "\n"
+                               + "勤務時間：" + kinmuTime + "\n"
                                + "事由：" + drv1["事由"].ToString() + "\n"
                                + "場所：" + drv1["場所"].ToString();
                     }
 
                     // The tooltip is set for every day cell, so a day without a record clears any
                     // earlier text.
-                    dfvCD.ToolTipText = rsnhs;
+                    cell.ToolTipText = toolTipText;
 
 
 

@@ -29,7 +29,7 @@ namespace WorkinShift
 
             //社員の数量
             string num;
-            string memberid;
+            string memberName;
             string display;
             string bumon;
             int TateCount;
@@ -37,7 +37,7 @@ namespace WorkinShift
 
             // The rotation check passes if any single member has any weekday or holiday entry, not
             // only when every member has one.
-            if (checkRotaion(Member) == false)
+            if (checkRotation(Member) == false)
             {
                 MessageBox.Show("ローテーションが登録されていません。", "自動割当",
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -78,7 +78,7 @@ namespace WorkinShift
                 {
                     //社員を取得　［１行目］
                     num = Member.Data.Member.Tables[0].Rows[ict]["シリアル番号"].ToString();
-                    memberid = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
+                    memberName = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
                     display = Member.Data.Member.Tables[0].Rows[ict]["表示"].ToString();
                     bumon   = Member.Data.Member.Tables[0].Rows[ict]["部門"].ToString();
 
@@ -87,7 +87,7 @@ namespace WorkinShift
                     if (display == "True")
                     {
                         wait.setInit("作成中・・・　" + membCount.ToString() + "/" + memCount.ToString(),
-                                      memberid + "さんのシフト情報を作成中です。");
+                                      memberName + "さんのシフト情報を作成中です。");
                         wait.Show();
                         wait.Refresh();
 
@@ -147,7 +147,7 @@ namespace WorkinShift
         {
            
             
-            if (checkRotaion(Member) == false)
+            if (checkRotation(Member) == false)
             {
                 MessageBox.Show("ローテーションが登録されていません。", "自動割当",
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -214,7 +214,7 @@ namespace WorkinShift
 
             string strErrMsg = "";
             string timeTableName = "";
-            string strMonday = "";
+            string strYoubi = "";
             string buf = "";
             double dWorkJitu = 0;
             int    youbi;
@@ -230,7 +230,7 @@ namespace WorkinShift
                      ((UwagakiDlg == DialogResult.No) && (buf == "" && dWorkJitu == 0))
                )
             {
-                CommonParts.getYoubi(date, out strMonday, out youbi);
+                CommonParts.getYoubi(date, out strYoubi, out youbi);
                 //祝日ならば、強制的に祝日にする
                 if (TimeTable.getDayStatus(date, out buf) == (int)CommonParts.KUBUN.SYUKUJITU)
                 {
@@ -241,7 +241,7 @@ namespace WorkinShift
                 {
                     // The key is the weekday text plus "曜", which must match the member's rotation
                     // column names (月曜 … 日曜).
-                    timeTableName = Member.getTimeJoho_ByIDYoubi(memberid, strMonday + "曜");
+                    timeTableName = Member.getTimeJoho_ByIDYoubi(memberid, strYoubi + "曜");
                 }
 
                 // An empty rotation entry for that weekday or holiday leaves the day untouched,
@@ -288,7 +288,7 @@ namespace WorkinShift
 
             //社員の数量
             string num;
-            string memberid;
+            string memberName;
             string display;
             string bumon;
 
@@ -320,7 +320,7 @@ namespace WorkinShift
                 {
                     //社員を取得　［１行目］
                     num = Member.Data.Member.Tables[0].Rows[ict]["シリアル番号"].ToString();
-                    memberid = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
+                    memberName = Member.Data.Member.Tables[0].Rows[ict]["社員名(略)"].ToString();
                     display = Member.Data.Member.Tables[0].Rows[ict]["表示"].ToString();
                     bumon = Member.Data.Member.Tables[0].Rows[ict]["部門"].ToString();
 
@@ -328,7 +328,7 @@ namespace WorkinShift
                     {
 
                         wait.setInit("クリア中・・・　" + membCount.ToString() + "/" + memCount.ToString(),
-                                        memberid + "さんのシフト情報をクリア中です。");
+                                        memberName + "さんのシフト情報をクリア中です。");
                         wait.Show();
                         wait.Refresh();
                         membCount++;
@@ -404,9 +404,9 @@ namespace WorkinShift
                 // continues, so later members are still counted.
                 for (DateTime i = sDate; i <= eDate; i = i.AddDays(1))
                 {
-                    double weekdayWT = 0;
-                    Kinmu.getWorkJohoJitudou(i, num, out weekdayWT);
-                    if (weekdayWT > 0 || Shift.getShiftJoho_ByDateID(i, num) != "")
+                    double dWorkJitu = 0;
+                    Kinmu.getWorkJohoJitudou(i, num, out dWorkJitu);
+                    if (dWorkJitu > 0 || Shift.getShiftJoho_ByDateID(i, num) != "")
                     {
                         flg = true;
                         break;
@@ -437,9 +437,9 @@ namespace WorkinShift
                 date = (DateTime)list.dtAutoSetList.Rows[i]["日付"]; 
                 serial = list.dtAutoSetList.Rows[i]["シリアルNO"].ToString();
 
-                double weekdayWT = 0;
-                Kinmu.getWorkJohoJitudou(date, serial, out weekdayWT);
-                if (weekdayWT > 0 || Shift.getShiftJoho_ByDateID(date, serial) != "")
+                double dWorkJitu = 0;
+                Kinmu.getWorkJohoJitudou(date, serial, out dWorkJitu);
+                if (dWorkJitu > 0 || Shift.getShiftJoho_ByDateID(date, serial) != "")
                 {
                     flg = true;
                     break;
@@ -514,13 +514,13 @@ namespace WorkinShift
         }
 
         //******************************************************************************
-        //* メソッド     :  checkRotaion
+        //* メソッド     :  checkRotation
         //* 機能         :  ローテーションを登録してあるかどか
         //* 引き渡し値   :  
         //* 戻り値       :  
         //* 機能説明     :  なし
         //*******************************************************************************
-        private static bool checkRotaion(dataMember Member)
+        private static bool checkRotation(dataMember Member)
         {
                     
                 
@@ -529,18 +529,18 @@ namespace WorkinShift
             int iRowCount = tblMember.Rows.Count;
             bool flg = false;
             
-            for (int iCol = 0; iCol < iRowCount; iCol++)
+            for (int iRow = 0; iRow < iRowCount; iRow++)
             {
                 // Checks only whether any column is non-empty. It does not check that the text
                 // names an existing timetable.
-                if (tblMember.Rows[iCol]["月曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["火曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["水曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["木曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["金曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["土曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["日曜"].ToString() != "" ||
-                     tblMember.Rows[iCol]["祝日"].ToString() != "")
+                if (tblMember.Rows[iRow]["月曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["火曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["水曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["木曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["金曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["土曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["日曜"].ToString() != "" ||
+                     tblMember.Rows[iRow]["祝日"].ToString() != "")
                     {
                         flg = true;
                         break;
